@@ -1,0 +1,57 @@
+using UnityEngine;
+
+public class localization_missionload : MonoBehaviour {
+
+	public UILabel tips;
+	public UILabel loading;
+	
+	public string _;
+	
+	private UIFont selected_font;
+	public UIFont english_font;
+	public UIFont korean_font;
+	public UIFont japanese_font;
+	public UIFont russian_font;		
+	public UIFont thai_font;
+	public UIFont chinese_font;
+
+	public virtual void Start () 
+	{
+		RefreshLanguage();
+	}
+	
+	public virtual void RefreshLanguage ()
+	{
+		
+		LanguageCode current_language = Language.CurrentLanguage();
+		
+		if(current_language == LanguageCode.KOREAN) //korean
+			selected_font = korean_font;
+		else
+		if(current_language == LanguageCode.JAPANESE) //japanese
+			selected_font = japanese_font;	
+		else
+		if(current_language == LanguageCode.RUSSIAN) //russian
+			selected_font = russian_font;	
+		else
+		if(current_language == LanguageCode.THAI) //thai
+			selected_font = thai_font;		
+		else
+		if(current_language == LanguageCode.CHINESE) //chinese
+			selected_font = chinese_font;					
+		else //assume english or gibberish
+			selected_font = english_font;		
+				
+	
+		tips.font = selected_font;
+		loading.font = selected_font;
+		
+		
+		loading.text = Language.Get("LOAD_SCREEN_LOADING");
+	}
+	
+	public virtual void Main () {
+		
+	}
+	
+}

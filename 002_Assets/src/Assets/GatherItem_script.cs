@@ -1,0 +1,90 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class GatherItem_script : MonoBehaviour
+{
+    public GameObject gatherItem_HUD;
+
+    public GameObject gatherItem_object;
+
+    public GameObject item_renderer;
+
+    public Waypoint waypoint;
+
+    public GatherItem_script()
+    {
+    }
+
+    public virtual void Start()
+    {
+        string text0 = Stuff.gather_type;
+        if (text0 == "GAS")
+        {
+            item_renderer =
+                GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/gas");
+        }
+        else
+        {
+            if (text0 == "FOOD")
+            {
+                item_renderer =
+                    GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/food");
+            }
+            else
+            {
+                if (text0 == "MEDS")
+                {
+                    item_renderer =
+                        GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/meds");
+                }
+            }
+        }
+        waypoint =
+            (Waypoint)
+            ((Component) this.transform.Find("Gather_icon")).GetComponent(typeof (Waypoint));
+    }
+
+    public virtual void OnTriggerEnter(Collider collisionInfo)
+    {
+        if (collisionInfo.transform.tag == "Player")
+        {
+            if (!Stuff.gather_is_carrying_pickup)
+            {
+                if (Stuff.gather_type == gatherItem_object.name)
+                {
+                    this.collider.enabled = false;
+                    Stuff.gather_is_carrying_pickup = true;
+                    item_renderer.renderer.enabled = true;
+                    this.audio.Play();
+                    UnityEngine.Object.Destroy(this.gameObject);
+                }
+            }
+        }
+    }
+
+    public virtual void Update()
+    {
+        if (((UnityEngine.Object) (gatherItem_HUD)))
+        {
+            if (Stuff.gather_is_carrying_pickup
+                && waypoint.DisplayStyle == Waypoint.Display.FullTime)
+            {
+                waypoint.DisplayStyle = Waypoint.Display.Off;
+            }
+            else
+            {
+                if (!Stuff.gather_is_carrying_pickup
+                    && waypoint.DisplayStyle == Waypoint.Display.Off
+                    && Stuff.gather_type == gatherItem_object.name)
+                {
+                    waypoint.DisplayStyle = Waypoint.Display.FullTime;
+                }
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

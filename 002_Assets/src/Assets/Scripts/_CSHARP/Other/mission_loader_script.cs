@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class mission_loader_script : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        StartCoroutine_Auto(LoadLevel());
+    }
+
+    public virtual System.Collections.IEnumerator LoadLevel()
+    {
+        yield return new WaitForSeconds((float)5);
+        Application.LoadLevel(Stuff.location);
+    }
+}

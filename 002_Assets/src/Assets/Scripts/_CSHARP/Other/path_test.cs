@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class path_test : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        iTween.MoveTo(
+            gameObject,
+            iTween.Hash(
+                "path",
+                iTweenPath.GetPath("path_sky_1"),
+                "time",
+                (object)15,
+                "delay",
+                (object)1,
+                "orienttopath",
+                true,
+                "lookahead",
+                (float)0.15,
+                "easetype",
+                iTween.EaseType.easeInOutSine
+            )
+        );
+    }
+}

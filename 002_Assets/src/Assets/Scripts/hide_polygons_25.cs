@@ -1,0 +1,41 @@
+using UnityEngine;
+
+[System.Serializable]
+public class hide_polygons_25 : MonoBehaviour {
+	
+	public float random_start_time;
+	public Transform player;
+	public float dist_to_player;
+	
+	private GameObject thisGameObject;
+	private Transform thisTransform;
+	
+	void Awake () {
+		thisGameObject = this.gameObject;
+		thisTransform = this.transform;
+		player = GameObject.Find("Player").transform;
+	}	
+	
+	void Start () {
+		random_start_time = Random.Range (0f, 0.6f);
+		
+		
+		InvokeRepeating("HidePolygons", random_start_time, 0.5f);
+	}
+	
+	void HidePolygons () {
+		
+		dist_to_player = Vector3.Distance(thisTransform.position, player.position);
+		
+		if (dist_to_player<=25){
+			
+			thisGameObject.renderer.enabled = true;
+		}
+		
+		else{
+			thisGameObject.renderer.enabled = false;
+		
+		
+	}
+	}
+}

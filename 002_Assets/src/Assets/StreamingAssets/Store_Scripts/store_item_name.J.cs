@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class store_item_name : MonoBehaviour {
+
+	public string item_name;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class store_save_transactions : MonoBehaviour {
+
+	public void OnClick(){
+	MasterSave.Save();
+	}
+}

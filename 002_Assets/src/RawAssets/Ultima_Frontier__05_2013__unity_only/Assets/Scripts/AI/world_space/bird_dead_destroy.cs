@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bird_dead_destroy : MonoBehaviour
+{
+	
+	
+	public virtual void Start ()
+	{
+		Destroy (this.gameObject, 3f);
+	}
+	
+}

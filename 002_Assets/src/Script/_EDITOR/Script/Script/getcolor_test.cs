@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public class getcolor_test : MonoBehaviour
+{
+    void Start()
+    {
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class in_shadow : MonoBehaviour
+{
+    public bool zt;
+}

@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class button_revive_yes_ZO_old : MonoBehaviour
+{
+
+	public GameObject panel_revive;
+
+	public GameObject player_death;
+
+	public PlayerHealth playerhealth;
+
+	public DeathEffects player_death_script;
+
+	public button_revive_yes_ZO_old()
+	{
+	}
+
+	public virtual void Start()
+	{
+		this.player_death = GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam");
+		this.playerhealth = (PlayerHealth)GameObject.Find("Player").GetComponent(typeof(PlayerHealth));
+		this.player_death_script = (DeathEffects)GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam").GetComponent(typeof(DeathEffects));
+		this.gameObject.SetActive(false);
+	}
+
+	public virtual void OnClick()
+	{
+		GGManager.Log("button_revive_yes_ZO_old OnClick");
+		int z = 1400;
+		Vector3 vector = this.panel_revive.transform.localPosition;
+		vector.y = (float)z;
+		Vector3 vector2 = this.panel_revive.transform.localPosition = vector;
+		this.panel_revive.SetActive(false);
+		GameObject.Find("Player").BroadcastMessage("UnFreeze");
+		this.playerhealth.Revive();
+		this.player_death.animation.Play("Null");
+		this.player_death_script.dead = false;
+		Stuff.revive_menu = false;
+		Stuff.reviveMenu_activate = false;
+	}
+}

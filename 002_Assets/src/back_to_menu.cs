@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class back_to_menu : MonoBehaviour
+{
+	public virtual void Main() { }
+}

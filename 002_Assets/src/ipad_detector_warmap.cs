@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ipad_detector_warmap : MonoBehaviour
+{
+	public Camera gui_cam;
+	public float screen_width;
+	public float screen_height;
+	public float aspect_ratio;
+
+	public ipad_detector_warmap()
+	{
+	}
+
+	public override void Awake()
+	{
+		screen_width = global::UnityEngine.Screen.width;
+		screen_height = global::UnityEngine.Screen.height;
+		aspect_ratio = screen_width / screen_height;
+	}
+
+	public override void Start()
+	{
+		if (!(aspect_ratio >= 1.4f))
+		{
+			gui_cam.orthographicSize = 1.24f;
+		}
+		else
+		{
+			gui_cam.orthographicSize = 1;
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

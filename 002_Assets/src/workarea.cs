@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class workarea : MonoBehaviour
+{
+	public virtual void Main() { }
+}

@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class zombie_sound_trigger : MonoBehaviour
+{
+    public string hit_material;
+    
+    public void Start()
+    {               
+    }
+
+    public void OnTriggerEnter(Collider collisionInfo)
+    {
+        hit_material = ((Component)collisionInfo.transform).tag;
+
+        if (hit_material == "Enemy")
+            ((Transform)collisionInfo.transform).SendMessage("PlayZombieSound", SendMessageOptions.DontRequireReceiver);
+    }
+
+    public void Main()
+    {
+    }
+}
