@@ -5,12 +5,12 @@ public class DeadTime : MonoBehaviour
 {
 	public float deadTime;
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		GameObject.Destroy(this.gameObject, deadTime);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -16,7 +16,7 @@ public class SampleSceneGUI : MonoBehaviour
 	public GameObject effect10;
 	public GameObject effect11;
 
-	public override void OnGUI()
+	public virtual void OnGUI()
 	{
 		GUI.skin = mySkin;
 		GUI.Label(new Rect(70, 10, 200, 30), "FT_BloodEffect_Vol01");
@@ -45,7 +45,7 @@ public class SampleSceneGUI : MonoBehaviour
 		GUI.Label(new Rect(10, (UnityEngine.Screen.height - 30), 200, 30), GUI.tooltip);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -11,7 +11,7 @@ public class StopCAM : MonoBehaviour
 		myCheck = true;
 	}
 
-	public override bool OnMouseDown()
+	public virtual bool OnMouseDown()
 	{
 		if (myCheck)
 		{
@@ -30,7 +30,7 @@ public class StopCAM : MonoBehaviour
 		return false;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -12,7 +12,7 @@ public class ipad_detector_ingame : MonoBehaviour
 	{
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		screen_width = global::UnityEngine.Screen.width;
 		screen_height = global::UnityEngine.Screen.height;
@@ -20,7 +20,7 @@ public class ipad_detector_ingame : MonoBehaviour
 		gui_cam = GameObject.Find("NGUI_root/Camera").GetComponent<Camera>();
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (!(aspect_ratio >= 1.4f))
 		{
@@ -32,7 +32,7 @@ public class ipad_detector_ingame : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

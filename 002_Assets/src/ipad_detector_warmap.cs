@@ -12,14 +12,14 @@ public class ipad_detector_warmap : MonoBehaviour
 	{
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		screen_width = global::UnityEngine.Screen.width;
 		screen_height = global::UnityEngine.Screen.height;
 		aspect_ratio = screen_width / screen_height;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (!(aspect_ratio >= 1.4f))
 		{
@@ -31,7 +31,7 @@ public class ipad_detector_warmap : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

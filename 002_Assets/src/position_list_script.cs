@@ -20,7 +20,7 @@ public class position_list_script : MonoBehaviour
 		suppress_selected = new bool[5];
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

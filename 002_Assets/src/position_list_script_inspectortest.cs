@@ -21,7 +21,7 @@ public class position_list_script_inspectortest : MonoBehaviour
 		suppress_selected = new bool[5];
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

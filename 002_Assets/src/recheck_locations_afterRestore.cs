@@ -5,11 +5,11 @@ public class recheck_locations_afterRestore : MonoBehaviour
 {
 	public GameObject locations;
 
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if (Stuff.recheck_locations)
 		{
@@ -18,7 +18,7 @@ public class recheck_locations_afterRestore : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

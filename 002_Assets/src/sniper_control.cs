@@ -13,23 +13,23 @@ public class sniper_control : MonoBehaviour
 	public string path_name;
 	public int path_ID;
 
-	public override void OnSpawned()
+	public virtual void OnSpawned()
 	{
 		Init();
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		Init();
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		Health = this.transform.GetComponent(typeof(EnemyDamageReceiver)) as EnemyDamageReceiver;
 		sniper_spawner = GameObject.Find("_SuperSpawner").GetComponent(typeof(SniperSpawner_script)) as SniperSpawner_script;
 	}
 
-	public override void Init()
+	public virtual void Init()
 	{
 		iTween.Init(this.gameObject);
 		this.collider.enabled = true;
@@ -39,7 +39,7 @@ public class sniper_control : MonoBehaviour
 		iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath(path_name), "time", 2.5f, "delay", 1, "orienttopath", true, "lookahead", 0.05f, "easetype", iTween.EaseType.linear, "oncomplete", "SniperInPosition"));
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if (headshot && !is_dead)
 		{
@@ -60,7 +60,7 @@ public class sniper_control : MonoBehaviour
 		}
 	}
 
-	public override void despawn_enemy()
+	public virtual void despawn_enemy()
 	{
 		sniper_spawner.path_occupied[path_ID] = false;
 		sniper_spawner.enemy_amount = sniper_spawner.enemy_amount - 1;
@@ -69,12 +69,12 @@ public class sniper_control : MonoBehaviour
 		GameObject.Destroy(this.gameObject, 2);
 	}
 
-	public override void SniperInPosition()
+	public virtual void SniperInPosition()
 	{
 		Stuff.sniper_on_roof = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

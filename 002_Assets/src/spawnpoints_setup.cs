@@ -5,12 +5,12 @@ public class spawnpoints_setup : MonoBehaviour
 {
 	public Zombie_Spawn ZombieSpawn;
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		ZombieSpawn = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Spawn)) as Zombie_Spawn;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		int i = 0;
 		for (; i < ZombieSpawn.spawn_point.Length; i++)
@@ -24,7 +24,7 @@ public class spawnpoints_setup : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -12,12 +12,12 @@ public class spawnpoints_setup_randomposition : MonoBehaviour
 		random_position_switch = new spawn_point_random_position[40];
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		zombie_count = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
 	}
 
-	public override IEnumerator Start()
+	public virtual IEnumerator Start()
 	{
 		int i = 0;
 		for (; i < zombie_count.random_position.Length; i++)
@@ -38,7 +38,7 @@ public class spawnpoints_setup_randomposition : MonoBehaviour
 		zombie_count.prespawn_ready = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

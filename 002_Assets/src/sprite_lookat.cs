@@ -5,7 +5,7 @@ public class sprite_lookat : MonoBehaviour
 {
 	public GameObject target;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (target == null)
 		{
@@ -13,12 +13,12 @@ public class sprite_lookat : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		this.transform.LookAt(target.transform);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

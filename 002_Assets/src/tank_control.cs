@@ -7,18 +7,18 @@ public class tank_control : MonoBehaviour
 	public int path_ID;
 	public bool path_set;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		iTween.Init(this.gameObject);
 		iTween.MoveTo(this.gameObject, iTween.Hash("path", iTweenPath.GetPath(path_name), "time", 20, "delay", 1, "orienttopath", true, "lookahead", 0.05f, "easetype", iTween.EaseType.easeOutSine, "oncomplete", "ReadyFire"));
 	}
 
-	public override void ReadyFire()
+	public virtual void ReadyFire()
 	{
 		Stuff.take_out_tank = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

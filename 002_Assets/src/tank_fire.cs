@@ -30,7 +30,7 @@ public class tank_fire : MonoBehaviour
 		normalSpread = 0.05f;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		this.audio.clip = gunshot;
 		ready_to_fire = false;
@@ -43,7 +43,7 @@ public class tank_fire : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if (ready_to_fire)
 		{
@@ -58,7 +58,7 @@ public class tank_fire : MonoBehaviour
 		}
 	}
 
-	public override void Shoot(object chrono)
+	public virtual void Shoot(object chrono)
 	{
 		if (!(time_wait_count > 0) && !Stuff.mission_complete)
 		{
@@ -75,7 +75,7 @@ public class tank_fire : MonoBehaviour
 		else time_wait_count = Mathf.Max(0, time_wait_count - Time.deltaTime);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

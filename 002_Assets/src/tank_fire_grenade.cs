@@ -31,7 +31,7 @@ public class tank_fire_grenade : MonoBehaviour
 		normalSpread = 0.05f;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		this.audio.clip = gunshot;
 		ready_to_fire = false;
@@ -44,7 +44,7 @@ public class tank_fire_grenade : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		distance = (this.transform.position - target.transform.position).sqrMagnitude;
 		if (ready_to_fire) 
@@ -60,7 +60,7 @@ public class tank_fire_grenade : MonoBehaviour
 		}
 	}
 
-	public override void Shoot(object chrono)
+	public virtual void Shoot(object chrono)
 	{
 		if (!(time_wait_count > 0) && !Stuff.mission_complete)
 		{
@@ -82,7 +82,7 @@ public class tank_fire_grenade : MonoBehaviour
 		else time_wait_count = Mathf.Max(0, time_wait_count - Time.deltaTime);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -19,7 +19,7 @@ public class timer : MonoBehaviour
 		time_remaining = 120;
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		level_init = GameObject.Find("INIT").GetComponent(typeof(level_INIT)) as level_INIT;
 		spawnerglobal = GameObject.Find("_SuperSpawner").GetComponent(typeof(spawner_global)) as spawner_global;
@@ -28,14 +28,14 @@ public class timer : MonoBehaviour
 		memory_saved = false;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (Stuff.mission_type == "SURVIVE" || Stuff.mission_type == "RESCUE")
 			time_remaining = Stuff.time;
 		else time_remaining = 120;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if (Stuff.mission_type == "SURVIVE" || Stuff.mission_type == "RESCUE")
 			if (spawnerglobal.ready)
@@ -68,7 +68,7 @@ public class timer : MonoBehaviour
 			}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

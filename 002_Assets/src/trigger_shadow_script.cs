@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class trigger_shadow_script : MonoBehaviour
 {
-	public override void OnTriggerEnter(Collider enemy_gameobject)
+	public virtual void OnTriggerEnter(Collider enemy_gameobject)
 	{
 		if (enemy_gameobject.gameObject.name.StartsWith("badguy", System.StringComparison.Ordinal))
 		{
@@ -11,7 +11,7 @@ public class trigger_shadow_script : MonoBehaviour
 		}
 	}
 
-	public override void OnTriggerExit(Collider enemy_gameobject)
+	public virtual void OnTriggerExit(Collider enemy_gameobject)
 	{
 		if (enemy_gameobject.gameObject.name.StartsWith("badguy", System.StringComparison.Ordinal))
 		{
@@ -19,7 +19,7 @@ public class trigger_shadow_script : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -3,11 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public class tutorial_cleanup : MonoBehaviour
 {
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

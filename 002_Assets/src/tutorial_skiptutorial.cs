@@ -6,12 +6,12 @@ public class tutorial_skiptutorial : MonoBehaviour
 	public UILabel label;
 	public GameObject music_player;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		this.music_player = GameObject.Find("MusicPlayer");
 	}
 
-	public override void OnClick()
+	public virtual void OnClick()
 	{
 		Stuff.tutorial_complete = true;
 		iTween.AudioTo(this.music_player, 1f, 1f, 1f);
@@ -22,7 +22,7 @@ public class tutorial_skiptutorial : MonoBehaviour
 		Application.LoadLevel("title_screen");
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -15,14 +15,14 @@ public class tutorial_warmap : MonoBehaviour
 	public AudioClip E_goodluck;
 	public UILabel subtitle;
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		arrow_store.SetActive(false);
 		arrow_loadout.SetActive(false);
 		if (GameObject.Find("MusicPlayer")) this.music_player = GameObject.Find("MusicPlayer");
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (!PlayerPrefs.HasKey("data") && !Stuff.tutorial_complete)
 		{
@@ -32,7 +32,7 @@ public class tutorial_warmap : MonoBehaviour
 		else if (Stuff.volume_music == 1) iTween.AudioTo(this.music_player, 1f, 1f, 1f);
 	}
 
-	public override IEnumerator Step_010()
+	public virtual IEnumerator Step_010()
 	{
 		if (this.music_player) iTween.AudioTo(this.music_player, 0.5f, 1f, 1.5f);
 		yield return new WaitForSeconds(0.5f);
@@ -70,7 +70,7 @@ public class tutorial_warmap : MonoBehaviour
 		if (this.music_player) iTween.AudioTo(this.music_player, 1f, 1f, 3f);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class warmap_init : MonoBehaviour
 {
-	public override void Awake()
+	public virtual void Awake()
 	{
 		global::UnityEngine.Time.timeScale = 1;
 		Stuff.restart_currentmission = false;
@@ -16,7 +16,7 @@ public class warmap_init : MonoBehaviour
 		if (GameObject.Find("_SuperSpawner")) GameObject.Destroy(GameObject.Find("_SuperSpawner"));
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

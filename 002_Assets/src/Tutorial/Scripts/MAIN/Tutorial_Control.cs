@@ -101,7 +101,7 @@ public class Tutorial_Control : MonoBehaviour
         Stuff.location = "ruined_city";
         Stuff.mission_type = "TUTORIAL";
         //enemies
-        Stuff.zombie_onscreen = 2;
+        Stuff.zombies_onscreen = 2;
         Stuff.snipers_onscreen = 1;
         Stuff.vehicles_onscreen = 1;
         Stuff.aircraft_onscreen = 0;

@@ -68,7 +68,7 @@ public class load_ad : MonoBehaviour
                 ((int)Stuff.show_ad_counter) == 1 
                 && ((int)Stuff.mg_bin_array[(int)1]) != 73896123
             ) 
-            && !Stuff.is_LevelUp
+            && !Stuff.is_levelup
         )
         {
             Stuff.ad_shown = true;

@@ -1,0 +1,8 @@
+// Stand-in for the channel's ad manager `GGManager`: it logs each call and shows no ad.
+using UnityEngine;
+
+public class GGManager
+{
+	public static void Log(string message) { Debug.Log("GGManager: " + message); }
+	public static void getwudian() { Log("getwudian"); }
+}
