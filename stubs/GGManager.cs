@@ -5,4 +5,6 @@ public class GGManager
 {
 	public static void Log(string message) { Debug.Log("GGManager: " + message); }
 	public static void getwudian() { Log("getwudian"); }
+	public static void showAD(int type) { Log("showAD " + type); }
+	public static void hidebanner() { Log("hidebanner"); }
 }

@@ -13,6 +13,13 @@ public static class Host
 	public static IReadOnlyList<string> Animations { get { return Engine.animations; } }
 	public static IReadOnlyList<string> Urls { get { return Engine.urls; } }
 	public static IReadOnlyList<string> LevelsLoaded { get { return Engine.levelsLoaded; } }
+	/// <summary>Calls made through the Android bridge, as "class.method(args)".</summary>
+	public static IReadOnlyList<string> AndroidCalls { get { return Engine.androidCalls; } }
+	/// <summary>A static field that the game set on a Java class (what the SDK would read).</summary>
+	public static object AndroidStatic(string className, string field)
+	{
+		return AndroidJavaObject.statics.TryGetValue(className, out var fields) && fields.TryGetValue(field, out object v) ? v : null;
+	}
 	public static bool QuitRequested { get { return Engine.quit; } }
 	public static bool Echo { get { return Engine.echo; } set { Engine.echo = value; } }
 
@@ -23,7 +30,7 @@ public static class Host
 		foreach (GameObject go in Engine.objects) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
 		Engine.objects.Clear(); Engine.coroutines.Clear(); Engine.invokes.Clear(); Engine.destroys.Clear();
 		Engine.levels.Clear(); Engine.levelNames.Clear(); Engine.prefabs.Clear(); Engine.pendingAwake.Clear(); Engine.requests.Clear();
-		Engine.log.Clear(); Engine.sounds.Clear(); Engine.urls.Clear(); Engine.animations.Clear(); Engine.levelsLoaded.Clear();
+		Engine.log.Clear(); Engine.androidCalls.Clear(); AndroidJavaObject.statics.Clear(); Engine.sounds.Clear(); Engine.urls.Clear(); Engine.animations.Clear(); Engine.levelsLoaded.Clear();
 		Engine.frame = 0; Engine.building = 0; Engine.levelLoadTime = 0; Engine.quit = false;
 		Time.now = 0; Time.unscaledNow = 0; Time.scale = 1f;
 		Application.pendingLevel = null; Application.loadedLevelName = ""; Application.loadedLevel = 0;

@@ -812,6 +812,42 @@ namespace UnityEngine
 		public static void IgnoreLayerCollision(int a, int b) { IgnoreLayerCollision(a, b, true); }
 		public static void IgnoreLayerCollision(int a, int b, bool ignore) { if (ignore) ignored.Add(a * 32 + b); else ignored.Remove(a * 32 + b); }
 		public static bool GetIgnoreLayerCollision(int a, int b) { return ignored.Contains(a * 32 + b) || ignored.Contains(b * 32 + a); }
+
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(origin, direction, out hitInfo, Mathf.Infinity); }
+		/// <summary>The nearest enabled box or sphere collider (axis-aligned bounds) that the ray meets.</summary>
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance)
+		{
+			hitInfo = new RaycastHit { distance = Mathf.Infinity };
+			Vector3 d = direction.normalized;
+			foreach (Collider c in Object.FindObjectsOfType<Collider>())
+			{
+				if (!c.enabled) continue;
+				float? t = null;
+				if (c is BoxCollider box)
+				{
+					Vector3 center = c.transform.TransformPoint(box.center), half = Vector3.Scale(box.size, c.transform.lossyScale) / 2f;
+					float near = float.NegativeInfinity, far = float.PositiveInfinity;
+					for (int i = 0; i < 3; i++)
+					{
+						float lo = center[i] - Mathf.Abs(half[i]), hi = center[i] + Mathf.Abs(half[i]);
+						if (Mathf.Abs(d[i]) < 1e-9f) { if (origin[i] < lo || origin[i] > hi) { far = -1f; break; } continue; }
+						float t1 = (lo - origin[i]) / d[i], t2 = (hi - origin[i]) / d[i];
+						near = Mathf.Max(near, Mathf.Min(t1, t2)); far = Mathf.Min(far, Mathf.Max(t1, t2));
+					}
+					if (far >= Mathf.Max(near, 0f)) t = Mathf.Max(near, 0f);
+				}
+				else if (c is SphereCollider sphere)
+				{
+					Vector3 oc = origin - c.transform.TransformPoint(sphere.center);
+					float r = sphere.radius * Mathf.Max(Mathf.Abs(c.transform.lossyScale.x), Mathf.Abs(c.transform.lossyScale.y), Mathf.Abs(c.transform.lossyScale.z));
+					float b = Vector3.Dot(oc, d), disc = b * b - (oc.sqrMagnitude - r * r);
+					if (disc >= 0f && -b + Mathf.Sqrt(disc) >= 0f) t = Mathf.Max(-b - Mathf.Sqrt(disc), 0f);
+				}
+				if (t.HasValue && t.Value <= distance && t.Value < hitInfo.distance)
+					hitInfo = new RaycastHit { collider = c, distance = t.Value, point = origin + d * t.Value, normal = -d };
+			}
+			return hitInfo.collider != null;
+		}
 	}
 
 	public struct RaycastHit
@@ -923,6 +959,29 @@ namespace UnityEngine
 		public void Dispose() { }
 	}
 
+	/// <summary>Java calls through the Android bridge: recorded; static fields set are kept per class; nothing answers.</summary>
+	public class AndroidJavaObject : IDisposable
+	{
+		internal static readonly Dictionary<string, Dictionary<string, object>> statics = new Dictionary<string, Dictionary<string, object>>();
+		protected readonly string className;
+		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+		Dictionary<string, object> Fields { get { if (!statics.TryGetValue(className, out var f)) statics[className] = f = new Dictionary<string, object>(); return f; } }
+		void Record(string method, object[] args) { Engine.androidCalls.Add(className + "." + method + "(" + string.Join(", ", args ?? new object[0]) + ")"); }
+		public void Call(string method, params object[] args) { Record(method, args); }
+		public T Call<T>(string method, params object[] args) { Record(method, args); return default(T); }
+		public void CallStatic(string method, params object[] args) { Record(method, args); }
+		public T CallStatic<T>(string method, params object[] args) { Record(method, args); return default(T); }
+		public void SetStatic<T>(string field, T value) { Fields[field] = value; }
+		public T GetStatic<T>(string field)
+		{
+			if (Fields.TryGetValue(field, out object v)) return (T)v;
+			return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(className + "." + field) : default(T);
+		}
+		public void Dispose() { }
+		public override string ToString() { return className; }
+	}
+	public class AndroidJavaClass : AndroidJavaObject { public AndroidJavaClass(string className) : base(className) { } }
+
 	public class GUIContent { public string text; public Texture image; public GUIContent() { } public GUIContent(string text) { this.text = text; } public GUIContent(Texture image) { this.image = image; } }
 	public class GUIStyle { }
 	public class GUISkin : Object { }
@@ -963,6 +1022,7 @@ namespace UnityEngine
 		internal static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 		internal static readonly List<string> log = new List<string>(), sounds = new List<string>(), urls = new List<string>(), animations = new List<string>(), levelsLoaded = new List<string>();
 		internal static readonly List<WWW> requests = new List<WWW>();
+		internal static readonly List<string> androidCalls = new List<string>();
 		internal static readonly List<Component> pendingAwake = new List<Component>();
 		internal static int frame, building;
 		internal static double levelLoadTime;
