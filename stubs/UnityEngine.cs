@@ -368,7 +368,7 @@ namespace UnityEngine
 	{
 		internal static double now, unscaledNow;
 		internal static float scale = 1f;
-		public static float frameDelta = 1f / 30f;
+		internal const float frameDelta = 1f / 30f;
 		public static float time { get { return (float)now; } }
 		public static float timeSinceLevelLoad { get { return (float)(now - Engine.levelLoadTime); } }
 		public static float deltaTime { get { return frameDelta * scale; } }
