@@ -16,6 +16,3 @@ namespace com.ootii.Messages { public static class MessageDispatcher { } }
 namespace UnityEngine.UI { public class Graphic { } }
 namespace UnityEngine.EventSystems { public class EventSystem { } }
 namespace UnityEngine.SocialPlatforms { public interface ISocialPlatform { } }
-namespace ex2D { public class exSprite { } }
-namespace ex2D.Math { public static class exMath { } }
-namespace ex2D.Detail { public static class exDetail { } }

@@ -52,8 +52,21 @@ public static class Host
 
 	/// <summary>Registers what a level holds: the builder runs when the level loads, before any of its Awake.</summary>
 	public static void OnLoad(string level, Action build) { Engine.levels[level] = build; }
-	/// <summary>Registers an asset that Resources.Load(name) returns.</summary>
-	public static void Prefab(string name, UnityEngine.Object asset) { Engine.prefabs[name] = asset; }
+	/// <summary>Registers an asset that Resources.Load(name) returns. A GameObject becomes a prefab: out of the scene
+	/// (never updated, never found), its components not awake; its clones are in the scene.</summary>
+	public static void Prefab(string name, UnityEngine.Object asset)
+	{
+		if (asset is GameObject go) go.asset = true;
+		Engine.prefabs[name] = asset;
+	}
+	/// <summary>Creates a prefab with the components, registered under its name.</summary>
+	public static GameObject Prefab(string name, params Type[] components)
+	{
+		var go = new GameObject(name) { asset = true };
+		foreach (Type t in components) go.AddComponent(t);
+		Prefab(name, go);
+		return go;
+	}
 
 	/// <summary>Builds objects as a scene load does (every Awake after the whole build), and makes it the loaded level.</summary>
 	public static void Scene(string level, Action build)

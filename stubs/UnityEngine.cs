@@ -61,7 +61,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelfFlag = true, keep;
+		internal bool activeSelfFlag = true, keep, asset;
 		public string tag = "Untagged";
 		public int layer;
 		public Transform transform { get; private set; }
@@ -79,7 +79,7 @@ namespace UnityEngine
 		internal void Attach(Component c) { c.go = this; components.Add(c); }
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return activeSelfFlag; } }
-		public bool activeInHierarchy { get { return !destroyed && activeSelfFlag && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+		public bool activeInHierarchy { get { return !destroyed && activeSelfFlag && (transform.parent == null ? !asset : transform.parent.gameObject.activeInHierarchy); } }
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
 		public void SetActive(bool value)
@@ -479,10 +479,7 @@ namespace UnityEngine
 			}
 			if (type == typeof(Object) || type == typeof(GameObject))
 			{
-				var blank = new GameObject(Path.GetFileName(path));
-				blank.activeSelfFlag = false;
-				blank.keep = true;
-				Engine.objects.Remove(blank);
+				var blank = new GameObject(Path.GetFileName(path)) { asset = true };
 				Engine.prefabs[path] = blank;
 				return blank;
 			}
@@ -745,7 +742,16 @@ namespace UnityEngine
 
 	public class Texture : Object { public int width, height; }
 	public class Texture2D : Texture { }
-	public class Material : Object { public Color color = Color.white; public Texture mainTexture; public Material() { } public Material(Material source) { color = source.color; mainTexture = source.mainTexture; } }
+	public class Material : Object
+	{
+		public Color color = Color.white;
+		public Texture mainTexture;
+		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
+		public Material() { }
+		public Material(Material source) { color = source.color; mainTexture = source.mainTexture; }
+		public void SetColor(string propertyName, Color value) { colors[propertyName] = value; }
+		public Color GetColor(string propertyName) { return colors.TryGetValue(propertyName, out Color c) ? c : Color.black; }
+	}
 	public class Renderer : Component
 	{
 		public bool enabled = true;
@@ -757,6 +763,8 @@ namespace UnityEngine
 		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 	}
 	public class MeshRenderer : Renderer { }
+	public class LODGroup : Component { public int forcedLOD = -1; public void ForceLOD(int index) { forcedLOD = index; } }
+	public class ParticleEmitter : Component { public bool emit = true; }
 	public class SkinnedMeshRenderer : Renderer { }
 
 	public class Camera : Behaviour
@@ -982,7 +990,15 @@ namespace UnityEngine
 	}
 	public class AndroidJavaClass : AndroidJavaObject { public AndroidJavaClass(string className) : base(className) { } }
 
-	public class GUIContent { public string text; public Texture image; public GUIContent() { } public GUIContent(string text) { this.text = text; } public GUIContent(Texture image) { this.image = image; } }
+	public class GUIContent
+	{
+		public string text, tooltip;
+		public Texture image;
+		public GUIContent() { }
+		public GUIContent(string text) { this.text = text; }
+		public GUIContent(string text, string tooltip) { this.text = text; this.tooltip = tooltip; }
+		public GUIContent(Texture image) { this.image = image; }
+	}
 	public class GUIStyle { }
 	public class GUISkin : Object { }
 	public static class GUI
@@ -1213,7 +1229,6 @@ namespace UnityEngine
 			{
 				dst = CloneTree(src, null, map);
 				dst.name = src.name + "(Clone)";
-				dst.activeSelfFlag = src.activeSelfFlag || prefabs.ContainsValue(src);
 				if (position.HasValue) dst.transform.position = position.Value;
 				if (rotation.HasValue) dst.transform.rotation = rotation.Value;
 				foreach (Component c in map.Values.OfType<Component>())
