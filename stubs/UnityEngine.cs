@@ -803,6 +803,8 @@ namespace UnityEngine
 		public void SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime); }
 	}
 
+	public class NavMeshAgent : Behaviour { public float baseOffset; }
+
 	public class Collision { public GameObject gameObject; public Collider collider; public Transform transform; public Rigidbody rigidbody; public Vector3 relativeVelocity; }
 
 	public class Physics

@@ -45,7 +45,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 	public bool gather_hurryup_started;
 	public int gather_pickup_ID;
 	public AudioClip[] gather_hurryup = new AudioClip[3];
-	public AudioClip[] rescue_soldierhurt_zombie = new AudioClip[2];
+	public AudioClip[] rescue_soldierhurt_zombie = new AudioClip[4];
 	public bool rescue_1stAlert_zombie;
 	public bool rescue_2ndAlert_zombie;
 	public AudioClip[] rescue_soldierhurt_player = new AudioClip[3];

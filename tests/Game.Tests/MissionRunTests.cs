@@ -1,0 +1,171 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// J19 a mission runs: spawning and timer; J20 the radio dispatcher
+public class MissionRunTests : GameTest
+{
+	static Zombie_Count Count { get { return GameObject.Find("_SuperSpawner").GetComponent<Zombie_Count>(); } }
+	static level_INIT Init { get { return GameObject.Find("INIT").GetComponent<level_INIT>(); } }
+	static Zombie_Brain[] Zombies { get { return Object.FindObjectsOfType<Zombie_Brain>(); } }
+	static string Subtitle { get { return GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text; } }
+
+	/// <summary>A zombie prefab as the host registers it: an inactive root with its brain and NavMeshAgent.</summary>
+	static GameObject Prefab(string name)
+	{
+		var prefab = new GameObject(name, typeof(Zombie_Brain), typeof(NavMeshAgent));
+		prefab.SetActive(false);
+		Host.Prefab(name, prefab);
+		return prefab;
+	}
+
+	/// <summary>A mission scene: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
+	static void Mission(string type, string level = "level_camp_A")
+	{
+		Stuff.mission_type = type;
+		Stuff.location = level;
+		Stuff.zombies_onscreen = 6;
+		Stuff.zombie_prespawn_amount = 2;
+		for (int i = 1; i <= 6; i++) typeof(Stuff).GetField("zombie_" + i).SetValue(null, Prefab("zombie_0" + i + "_walker").name);
+		Host.Scene(level, () =>
+		{
+			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count), typeof(Zombie_Spawn), typeof(spawnpoints_setup), typeof(spawnpoints_setup_randomposition));
+			Host.Create("Player", typeof(PlayerHealth));
+			Host.Create("INIT", typeof(level_INIT));
+			Host.Create("Timer", typeof(timer));
+			for (int i = 0; i < 9; i++)
+				Host.Create("_SuperSpawnerPoints/zombie_spawn_" + i, typeof(spawn_point_switch)).transform.position = i < 8 ? Quaternion.Euler(0, 45 * i, 0) * new Vector3(0, 0, 40) : new Vector3(5, 0, 0);
+			for (int i = 0; i < 4; i++)
+				Host.Create("_Random_Positions/position_" + i, typeof(spawn_point_random_position)).transform.position = Quaternion.Euler(0, 90 * i, 0) * new Vector3(0, 0, 30);
+			Host.Create("NGUI_root/Camera/Anchor/Panel/Subtitle", typeof(UILabel));
+			Host.Create("NGUI_root/Camera/Anchor/Panel/TimeLeft", typeof(UILabel), typeof(timer_reader));
+			var radio = Host.Create("Radio", typeof(AudioSource), typeof(Radio_Dispatcher_ZO)).GetComponent<Radio_Dispatcher_ZO>();
+			foreach (var f in typeof(Radio_Dispatcher_ZO).GetFields())
+				if (f.FieldType == typeof(AudioClip)) f.SetValue(radio, new AudioClip { name = f.Name });
+				else if (f.GetValue(radio) is AudioClip[] clips) for (int i = 0; i < clips.Length; i++) clips[i] = new AudioClip { name = f.Name + "_" + i };
+		});
+	}
+
+	[Fact]
+	public void SurviveSpawnsUpToTheCapFarFromThePlayerUntilTimeIsUp()
+	{
+		Stuff.time = 20;
+		Mission("SURVIVE");
+		Host.Run(1.5f);
+		Assert.Equal(2, Zombies.Length);
+		Assert.Equal(2, Count.count);
+		Assert.Equal(0, Stuff.total_enemy_spawns);
+		for (int s = 0; s < 8; s++)
+		{
+			Host.Run(1f);
+			Assert.Equal(Zombies.Length, Count.count);
+			Assert.Equal(Count.count - 2, Stuff.total_enemy_spawns);
+			Assert.True(Count.count <= Stuff.zombies_onscreen);
+		}
+		Assert.Equal(6, Count.count);
+		Assert.All(Zombies, z => Assert.True(z.transform.position.magnitude > 20));
+		Assert.Equal(":  11s", GameObject.Find("NGUI_root/Camera/Anchor/Panel/TimeLeft").GetComponent<UILabel>().text);
+
+		Host.Run(1f);
+		Assert.Equal("10 seconds!", Subtitle);
+		Assert.True(Host.RunUntil(() => Init.times_up, 11f));
+		Assert.Equal(0, GameObject.Find("Timer").GetComponent<timer>().time_remaining);
+		Host.Run(0.2f);
+		Assert.True(Stuff.mission_complete);
+		Assert.Equal("Mission complete!", Subtitle);
+		Assert.Contains("time_5", Host.Sounds);
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+	}
+
+	[Fact]
+	public void DeathHoldsTheClockUntilRevive()
+	{
+		Stuff.time = 60;
+		Mission("SURVIVE");
+		Host.Run(5.5f);
+		var player = GameObject.Find("Player").GetComponent<PlayerHealth>();
+		player.health = 0;
+		Host.Run(10f);
+		Assert.Equal(55, Stuff.time);
+		player.health = 100;
+		Host.Run(3.5f);
+		Assert.Equal(52, GameObject.Find("Timer").GetComponent<timer>().time_remaining);
+	}
+
+	[Fact]
+	public void BossMissionSpawnsTheBossAndTheRadioWarns()
+	{
+		Stuff.total_enemies = 8;
+		Stuff.boss_health = 500;
+		Stuff.boss_angry = true;
+		Stuff.boss_prefab = Prefab("zombie_99_boss");
+		Stuff.boss_prefab.GetComponent<Zombie_Brain>().head_bone = new GameObject("head").transform;
+		Stuff.boss_prefab.GetComponent<Zombie_Brain>().head_bone.parent = Stuff.boss_prefab.transform;
+		Mission("BOSS");
+		var spawn = GameObject.Find("_SuperSpawner").GetComponent<Zombie_Spawn>();
+		spawn.boss_headbone_offset = spawn.boss_health_bar_prefab = spawn.boss_icon = new GameObject("boss_hud");
+		Host.Run(8f);
+		Zombie_Brain boss = Zombies.Single(z => z.is_boss);
+		Assert.Equal(500, boss.hitpoints);
+		Assert.True(boss.is_angry);
+		Assert.Same(boss.gameObject, Stuff.boss_prefab_spawned);
+		Assert.Same(boss.head_bone, Stuff.boss_headbone.transform.parent);
+		Host.Run(2f);
+		Assert.False(Stuff.boss_approaching);
+		Assert.Contains("headsup", Host.Sounds);
+	}
+
+	[Fact]
+	public void GatherRadioIntroThenPickupCountThenComplete()
+	{
+		Stuff.gather_pickups_goal = 3;
+		Mission("GATHER");
+		Host.Run(1.6f);
+		Assert.Equal("We're running low on supplies.", Subtitle);
+		Assert.True(Stuff.radio_busy);
+		Assert.Equal("gather_intro_0", Host.Sounds.Last());
+		Host.Run(20f);
+		Assert.False(Stuff.radio_busy);
+
+		Count.gather_pickup_received_RADIO = true; // as GatherDump_script does on a delivery
+		Count.gather_pickups_left = 2;
+		Host.Run(1f);
+		Assert.Equal("Good job!", Subtitle);
+		Host.Run(1f);
+		Assert.Equal("Only 2 more to go!", Subtitle);
+		Assert.Equal("notice_count_1", Host.Sounds.Last());
+
+		Stuff.mission_complete = true;
+		Host.Step(5);
+		Assert.True(Init.radio_mission_complete);
+		Assert.Equal("Mission complete!", Subtitle);
+	}
+
+	[Fact]
+	public void DeadPlayerGetsSoldierDownThenMissionFailed()
+	{
+		Mission("ATTACK");
+		Host.Run(10f);
+		GameObject.Find("Player").GetComponent<PlayerHealth>().health = 0;
+		Host.Run(0.2f);
+		Assert.Equal("Soldier down!", Subtitle);
+		Stuff.mission_failed = true; // the player declined the revive
+		Host.Run(1f);
+		Assert.Equal("Mission failed.", Subtitle);
+		Host.Run(1.5f);
+		Assert.StartsWith("mission_failed_end_", Host.Sounds.Last());
+	}
+
+	[Fact]
+	public void DefendMissionPicksATargetThatTheRadioNames()
+	{
+		Mission("DEFEND");
+		var targets = Host.Create("defend_targets", typeof(sniper_pos_info)).GetComponent<sniper_pos_info>();
+		targets.defend_target = new GameObject("food_crates");
+		targets.defend_target_B = new GameObject("generator");
+		Host.Run(2f);
+		Assert.Contains(Count.selected_defend_target, new[] { "food_crates", "generator" });
+		Assert.Equal(Init.defend_target_select == 0 ? "This is the last of our food supply." : "This generator powers our base.", Subtitle);
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+	}
+}
