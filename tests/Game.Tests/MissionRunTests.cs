@@ -10,13 +10,10 @@ public class MissionRunTests : GameTest
 	static Zombie_Brain[] Zombies { get { return Object.FindObjectsOfType<Zombie_Brain>(); } }
 	static string Subtitle { get { return GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text; } }
 
-	/// <summary>A zombie prefab as the host registers it: an inactive root with its brain and NavMeshAgent.</summary>
+	/// <summary>A zombie prefab as the host registers it: a root with its brain and NavMeshAgent.</summary>
 	static GameObject Prefab(string name)
 	{
-		var prefab = new GameObject(name, typeof(Zombie_Brain), typeof(NavMeshAgent));
-		prefab.SetActive(false);
-		Host.Prefab(name, prefab);
-		return prefab;
+		return Host.Prefab(name, typeof(Zombie_Brain), typeof(NavMeshAgent));
 	}
 
 	/// <summary>A mission scene: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
