@@ -951,11 +951,37 @@ namespace UnityEngine
 		public void AddClip(AnimationClip c, string name) { this[name].length = c ? c.length : 1f; }
 	}
 
+	/// <summary>A web request, fetched on a background task. Only this machine is reached: when GAME_PROMO_HOST
+	/// ("host:port") is set, it replaces the URL's host (the game's fixed promo-code address); any other host
+	/// fails at once, as on a device with no network.</summary>
 	public class WWW : IDisposable
 	{
+		static readonly System.Net.Http.HttpClient client = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		public string url, error, text = "";
-		public bool isDone;
-		public WWW(string url) { this.url = url; Engine.Request(this); }
+		public volatile bool isDone;
+		public WWW(string url)
+		{
+			string host = Environment.GetEnvironmentVariable("GAME_PROMO_HOST");
+			if (!string.IsNullOrEmpty(host)) { var to = new Uri("http://" + host); url = new UriBuilder(url) { Host = to.Host, Port = to.Port }.Uri.ToString(); }
+			this.url = url;
+			Engine.Request(this);
+			System.Threading.Tasks.Task.Run(Fetch);
+		}
+		async System.Threading.Tasks.Task Fetch()
+		{
+			try
+			{
+				var uri = new Uri(url);
+				if (!uri.IsLoopback) throw new Exception("Could not resolve host: " + uri.Host);
+				using (var response = await client.GetAsync(uri))
+				{
+					text = await response.Content.ReadAsStringAsync();
+					if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
+				}
+			}
+			catch (Exception e) { error = e.Message; }
+			isDone = true;
+		}
 		public void Dispose() { }
 	}
 

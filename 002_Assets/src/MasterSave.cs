@@ -20,5 +20,6 @@ public class MasterSave : MonoBehaviour {
 			+ "\nequipped=" + Stuff.armor_equipped + "," + Stuff.helmet_equipped + "," + Stuff.shoes_equipped;
 		PlayerPrefs.SetString("data", data);
 		PlayerPrefs.Save();
+		Stuff.can_exit_safely = true;
 	}
 }

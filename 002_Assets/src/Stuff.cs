@@ -36,7 +36,7 @@ public class Stuff : MonoBehaviour {
 	public static bool is_nighttime;
 	public static bool is_videoAd_intsl_ready;
 	public static bool is_videoAd_ready;
-	public static bool just_booted_up;
+	public static bool just_booted_up = true;
 	public static bool language_has_changed;
 	public static bool language_has_changed_mapicons;
 	public static bool level_done_playing;
@@ -57,7 +57,7 @@ public class Stuff : MonoBehaviour {
 	public static bool share_screenshot_achievement;
 	public static bool share_screenshot_missionend;
 	public static bool share_screenshot_pause;
-	public static bool show_1stboot_house_ad;
+	public static bool show_1stboot_house_ad = true;
 	public static bool slowmo_grenade_on;
 	public static bool sniper_on_roof;
 	public static bool soldier_canyellat_Player;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Advertisements;
 
 // The game's glue to the channel's SDK: one object, kept across scenes, that the SDK's messages reach by name.
 public class MyGameManagerController : MonoBehaviour
@@ -15,5 +16,11 @@ public class MyGameManagerController : MonoBehaviour
 			instance = manager.AddComponent<MyGameManagerController>();
 		}
 		return instance;
+	}
+
+	// The SDK's message once a rewarded video was watched to the end (UnityAds_Control.ShowVideo names it).
+	public void videoReward(string message)
+	{
+		UnityAds_Control.HandleShowResult(ShowResult.Finished);
 	}
 }
