@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class tip_selector : MonoBehaviour {
 
-	public string[] general_tips = new string[6];
+	public string[] general_tips = new string[8];
 	public string[] reminders = new string[6];
 	public string[] attack_tips = new string[2];
 	public string[] survive_tips = new string[1];
 	public string[] gather_tips = new string[2];
 	public string[] rescue_tips = new string[3];
-	public string[] sniper_tips = new string[2];
+	public string[] sniper_tips = new string[3];
 	public string[] boss_tips = new string[1];
 
 	public int selection = 0;

@@ -1,0 +1,134 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// J5 choose a mission on the war map, J6 load it
+public class MissionChoiceTests : GameTest
+{
+	const string Panel = "UI_Root/Camera/Anchor/Window_Root/Panel_mission";
+
+	static UISprite Sprite(string path) { return Host.Create(path, typeof(UISprite)).GetComponent<UISprite>(); }
+
+	/// <summary>The war map's mission panel, the generator and the given map icons, wired as the Inspector would.</summary>
+	static void WarMap(params string[] icons)
+	{
+		Host.Create("MISSION_GENERATOR", typeof(_Mission_Generator_ZO));
+		Scenes.Label(Panel + "/mission_title", "");
+		Scenes.Label(Panel + "/mission_description", "");
+		Host.Create(Panel + "/Button_decline_default");
+		Host.Create(Panel + "/Button_accept");
+		Host.Create(Panel + "/Label_weapons");
+		GameObject panel = Host.Create(Panel, typeof(mission_helper_video), typeof(mission_decline_update));
+		panel.GetComponent<mission_decline_update>().arrow = Host.Create(Panel + "/arrow");
+		var helper = panel.GetComponent<mission_helper_video>();
+		helper.item_sprite = Sprite(Panel + "/helper/item");
+		helper.item_sprite_obj = helper.item_sprite.gameObject;
+		helper.background = Sprite(Panel + "/helper/background");
+		helper.background_obj = helper.background.gameObject;
+		helper.lightning = Sprite(Panel + "/helper/lightning");
+		helper.blue_button = Sprite(Panel + "/helper/button");
+		helper.watch_text = Scenes.Label(Panel + "/helper/watch_text", "");
+		foreach (string icon in icons)
+		{
+			Scenes.Label("locations/" + icon + "/Label", "");
+			Scenes.WireFonts(Host.Create("locations/" + icon, typeof(Mission_Selector_Infinite_ZO)).GetComponent<Mission_Selector_Infinite_ZO>());
+		}
+		Host.Create("recheck", typeof(recheck_locations_afterRestore)).GetComponent<recheck_locations_afterRestore>().locations = GameObject.Find("locations");
+	}
+
+	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
+	static void NoExceptions() { Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error")); }
+
+	[Fact]
+	public void ClickingTheHighwayShowsItsMissionAndFillsTheSettings()
+	{
+		Stuff.player_level = 12;
+		Host.Scene("war_map", () => WarMap("location_00", "location_03"));
+		Host.Run(0.2f);
+		var generator = GameObject.Find("MISSION_GENERATOR").GetComponent<_Mission_Generator_ZO>();
+		string shown = Text("locations/location_03/Label");
+		Assert.NotEqual("", shown);
+
+		Host.Click(GameObject.Find("locations/location_03"));
+		Assert.Equal("level_highway_A", Stuff.location);
+		Assert.StartsWith(Language.Get("STATS_MISSIONS_HIGHWAY") + " - " + shown, Text(Panel + "/mission_title"));
+		Assert.Equal(generator.decription_mission_all[3], Text(Panel + "/mission_description"));
+		Assert.Equal(generator.type_mission[3], Stuff.mission_type);
+		Assert.Contains(Stuff.mission_type, new[] { "ATTACK", "SURVIVE", "GATHER", "RESCUE", "DEFEND", "SNIPER" });
+		Assert.Equal(generator.mission_level[3], Stuff.mission_level);
+		Assert.InRange(Stuff.zombies_onscreen, 6, 10);
+		Assert.InRange(Stuff.zombie_prespawn_amount, 0, 6);
+		Assert.InRange(Stuff.total_enemies, 8, 50);
+		Assert.InRange(Stuff.time, 60, 240);
+		Assert.InRange(Stuff.gather_pickups_goal, 1, 4);
+		Assert.Equal(500, Stuff.defendtarget_sethealth);
+		Assert.Matches("^zombie_[0-9]{2}_", Stuff.zombie_6);
+		Assert.StartsWith("pow", Stuff.mission_helper);
+
+		// a restored save asks the icons to label themselves again
+		generator.type_mission[3] = "SNIPER";
+		Stuff.recheck_locations = true;
+		Host.Run(0.2f);
+		Assert.Equal(Language.Get("MISSIONTYPE_SNIPER"), Text("locations/location_03/Label"));
+		NoExceptions();
+	}
+
+	[Fact]
+	public void AHigherPlayerLevelGivesHigherLevelMissions()
+	{
+		Stuff.player_level = 1;
+		Host.Scene("war_map", () => Host.Create("MISSION_GENERATOR", typeof(_Mission_Generator_ZO)));
+		Host.Step();
+		var low = GameObject.Find("MISSION_GENERATOR").GetComponent<_Mission_Generator_ZO>();
+		Stuff.player_level = 25;
+		Host.Scene("war_map", () => Host.Create("MISSION_GENERATOR_B", typeof(_Mission_Generator_ZO)));
+		Host.Step();
+		var high = GameObject.Find("MISSION_GENERATOR_B").GetComponent<_Mission_Generator_ZO>();
+		Assert.True(high.mission_level.Min() > low.mission_level.Max());
+		Assert.True(high.xp_reward_mission.Min() > low.xp_reward_mission.Max());
+		// a first-level player meets only civilians and the police zombie
+		Assert.All(low.zombie_1_mission.Concat(low.zombie_6_mission), name => Assert.InRange(int.Parse(name.Substring(7, 2)), 0, 7));
+	}
+
+	[Fact]
+	public void TheAcceptButtonWaitsForARealWeapon()
+	{
+		Host.Scene("war_map", () => WarMap("location_00"));
+		Stuff.weapons_equipped[0] = "000";
+		Stuff.weapons_equipped[1] = "12345";
+		Host.Step();
+		Assert.Null(GameObject.Find(Panel + "/Button_accept"));
+		Assert.NotNull(GameObject.Find(Panel + "/Label_weapons"));
+		Stuff.weapons_equipped[1] = "76845628";
+		Host.Step();
+		Assert.NotNull(GameObject.Find(Panel + "/Button_accept"));
+		Assert.Null(GameObject.Find(Panel + "/Label_weapons"));
+	}
+
+	[Fact]
+	public void ThePreloaderLoadsTheMissionAfterFiveSecondsWithATip()
+	{
+		Stuff.location = "level_highway_A";
+		Stuff.mission_type = "SNIPER";
+		Random.seed = 4;
+		Host.OnLoad("mission_loader", () =>
+		{
+			Host.Create("mission_loader", typeof(mission_loader_script));
+			Host.Create("tip", typeof(UILabel), typeof(tip_selector));
+		});
+		Host.Scene("mission_preloader", () =>
+		{
+			Object.DontDestroyOnLoad(Host.Create("_SuperSpawner"));
+			Host.Create("mission_preloader", typeof(mission_preloader));
+		});
+		Host.Step(2);
+		Assert.Equal("mission_loader", Application.loadedLevelName);
+		Assert.Null(GameObject.Find("_SuperSpawner"));
+		Assert.Contains(Text("tip"), new[] { "TIP_SNIPER_0", "TIP_SNIPER_1", "TIP_SNIPER_2" }.Select(Language.Get));
+		Host.Run(4.9f);
+		Assert.Equal("mission_loader", Application.loadedLevelName);
+		Host.Run(0.2f);
+		Assert.Equal("level_highway_A", Application.loadedLevelName);
+		NoExceptions();
+	}
+}
