@@ -26,4 +26,23 @@ public class itemDB : MonoBehaviour
 	public static float[] accuracyboost = new float[40];
 	public static float[] reloadboost = new float[40];
 
+	// Filled from the text asset Resources/itemDB the first time a script reads a table: a line that
+	// starts with "id" names the table of each column of the lines below it; an empty cell is skipped.
+	static itemDB()
+	{
+		string[] tables = null;
+		foreach (string line in ((TextAsset)Resources.Load("itemDB", typeof(TextAsset))).text.Split('\n'))
+		{
+			string[] cells = line.TrimEnd('\r').Split('\t');
+			if (cells[0] == "id") tables = cells;
+			else if (tables != null && cells.Length > 1 && !cells[0].StartsWith("#"))
+				for (int i = 1; i < cells.Length; i++)
+				{
+					if (cells[i] == "") continue;
+					System.Array table = (System.Array)typeof(itemDB).GetField(tables[i]).GetValue(null);
+					table.SetValue(System.Convert.ChangeType(cells[i], table.GetType().GetElementType(), System.Globalization.CultureInfo.InvariantCulture), int.Parse(cells[0]));
+				}
+		}
+	}
+
 }
