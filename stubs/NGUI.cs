@@ -19,6 +19,7 @@ public class UILabel : UIWidget
 public class UISprite : UIWidget { public string spriteName = ""; }
 public class UISlicedSprite : UISprite { }
 public class UITexture : UIWidget { public Texture mainTexture; public Material material; }
-public class UIPanel : MonoBehaviour { }
+public class UIPanel : MonoBehaviour { public Vector4 clipRange; }
+public class SpringPanel : MonoBehaviour { public Vector3 target; }
 public class UISlider : MonoBehaviour { public float sliderValue; }
 public class UIButtonScale : MonoBehaviour { }
