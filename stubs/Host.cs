@@ -29,7 +29,7 @@ public static class Host
 	{
 		foreach (GameObject go in Engine.objects) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
 		Engine.objects.Clear(); Engine.coroutines.Clear(); Engine.invokes.Clear(); Engine.destroys.Clear();
-		Engine.levels.Clear(); Engine.levelNames.Clear(); Engine.prefabs.Clear(); Engine.pendingAwake.Clear(); Engine.requests.Clear();
+		Engine.levels.Clear(); Engine.levelNames.Clear(); Engine.prefabs.Clear(); Engine.pendingAwake.Clear();
 		Engine.log.Clear(); Engine.androidCalls.Clear(); AndroidJavaObject.statics.Clear(); Engine.sounds.Clear(); Engine.urls.Clear(); Engine.animations.Clear(); Engine.levelsLoaded.Clear();
 		Engine.frame = 0; Engine.building = 0; Engine.levelLoadTime = 0; Engine.quit = false;
 		Time.now = 0; Time.unscaledNow = 0; Time.scale = 1f;

@@ -974,7 +974,6 @@ namespace UnityEngine
 			string host = Environment.GetEnvironmentVariable("GAME_PROMO_HOST");
 			if (!string.IsNullOrEmpty(host)) { var to = new Uri("http://" + host); url = new UriBuilder(url) { Host = to.Host, Port = to.Port }.Uri.ToString(); }
 			this.url = url;
-			Engine.Request(this);
 			System.Threading.Tasks.Task.Run(Fetch);
 		}
 		async System.Threading.Tasks.Task Fetch()
@@ -1065,7 +1064,6 @@ namespace UnityEngine
 		internal static readonly List<string> levelNames = new List<string>();
 		internal static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 		internal static readonly List<string> log = new List<string>(), sounds = new List<string>(), urls = new List<string>(), animations = new List<string>(), levelsLoaded = new List<string>();
-		internal static readonly List<WWW> requests = new List<WWW>();
 		internal static readonly List<string> androidCalls = new List<string>();
 		internal static readonly List<Component> pendingAwake = new List<Component>();
 		internal static int frame, building;
@@ -1298,9 +1296,6 @@ namespace UnityEngine
 			int dot = rel.LastIndexOf('.');
 			return dot > rel.LastIndexOf('/') ? rel.Substring(0, dot) : rel;
 		}
-
-		internal static Func<WWW, bool> answer;
-		internal static void Request(WWW www) { requests.Add(www); }
 
 		/// <summary>Runs one frame: Start, Update, invokes, coroutines, LateUpdate, destroys, then a pending level load.</summary>
 		public static void Step()
