@@ -511,6 +511,13 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
+		public static bool GetKeyDown(string name) { return GetKeyDown(KeyNamed(name)); }
+		static KeyCode KeyNamed(string name)
+		{
+			if (name.Length == 1 && name[0] >= 'a' && name[0] <= 'z') return KeyCode.A + (name[0] - 'a');
+			if (name.Length == 1 && name[0] >= '0' && name[0] <= '9') return KeyCode.Alpha0 + (name[0] - '0');
+			return Enum.TryParse(name.Replace(" ", ""), true, out KeyCode key) ? key : KeyCode.None;
+		}
 		public static bool GetButtonDown(string name) { return buttonsDown.Contains(name); }
 		public static bool GetButton(string name) { return buttonsHeld.Contains(name); }
 		public static bool GetButtonUp(string name) { return buttonsUp.Contains(name); }

@@ -49,12 +49,12 @@ public class Zombie_Spawn_backup : MonoBehaviour
 	public virtual void Start ()
 	{
 		alternate_zombie = (GameObject)Resources.Load ("zombie_06_male_casual");
-		enemy [0] = Stuff.zombie_1;
-		enemy [1] = Stuff.zombie_2;
-		enemy [2] = Stuff.zombie_3;
-		enemy [3] = Stuff.zombie_4;
-		enemy [4] = Stuff.zombie_5;
-		enemy [5] = Stuff.zombie_6;
+		enemy [0] = (GameObject)Resources.Load (Stuff.zombie_1);
+		enemy [1] = (GameObject)Resources.Load (Stuff.zombie_2);
+		enemy [2] = (GameObject)Resources.Load (Stuff.zombie_3);
+		enemy [3] = (GameObject)Resources.Load (Stuff.zombie_4);
+		enemy [4] = (GameObject)Resources.Load (Stuff.zombie_5);
+		enemy [5] = (GameObject)Resources.Load (Stuff.zombie_6);
 		enemy_color [0] = Stuff.zombie_color_1;
 		enemy_color [1] = Stuff.zombie_color_2;
 		enemy_color [2] = Stuff.zombie_color_3;
