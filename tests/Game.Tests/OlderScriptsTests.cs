@@ -60,4 +60,60 @@ public class OlderScriptsTests : GameTest
 		Assert.Equal(0, GameObject.Find("trailer/zombie").GetComponent<LODGroup>().forcedLOD);
 		Assert.Equal(new Color(0.12f, 0.12f, 0.12f, 1), crate.transform.Find("gun_aim").renderer.material.GetColor("_Emission"));
 	}
+
+	[Fact]
+	public void WavesRadioTankAndOlderSpawnersRun()
+	{
+		Stuff.mission_type = "WAVE";
+		Stuff.approach_type = "none";
+		Stuff.zombies_onscreen = 6;
+		string[] zombies = new Zombie_Spawn_TRAILER().zombie_array;
+		foreach (string name in zombies) Host.Prefab(name, typeof(Zombie_Brain), typeof(NavMeshAgent));
+		for (int i = 1; i <= 6; i++) typeof(Stuff).GetField("zombie_" + i).SetValue(null, zombies[i]);
+		Host.Scene("level_camp_A", () =>
+		{
+			var backup = Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count), typeof(Zombie_Spawn_backup)).GetComponent<Zombie_Spawn_backup>();
+			var trailer = Host.Create("trailer_spawner", typeof(Zombie_Spawn_TRAILER)).GetComponent<Zombie_Spawn_TRAILER>();
+			for (int i = 0; i < 6; i++)
+			{
+				GameObject point = Host.Create("_SuperSpawnerPoints/zombie_spawn_" + i, typeof(spawn_point_switch));
+				point.transform.position = Quaternion.Euler(0, 60 * i, 0) * new Vector3(0, 0, 40);
+				backup.spawn_point[i] = trailer.spawn_point[i] = point;
+				backup.spawn_point_switch[i] = point.GetComponent<spawn_point_switch>();
+			}
+			Host.Create("Player", typeof(PlayerHealth));
+			Host.Create("INIT", typeof(level_INIT));
+			Host.Create("Timer", typeof(timer));
+			Host.Create("NGUI_root/Camera/Anchor/Panel/Subtitle", typeof(UILabel));
+			var radio = Host.Create("Radio", typeof(AudioSource), typeof(Radio_Dispatcher)).GetComponent<Radio_Dispatcher>();
+			for (int i = 0; i < radio.wave_intro.Length; i++) radio.wave_intro[i] = new AudioClip { name = "wave_intro_" + i };
+		});
+		Host.Run(3f);
+		Assert.Contains(GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text, new[] { "SUBTITLE_EYESOPEN", "SUBTITLE_LETSDOTHIS", "SUBTITLE_LOCKLOAD", "SUBTITLE_STAYSHARP" }.Select(Language.Get));
+		Assert.Equal(2, Host.Sounds.Count(clip => clip.StartsWith("wave_intro_")));
+		Host.Run(10f);
+		Assert.True(Object.FindObjectsOfType<Zombie_Brain>().Length >= 8);
+		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+	}
+
+	[Fact]
+	public void TankFollowsItsPathThenCallsForTakeOut()
+	{
+		GameObject tank = null;
+		Host.Scene("level_camp_A", () =>
+		{
+			var path = Host.Create("tank_path", typeof(iTweenPath)).GetComponent<iTweenPath>();
+			path.pathName = "tank_path_1";
+			path.nodes.AddRange(new[] { new Vector3(0, 0, 100), new Vector3(50, 0, 100), new Vector3(50, 0, 60) });
+			tank = Host.Create("tank", typeof(tank_control));
+			tank.GetComponent<tank_control>().path_name = "tank_path_1";
+		});
+		Host.Run(11f);
+		Assert.Equal(100f, tank.transform.position.z, 3);
+		Assert.InRange(tank.transform.position.x, 1f, 49f);
+		Assert.False(Stuff.take_out_tank);
+		Host.Run(10.1f);
+		Assert.True(Stuff.take_out_tank);
+		Assert.Equal(new Vector3(50, 0, 60), tank.transform.position);
+	}
 }
