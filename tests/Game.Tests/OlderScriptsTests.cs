@@ -88,8 +88,9 @@ public class OlderScriptsTests : GameTest
 			var radio = Host.Create("Radio", typeof(AudioSource), typeof(Radio_Dispatcher)).GetComponent<Radio_Dispatcher>();
 			for (int i = 0; i < radio.wave_intro.Length; i++) radio.wave_intro[i] = new AudioClip { name = "wave_intro_" + i };
 		});
-		Host.Run(3f);
+		Host.Run(1.2f);
 		Assert.Contains(GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text, new[] { "SUBTITLE_EYESOPEN", "SUBTITLE_LETSDOTHIS", "SUBTITLE_LOCKLOAD", "SUBTITLE_STAYSHARP" }.Select(Language.Get));
+		Host.Run(2f);
 		Assert.Equal(2, Host.Sounds.Count(clip => clip.StartsWith("wave_intro_")));
 		Host.Run(10f);
 		Assert.True(Object.FindObjectsOfType<Zombie_Brain>().Length >= 8);
