@@ -570,6 +570,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 				UpdateInventory();
 				Stuff.inventory_button_clicked = false;
 				break;
+			case "Select Weapon 2 LOCK": case "Select Equip 3 LOCK": case "Select Equip 4 LOCK": case "Tech 3 LOCK": case "Tech 4 LOCK": case "Tech 5 LOCK":
+				UnlockSlot(Stuff.inventory_slot);
+				Stuff.inventory_button_clicked = false;
+				break;
 			}
 		}
 		//-------------------------------------------------------//

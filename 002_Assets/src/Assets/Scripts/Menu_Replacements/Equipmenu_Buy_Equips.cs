@@ -24,14 +24,14 @@ public class equipmenu_buy_equips : MonoBehaviour
 		if (sub == "equ")
 		{
 			item_ID = int.Parse(main_object.name.Substring(3)) + 74;
-			Stuff.selected_item = itemDB.items[item_ID];
+			Stuff.selected_item = itemDB.hgc[item_ID];
 			loadout_script.BuyItem(item_ID);
 			loadout_script.star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/" + main_object.name).transform;
 		}
 		else if (sub == "pow")
 		{
 			item_ID = int.Parse(main_object.name.Substring(3)) + 84;
-			Stuff.selected_item = itemDB.items[item_ID];
+			Stuff.selected_item = itemDB.hgc[item_ID];
 			loadout_script.BuyItem(item_ID);
 			loadout_script.star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/" + main_object.name).transform;
 		}
