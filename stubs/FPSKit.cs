@@ -3,3 +3,22 @@
 using UnityEngine;
 
 public class HitBox : MonoBehaviour { }
+
+/// <summary>The death effect on the player's camera: `dead` while the player lies dead.</summary>
+public class DeathEffects : MonoBehaviour { public bool dead; }
+
+/// <summary>A gun under the weapon camera's GunMotion: rounds in the magazine and rounds in reserve.</summary>
+public class GunScript : MonoBehaviour { public int ammoLeft, clips; }
+
+/// <summary>The guns the player carries (on the weapon camera), the one in hand, and whether they are frozen (player dead).</summary>
+public class PlayerWeapons : MonoBehaviour
+{
+	public GameObject[] weapons = new GameObject[2];
+	public int selectedWeapon;
+	public bool frozen;
+	public void Freeze() { frozen = true; }
+	public void UnFreeze() { frozen = false; }
+}
+
+/// <summary>One input of the kit's input manager, by id ("Fire1", "Reload"): held, pressed and released this frame.</summary>
+public class InputItem : MonoBehaviour { public string id = ""; public bool got, down, up; }

@@ -106,5 +106,7 @@ public static class Host
 	public static void Click(GameObject button) { button.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); }
 	/// <summary>The player presses a key (the back key is Escape) for the next frame.</summary>
 	public static void Press(KeyCode key) { Input.down.Add(key); }
+	/// <summary>The animator's state machine enters a state ("Base Layer.Attack_A_0") on a layer.</summary>
+	public static void SetState(Animator animator, string state, int layer = 0) { animator.states[layer] = Animator.StringToHash(state); }
 	public static void SetSystemLanguage(SystemLanguage language) { Application.systemLanguage = language; }
 }

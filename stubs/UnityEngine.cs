@@ -960,6 +960,21 @@ namespace UnityEngine
 		public void Sample() { }
 		public void AddClip(AnimationClip c, string name) { this[name].length = c ? c.length : 1f; }
 	}
+	public struct AnimatorStateInfo { public int nameHash { get; internal set; } }
+	/// <summary>Mecanim's animator: the state each layer is in, as the host sets it (no state machine runs here).</summary>
+	public class Animator : Behaviour
+	{
+		internal readonly Dictionary<int, int> states = new Dictionary<int, int>();
+		/// <summary>The CRC-32 of the name, as Unity hashes state names.</summary>
+		public static int StringToHash(string name)
+		{
+			uint crc = 0xFFFFFFFF;
+			foreach (byte b in System.Text.Encoding.UTF8.GetBytes(name))
+				for (int k = 0, c = b; k < 8; k++, c >>= 1) crc = ((crc ^ (uint)c) & 1) != 0 ? crc >> 1 ^ 0xEDB88320 : crc >> 1;
+			return (int)~crc;
+		}
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { nameHash = states.TryGetValue(layerIndex, out int h) ? h : 0 }; }
+	}
 
 	/// <summary>A web request, fetched on a background task. Only this machine is reached: when GAME_PROMO_HOST
 	/// ("host:port") is set, it replaces the URL's host (the game's fixed promo-code address); any other host
@@ -1029,6 +1044,7 @@ namespace UnityEngine
 	}
 	public class GUIStyle { }
 	public class GUISkin : Object { }
+	public class GUIText : Behaviour { public string text = ""; }
 	public static class GUI
 	{
 		public static GUISkin skin;
@@ -1193,7 +1209,9 @@ namespace UnityEngine
 
 		internal static void ScheduleDestroy(Object obj, double delay)
 		{
-			if (!destroys.Any(d => ReferenceEquals(d.obj, obj))) destroys.Add((obj, Time.now + delay));
+			int i = destroys.FindIndex(d => ReferenceEquals(d.obj, obj));
+			if (i < 0) destroys.Add((obj, Time.now + delay));
+			else if (destroys[i].at > Time.now + delay) destroys[i] = (obj, Time.now + delay);
 		}
 		internal static void DestroyNow(Object obj)
 		{

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 // The player's health, armor and helmet on Player, as the HUD bars, medkits, enemies, timer and radio read and write them.
+// Damage (from the enemies' ApplyDamagetoPlayer message) wears the armor, then the helmet, then health; at 0 the player is dead.
 [System.Serializable]
 public class PlayerHealth : MonoBehaviour
 {
@@ -16,5 +17,32 @@ public class PlayerHealth : MonoBehaviour
 	{
 		health = 100;
 		maxHealth = 100;
+	}
+
+	public virtual void ApplyDamagetoPlayer(object[] Arr) //damage, and whether the player caused it
+	{
+		if (dead)
+			return;
+		float damage = System.Convert.ToSingle(Arr[0]);
+		float absorbed = Mathf.Min(Mathf.Max(armor_hitpoints, 0), damage);
+		armor_hitpoints -= absorbed;
+		damage -= absorbed;
+		absorbed = Mathf.Min(Mathf.Max(helmet_hitpoints, 0), damage);
+		helmet_hitpoints -= absorbed;
+		health -= damage - absorbed;
+		if (health <= 0)
+		{
+			dead = true;
+			BroadcastMessage("Freeze", SendMessageOptions.DontRequireReceiver);
+			DeathEffects death_effects = GetComponentInChildren(typeof(DeathEffects)) as DeathEffects;
+			if (death_effects)
+				death_effects.dead = true;
+		}
+	}
+
+	public virtual void Revive()
+	{
+		health = maxHealth;
+		dead = false;
 	}
 }

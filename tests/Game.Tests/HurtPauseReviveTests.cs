@@ -1,0 +1,194 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using Xunit;
+
+// J21 enemies hurt the player, health bars; J25 pause, resume, leave; J26 death and revive
+public class HurtPauseReviveTests : GameTest
+{
+	static GameObject Player { get { return GameObject.Find("Player"); } }
+	static PlayerHealth Health { get { return Player.GetComponent<PlayerHealth>(); } }
+	static DeathEffects Death { get { return GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam").GetComponent<DeathEffects>(); } }
+	static GameObject Ui(string path) { return GameObject.Find("NGUI_root/Camera/Anchor/" + path); }
+	static string Text(string path) { return Ui(path).GetComponent<UILabel>().text; }
+	static T Add<T>(string path) where T : Component { return (T)Host.Create("NGUI_root/Camera/Anchor/" + path, typeof(T)).GetComponent(typeof(T)); }
+
+	/// <summary>A mission scene: the player (50 armor, no helmet) with weapons and the camera's death effect, the HUD bars,
+	/// the pause button with its hidden panel (resume, exit), and the revive panel (yes, no).</summary>
+	static void Mission()
+	{
+		Stuff.mission_type = "ATTACK";
+		Stuff.armor_equipped = "7645875";
+		Host.Scene("level_camp_A", () =>
+		{
+			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
+			GameObject player = Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(ImpactReceiver), typeof(DemoFppCharaJS));
+			player.tag = "Player";
+			player.GetComponent<PlayerHealth>().armor_hitpoints = player.GetComponent<PlayerHealth>().armor_max = 50;
+			Host.Create("Player/Weapon Camera", typeof(PlayerWeapons));
+			Host.Create("Player/Weapon Camera/GunMotion/SG_B_45387", typeof(GunScript));
+			Host.Create("Player/Weapon Camera/cam_animnode/mainCam", typeof(Animation), typeof(DeathEffects));
+			Host.Create("INIT", typeof(level_INIT), typeof(player_setup));
+			Host.Create("Timer", typeof(timer));
+			Host.Create("MusicPlayer", typeof(AudioSource));
+			Host.Create("Control_Freak", typeof(DemoFppGameJS));
+			foreach (string bar in new[] { "health", "armor", "helmet" }) Add<UISlicedSprite>("Panel/bar_" + bar);
+			Add<bar_disable_enable>("Panel/bar_health");
+			Add<bar_health_update>("Panel/bar_health").label = Add<UILabel>("Panel/bar_health_label");
+			Add<bar_armor_update>("Panel/bar_armor").armor_label = Add<UILabel>("Panel/bar_armor_label");
+			Add<bar_helmet_update>("Panel/bar_helmet").helmet_label = Add<UILabel>("Panel/bar_helmet_label");
+			var pause = Add<button_pause>("Panel/Button_pause");
+			pause.slider = Add<UISlider>("Panel_pause/Slider_look");
+			pause.slider_smoothing = Add<UISlider>("Panel_pause/Slider_smooth");
+			pause.pause_panel = Ui("Panel_pause");
+			Add<button_pause_resume>("Panel_pause/Button_resume");
+			Add<button_pause_exit>("Panel_pause/Button_exit").label_top = Add<UILabel>("Panel_pause/Label_top");
+			pause.pause_panel.SetActive(false);
+			Add<button_revive_yes>("Panel_revive/Button_yes").panel_revive = Ui("Panel_revive");
+			Add<button_revive_no>("Panel_revive/Button_no").panel_revive = Ui("Panel_revive");
+		});
+		Host.Step();
+	}
+
+	[Fact]
+	public void ZombieHandHitsArmorThenHealthPushesBackAndBarsFollow()
+	{
+		Mission();
+		GameObject zombie = Host.Create("zombie_01", typeof(Zombie_Brain), typeof(Animator));
+		zombie.transform.position = new Vector3(0, 0, 1);
+		zombie.GetComponent<Zombie_Brain>().hitpoints = 100;
+		zombie.GetComponent<Zombie_Brain>().attack_damage = 30;
+		GameObject hand = Host.Create("zombie_01/hand_R", typeof(AudioSource), typeof(SphereCollider), typeof(EnemyAttack_melee));
+		hand.GetComponent<EnemyAttack_melee>().is_right_hand = true;
+		hand.GetComponent<EnemyAttack_melee>().playerhit_sound = new AudioClip { name = "player_hit" };
+		var animator = zombie.GetComponent<Animator>();
+		Host.Step();
+		Assert.False(hand.collider.enabled);
+		Assert.Equal(200, Ui("Panel/bar_armor").transform.localScale.x);
+
+		for (int hit = 1; hit <= 2; hit++)
+		{
+			Host.SetState(animator, "Base Layer.Attack_A_0");
+			Host.Step();
+			Assert.True(hand.collider.enabled);
+			hand.SendMessage("OnTriggerEnter", Player.collider);
+			Host.SetState(animator, "Base Layer.Idle");
+			Host.Run(0.5f);
+			Assert.False(hand.collider.enabled);
+			if (hit == 1)
+			{
+				Assert.Equal("20/50", Text("Panel/bar_armor_label"));
+				Assert.Equal(80, Ui("Panel/bar_armor").transform.localScale.x, 3);
+				Assert.Equal("100/100", Text("Panel/bar_health_label"));
+				Assert.True(Player.transform.position.z < -0.5f);
+			}
+		}
+		Assert.Equal("0/50", Text("Panel/bar_armor_label"));
+		Assert.False(Ui("Panel/bar_armor").GetComponent<UISlicedSprite>().enabled);
+		Assert.Equal("90/100", Text("Panel/bar_health_label"));
+		Assert.Equal(180, Ui("Panel/bar_health").transform.localScale.x, 3);
+		Assert.False(Ui("Panel/bar_helmet").GetComponent<UISlicedSprite>().enabled);
+		Assert.Equal(2, Host.Sounds.Count(s => s == "player_hit"));
+		Assert.False(Health.dead);
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+	}
+
+	[Fact]
+	public void DogJumpPastArmorKillsThePlayer()
+	{
+		Mission();
+		GameObject dog = Host.Create("dog_01", typeof(Zombie_Dog_Brain), typeof(Animation));
+		dog.GetComponent<Zombie_Dog_Brain>().hitpoints = 100;
+		dog.GetComponent<Zombie_Dog_Brain>().attack_damage = 40;
+		GameObject jaw = Host.Create("dog_01/jaw", typeof(AudioSource), typeof(SphereCollider), typeof(DogAttack));
+		Host.Step();
+		dog.animation.Play("jump");
+		Host.Step();
+		jaw.SendMessage("OnTriggerEnter", Player.collider);
+		Host.Step(2);
+		Assert.Equal(-10, Health.health);
+		Assert.Equal(0, Health.armor_hitpoints);
+		Assert.True(Health.dead);
+		Assert.True(Death.dead);
+		Assert.True(GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().frozen);
+		Assert.False(Ui("Panel/bar_health").GetComponent<UISlicedSprite>().enabled);
+		jaw.SendMessage("OnTriggerEnter", Player.collider);
+		Assert.Equal(-10, Health.health);
+	}
+
+	[Fact]
+	public void PauseResumeThenExitSavesTheLoadoutAndLoadsWarMap()
+	{
+		Stuff.weapons_equipped = new[] { "3454370", "000" };
+		Stuff.weapon_ammo[2] = 60;
+		PlayerPrefs.SetFloat("look_pref", 0.3f);
+		Mission();
+		var chara = Player.GetComponent<DemoFppCharaJS>();
+		var controls = GameObject.Find("Control_Freak").GetComponent<DemoFppGameJS>();
+		Assert.Equal(0.3f, chara.aimSensitivity);
+		Assert.Equal(0.1f, chara.aimSmoothingTime, 5);
+		GameObject.Find("MusicPlayer").audio.loop = true;
+		GameObject.Find("MusicPlayer").audio.Play();
+
+		Host.Press(KeyCode.Escape);
+		Host.Step();
+		Assert.True(Stuff.paused);
+		Assert.True(Time.timeScale < 0.001f);
+		Assert.False(controls.enabled);
+		Assert.False(GameObject.Find("MusicPlayer").audio.isPlaying);
+		Assert.True(Ui("Panel_pause").activeSelf);
+		Ui("Panel_pause/Slider_look").GetComponent<UISlider>().sliderValue = 0.8f;
+		Host.Click(Ui("Panel_pause/Button_resume"));
+		Assert.Equal(1f, Time.timeScale);
+		Assert.True(Stuff.paused);
+		Host.Run(0.25f);
+		Assert.False(Stuff.paused);
+		Assert.True(controls.enabled);
+		Assert.Null(Ui("Panel_pause"));
+		Assert.Equal(0.8f, chara.aimSensitivity);
+		Assert.Equal(0.8f, PlayerPrefs.GetFloat("look_pref"));
+
+		GameObject.Find("INIT").GetComponent<player_setup>().WeaponLoadout();
+		var gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387").GetComponent<GunScript>();
+		Assert.Equal(60, gun.clips);
+		gun.clips = 42;
+		Host.Click(Ui("Panel/Button_pause"));
+		Assert.True(Stuff.paused);
+		Host.Click(Ui("Panel_pause/Button_exit"));
+		Assert.Equal("Loading...", Text("Panel_pause/Label_top"));
+		Assert.True(Host.RunUntil(() => Application.loadedLevelName == "war_map", 2f));
+		Assert.True(Stuff.exit_mission);
+		Assert.Equal(42, Stuff.weapon_ammo[2]);
+		Assert.Null(GameObject.Find("_SuperSpawner"));
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+	}
+
+	[Fact]
+	public void DeadPlayerRevivedByYesOrByTheWatchedVideoAndNoFailsTheMission()
+	{
+		Mission();
+		Host.Run(0.5f);
+		object[] lethal = { 500f, false };
+		Player.SendMessage("ApplyDamagetoPlayer", lethal);
+		Assert.True(Health.dead && Death.dead);
+		Host.Click(Ui("Panel_revive/Button_yes"));
+		Assert.False(Health.dead);
+		Assert.Equal(100, Health.health);
+		Assert.False(Death.dead);
+		Assert.False(GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().frozen);
+		Assert.Contains("mainCam:Null", Host.Animations);
+		Assert.Equal(1400, Ui("Panel_revive").transform.localPosition.y);
+
+		Player.SendMessage("ApplyDamagetoPlayer", lethal);
+		Stuff.video_revive = true;
+		UnityAds_Control.HandleShowResult(ShowResult.Finished);
+		Assert.True(Host.RunUntil(() => !Health.dead, 1f));
+		Assert.False(Stuff.revive_player);
+
+		Player.SendMessage("ApplyDamagetoPlayer", lethal);
+		Host.Click(Ui("Panel_revive/Button_no"));
+		Assert.True(Stuff.mission_failed);
+		Assert.True(Health.dead);
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+	}
+}
