@@ -19,7 +19,7 @@ public class PlayerHealth : MonoBehaviour
 		maxHealth = 100;
 	}
 
-	public virtual void ApplyDamagetoPlayer(object[] Arr) //damage, and whether the player caused it
+	public virtual void ApplyDamagetoPlayer(object[] Arr) //{ damage, bool } from the enemies and the fall trigger
 	{
 		if (dead)
 			return;
