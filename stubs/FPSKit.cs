@@ -22,3 +22,9 @@ public class PlayerWeapons : MonoBehaviour
 
 /// <summary>One input of the kit's input manager, by id ("Fire1", "Reload"): held, pressed and released this frame.</summary>
 public class InputItem : MonoBehaviour { public string id = ""; public bool got, down, up; }
+
+/// <summary>A drag input of the kit's input manager (look X/Y): how far the view turns for a drag.</summary>
+public class Drag : MonoBehaviour { public float sensitivity = 1f; }
+
+/// <summary>The kit's hit points for an enemy that weapons damage.</summary>
+public class EnemyDamageReceiver : MonoBehaviour { public float hitPoints; }

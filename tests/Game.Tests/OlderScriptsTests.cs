@@ -117,4 +117,52 @@ public class OlderScriptsTests : GameTest
 		Assert.True(Stuff.take_out_tank);
 		Assert.Equal(new Vector3(50, 0, 60), tank.transform.position);
 	}
+
+	[Fact]
+	public void OldTutorialRunsItsStepsAndASniperFreesItsPath()
+	{
+		Tutorial_Control control = null;
+		GameObject sniper = Host.Prefab("sniper", typeof(EnemyDamageReceiver), typeof(BoxCollider), typeof(sniper_control));
+		sniper.GetComponent<sniper_control>().hitpoints_max = 50;
+		Host.Scene("tutorial", () =>
+		{
+			GameObject spawner = Host.Create("_SuperSpawner", typeof(AudioSource), typeof(Tutorial_Control), typeof(Tutorial_Airstrike), typeof(SniperSpawner_script), typeof(Tutorial_InfantrySpawner), typeof(Tutorial_VehicleSpawner));
+			control = spawner.GetComponent<Tutorial_Control>();
+			Host.Create("Player", typeof(PlayerHealth));
+			Host.Create("Player/Weapon Camera", typeof(PlayerWeapons));
+			Host.Create("INIT", typeof(player_setup));
+			Host.Create("NGUI_setup", typeof(NGUI_setup_script_Tutorial));
+			Host.Create("MusicPlayer", typeof(AudioSource));
+			Host.Create("Manager/InputManager/MouseX", typeof(Drag));
+			Host.Create("Manager/InputManager/MouseY", typeof(Drag));
+			foreach (var f in typeof(Tutorial_Control).GetFields())
+				if (f.FieldType == typeof(AudioClip)) f.SetValue(control, new AudioClip { name = f.Name });
+				else if (f.FieldType == typeof(GameObject) && f.GetValue(control) == null) f.SetValue(control, Host.Create("tutorial_ui/" + f.Name, typeof(Animation)));
+				else if (f.FieldType == typeof(InputItem)) f.SetValue(control, Host.Create("Manager/InputManager/" + f.Name, typeof(InputItem)).GetComponent<InputItem>());
+			var snipers = spawner.GetComponent<SniperSpawner_script>();
+			snipers.enemy = sniper;
+			for (int i = 0; i < 3; i++) snipers.spawn_point[i] = Host.Create("sniper_start_" + i).transform;
+			var path = Host.Create("sniper_path", typeof(iTweenPath)).GetComponent<iTweenPath>();
+			path.pathName = "ruined_city_path_sniper_2";
+			path.nodes.AddRange(new[] { new Vector3(0, 10, 50), new Vector3(10, 10, 50) });
+		});
+		Host.Run(15.5f);
+		Assert.Equal(20f, control.player.health);
+		Assert.True(control.arrow_medkit.activeSelf);
+		Assert.Equal("C_medkit", control.audio.clip.name);
+
+		control.sniper_go = true;
+		Host.Run(8f);
+		sniper_control spawned = Object.FindObjectOfType<sniper_control>();
+		Assert.NotNull(spawned);
+		Host.Run(4f);
+		Assert.True(Stuff.sniper_on_roof);
+		spawned.GetComponent<EnemyDamageReceiver>().hitPoints = 0;
+		Host.Step(2);
+		var spawner = GameObject.Find("_SuperSpawner").GetComponent<SniperSpawner_script>();
+		Assert.Equal(0, spawner.enemy_amount);
+		Assert.DoesNotContain(true, spawner.path_occupied);
+		Assert.Equal(2, Stuff.level_sniper_kills);
+		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+	}
 }
