@@ -165,4 +165,68 @@ public class OlderScriptsTests : GameTest
 		Assert.Equal(2, Stuff.level_sniper_kills);
 		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
 	}
+
+	[Fact]
+	public void ExtrasRunWithoutErrors()
+	{
+		GameObject bullet = Host.Prefab("tank_bullet", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), typeof(enemy_bullet_damage));
+		bullet.GetComponent<enemy_bullet_damage>().lifespan = 10f;
+		GameObject flash = Host.Prefab("muzzleflash", typeof(muzzleflash_destroy));
+		GameObject player = null, near = null, far = null, shadow = null, hips = null, brief = null;
+		tank_fire tank = null;
+		Host.Scene("level_factory_B", () =>
+		{
+			player = Host.Create("Player");
+			player.tag = "Player";
+			Host.Create("Player/Weapon Camera/cam_animnode", typeof(Animation));
+			Host.Create("player_lock", typeof(player_position_check)).GetComponent<player_position_check>().position_check = new Vector3(1, 0, 1);
+			near = Host.Create("house_near", typeof(MeshRenderer), typeof(hide_polygons_25));
+			near.transform.position = new Vector3(10, 0, 0);
+			far = Host.Create("house_far", typeof(MeshRenderer), typeof(hide_polygons_50), typeof(hide_polygons_city));
+			far.transform.position = new Vector3(100, 0, 0);
+			hips = Host.Create("zombie/hips");
+			hips.transform.position = new Vector3(3, 1, 4);
+			shadow = Host.Create("zombie_shadow", typeof(attach_shadow_to_hips));
+			shadow.GetComponent<attach_shadow_to_hips>().hips = hips.transform;
+			brief = Host.Create("blood", typeof(DeadTime));
+			brief.GetComponent<DeadTime>().deadTime = 1f;
+			Host.Create("sprite", typeof(sprite_lookat), typeof(distance_measurer), typeof(StopCAM), typeof(Animation));
+			Host.Create("crate", typeof(MeshRenderer), typeof(crate_collision_test));
+			Host.Create("lightmaps", typeof(lightmap_load), typeof(get_screen_info), typeof(test_set_screen_resolution));
+			Host.Create("covers", typeof(position_list_script), typeof(position_list_script_inspectortest), typeof(sniper_pos_info));
+			Host.Create("leftovers", typeof(trailer_killzombie), typeof(in_shadow), typeof(getcolor_test), typeof(fps_position_checker), typeof(Glow_turn_on_off), typeof(puke_shrink), typeof(back_to_menu), typeof(disable_mobile_controls), typeof(workarea), typeof(Mission_Control), typeof(_Mission_Generator_ZO_nexus));
+			var path = Host.Create("sky_path", typeof(iTweenPath)).GetComponent<iTweenPath>();
+			path.pathName = "path_sky_1";
+			path.nodes.Add(new Vector3(0, 50, 0));
+			Host.Create("plane", typeof(path_test));
+			Host.Create("Barrier_System/tank_target").transform.position = new Vector3(0, 0, -50);
+			tank = Host.Create("tank", typeof(AudioSource), typeof(tank_fire)).GetComponent<tank_fire>();
+			Host.Create("tank/shoot_from");
+			tank.bulletPrefab = bullet.transform;
+			tank.muzzleflash = flash.transform;
+			var measure = GameObject.Find("sprite").GetComponent<distance_measurer>();
+			measure.point_A = player.transform;
+			measure.point_B = hips.transform;
+			GameObject.Find("sprite").GetComponent<StopCAM>().camAnim = GameObject.Find("sprite").GetComponent<Animation>();
+		});
+		Host.Step();
+		tank.ready_to_fire = true;
+		Host.Run(1.5f);
+		GameObject.Find("sprite").SendMessage("OnMouseDown");
+		Host.Run(6f);
+
+		Assert.Equal(new Vector3(1, 0, 1), player.transform.position);
+		Assert.True(near.renderer.enabled);
+		Assert.False(far.renderer.enabled);
+		Assert.Equal(new Vector3(3, 0, 4), shadow.transform.position);
+		Assert.False(brief);
+		Assert.Equal(Vector3.Distance(new Vector3(1, 0, 1), new Vector3(3, 1, 4)), GameObject.Find("sprite").GetComponent<distance_measurer>().distance, 3);
+		Assert.InRange(GameObject.Find("plane").transform.position.y, 10f, 40f);
+		enemy_bullet_damage shot = Object.FindObjectOfType<enemy_bullet_damage>();
+		Assert.NotNull(shot);
+		Assert.Empty(Object.FindObjectsOfType<muzzleflash_destroy>());
+		shot.SendMessage("OnCollisionEnter", new Collision { gameObject = player, transform = player.transform });
+		Assert.False(shot.collider.enabled);
+		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+	}
 }
