@@ -1,5 +1,6 @@
 // Stand-in for the FPS kit's classes that the game's scripts name (the player's weapons, input and
-// effects are not in this code): only the members the scripts call.
+// effects are not in this code), and for the standard assets' first-person motor (CharacterMotor) that
+// the player carries beside it: only the members the scripts call.
 using UnityEngine;
 
 public class HitBox : MonoBehaviour { }
@@ -22,3 +23,9 @@ public class PlayerWeapons : MonoBehaviour
 
 /// <summary>One input of the kit's input manager, by id ("Fire1", "Reload"): held, pressed and released this frame.</summary>
 public class InputItem : MonoBehaviour { public string id = ""; public bool got, down, up; }
+
+/// <summary>The standard assets' first-person motor on Player (desktop controls): its top walking speeds (Unity's defaults).</summary>
+public class CharacterMotor : MonoBehaviour { public CharacterMotorMovement movement = new CharacterMotorMovement(); }
+
+[System.Serializable]
+public class CharacterMotorMovement { public float maxForwardSpeed = 10f, maxSidewaysSpeed = 10f, maxBackwardsSpeed = 10f; }

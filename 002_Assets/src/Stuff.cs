@@ -155,7 +155,7 @@ public class Stuff : MonoBehaviour {
 	public static int zombie_prespawn_amount;
 	public static int zombies_onscreen;
 
-	public static float adjusted_player_speed;
+	public static float adjusted_player_speed = 10; //the player's walking speed before a weapon's weight (the first-person motor's own)
 	public static float defendtarget_hitpoints;
 	public static float hurt_soldier_1_hitpoints;
 	public static float hurt_soldier_2_hitpoints;

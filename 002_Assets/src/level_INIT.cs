@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// The mission's start and end on INIT: picks the defend target, puts the player at a start position,
+// The mission's start and end on INIT: picks the gather kind and the defend target, puts the player at a start position,
 // readies the spawner, ends a SURVIVE/RESCUE mission when the time is up, and tells the radio once the mission is complete.
 [System.Serializable]
 public class level_INIT : MonoBehaviour
@@ -25,6 +25,8 @@ public class level_INIT : MonoBehaviour
 		spawnerglobal = GameObject.Find("_SuperSpawner").GetComponent(typeof(spawner_global)) as spawner_global;
 		zombie_count = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
 		player = GameObject.Find("Player");
+		if (Stuff.mission_type == "GATHER")
+			Stuff.gather_type = Random.Range(0, 2) == 0 ? "GAS" : "FOOD"; //the kinds GatherDump_script takes; read by the gather scripts' Start
 	}
 
 	public virtual void Start()
