@@ -1,0 +1,282 @@
+using UnityEngine;
+using Xunit;
+
+// J22 mission objectives; J23 equipment and tech; J24 weapons and ammo in a mission
+public class ObjectivesEquipmentWeaponsTests : GameTest
+{
+	static GameObject Player { get { return GameObject.Find("Player"); } }
+	static Zombie_Count Count { get { return GameObject.Find("_SuperSpawner").GetComponent<Zombie_Count>(); } }
+	static GameObject Ui(string path) { return GameObject.Find("NGUI_root/Camera/Anchor/" + path); }
+	static string Text(string path) { return Ui(path).GetComponent<UILabel>().text; }
+	static GameObject Make(string path, params System.Type[] components) { return Host.Create(path, components); }
+	static void Touch(GameObject trigger, Collider other) { trigger.SendMessage("OnTriggerEnter", other); }
+	const string Reload = "NGUI_root/Camera/Anchor/Panel_weapon/Button_reload";
+	static GameObject MoneyIcon { get { return GameObject.Find(Reload).GetComponent<buy_ammo_ingame>().money_icon; } }
+	static InputItem ReloadInput { get { return GameObject.Find("Manager/InputManager/Reload").GetComponent<InputItem>(); } }
+	static string AmmoLabel { get { return Text("Panel_weapon/Button_reload/Label_ammo"); } }
+	static int[] Money { get { return new[] { Stuff.mg_player_array[10], Stuff.mg_bin_array[5], Stuff.mg_bin_array[4] }; } }
+
+	/// <summary>A mission scene: the spawner, the player (tagged, with its controllers and weapon camera) and INIT.</summary>
+	static void Mission(string type, System.Action more)
+	{
+		Stuff.mission_type = type;
+		Host.Scene("level_camp_A", () =>
+		{
+			Make("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
+			Make("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(DemoFppCharaJS), typeof(CharacterMotor)).tag = "Player";
+			Make("Player/Weapon Camera", typeof(PlayerWeapons));
+			Make("INIT", typeof(level_INIT));
+			more();
+		});
+		Host.Step();
+	}
+
+	/// <summary>A zombie (made on the first call) whose right hand hits the target `hits` times with 30 damage.</summary>
+	static void ZombieHits(GameObject target, int hits)
+	{
+		GameObject zombie = GameObject.Find("zombie_01"), hand = GameObject.Find("zombie_01/hand_R");
+		if (zombie == null)
+		{
+			zombie = Make("zombie_01", typeof(Zombie_Brain), typeof(Animator));
+			zombie.GetComponent<Zombie_Brain>().hitpoints = 100;
+			zombie.GetComponent<Zombie_Brain>().attack_damage = 30;
+			hand = Make("zombie_01/hand_R", typeof(AudioSource), typeof(SphereCollider), typeof(EnemyAttack_melee));
+			hand.GetComponent<EnemyAttack_melee>().is_right_hand = true;
+			Host.Step();
+		}
+		for (int i = 0; i < hits; i++)
+		{
+			Host.SetState(zombie.GetComponent<Animator>(), "Base Layer.Attack_A_0");
+			Host.Step();
+			Touch(hand, target.collider);
+			Host.SetState(zombie.GetComponent<Animator>(), "Base Layer.Idle");
+			Host.Step();
+		}
+	}
+
+	[Fact]
+	public void GatherTwoPickupsOfTheMissionsKindDeliveredCompleteTheMission()
+	{
+		Stuff.gather_pickups_goal = 2;
+		Mission("GATHER", () =>
+		{
+			foreach (string cam in new[] { "gas", "food" })
+				Make("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/" + cam, typeof(MeshRenderer)).renderer.enabled = false;
+			var dump = Make("DropOff", typeof(AudioSource), typeof(BoxCollider), typeof(GatherDump_script)).GetComponent<GatherDump_script>();
+			Make("DropOff/DropOff_icon", typeof(Waypoint));
+			dump.HUD_scalenode = Make("DropOff/HUD", typeof(GatherDump_HUD));
+			foreach (string slots in new[] { "gas_empty", "gas_full", "food_empty", "food_full" })
+				for (int i = 0; i < 4; i++)
+				{
+					GameObject slot = Make("DropOff/" + slots + i, typeof(MeshRenderer));
+					slot.renderer.enabled = false;
+					((GameObject[])typeof(GatherDump_script).GetField(slots).GetValue(dump))[i] = slot;
+				}
+			foreach (string kind in new[] { "GAS", "FOOD" })
+				for (int i = 0; i < 2; i++)
+				{
+					var item = Make("item_" + kind + i, typeof(AudioSource), typeof(SphereCollider), typeof(GatherItem_script)).GetComponent<GatherItem_script>();
+					Make(item.name + "/Gather_icon", typeof(Waypoint));
+					item.gatherItem_object = Make(item.name + "/" + kind);
+					item.gatherItem_HUD = Make(item.name + "/HUD", typeof(GatherItem_HUD));
+				}
+		});
+		string kind0 = Stuff.gather_type, other = kind0 == "GAS" ? "FOOD" : "GAS"; //level_INIT's pick
+		Renderer carried = GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/" + kind0.ToLower()).renderer;
+		GameObject dropoff = GameObject.Find("DropOff");
+		Host.Step();
+		Assert.Equal(Waypoint.Display.Off, GameObject.Find("item_" + other + "0/Gather_icon").GetComponent<Waypoint>().DisplayStyle);
+		Touch(GameObject.Find("item_" + other + "0"), Player.collider);
+		Assert.False(Stuff.gather_is_carrying_pickup);
+
+		for (int i = 0; i < 2; i++)
+		{
+			Assert.Equal(Waypoint.Display.FullTime, GameObject.Find("item_" + kind0 + i + "/Gather_icon").GetComponent<Waypoint>().DisplayStyle);
+			Touch(GameObject.Find("item_" + kind0 + i), Player.collider);
+			Host.Step();
+			Assert.True(Stuff.gather_is_carrying_pickup && carried.enabled);
+			Assert.Null(GameObject.Find("item_" + kind0 + i));
+			Assert.Equal(Waypoint.Display.FullTime, GameObject.Find("DropOff/DropOff_icon").GetComponent<Waypoint>().DisplayStyle);
+			Touch(dropoff, Player.collider);
+			Host.Step();
+			Assert.False(Stuff.gather_is_carrying_pickup || carried.enabled);
+			Assert.True(GameObject.Find("DropOff/" + kind0.ToLower() + "_full" + i).renderer.enabled);
+			Assert.Equal(i == 1, Stuff.mission_complete);
+		}
+		Assert.Equal(new[] { 600, 600, 0 }, new[] { Count.level_xp, Count.level_money_earned, Count.gather_pickups_left });
+		Assert.True(Count.gather_pickup_received_RADIO);
+		Assert.InRange(GameObject.Find("DropOff/HUD").transform.localScale.x, 1.05f, 1.95f); //growing to twice its size
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void ZombieHitsWearTheDefendTargetDownToAFailedMission()
+	{
+		Stuff.defendtarget_sethealth = 100;
+		Mission("DEFEND", () =>
+		{
+			Make("Sniper_RedCar_control", typeof(redcar_health_control));
+			GameObject target = Make("food_crates", typeof(BoxCollider), typeof(defend_target_health));
+			target.tag = "DefendTarget";
+			target.GetComponent<defend_target_health>().explosion_prefab = Host.Prefab("explosion");
+			Make("defend_targets", typeof(sniper_pos_info)).GetComponent<sniper_pos_info>().defend_target = target;
+		});
+		ZombieHits(GameObject.Find("food_crates"), 2);
+		Assert.Equal(40, Stuff.defendtarget_hitpoints);
+		Assert.True(Stuff.defendtarget_50health);
+		Assert.False(Stuff.defendtarget_25health || Stuff.mission_failed);
+		ZombieHits(GameObject.Find("food_crates"), 2);
+		Assert.Equal(0, Stuff.defendtarget_hitpoints);
+		Assert.True(Stuff.defendtarget_25health && Stuff.mission_failed);
+		Assert.NotNull(GameObject.Find("explosion(Clone)"));
+	}
+
+	[Fact]
+	public void SoldierHitBelowHalfIsHalfDeadAndAStrayShotKillsHimFailingTheMission()
+	{
+		Mission("RESCUE", () =>
+		{
+			var soldier = Make("soldier_hurt", typeof(AudioSource), typeof(BoxCollider), typeof(soldier_hurt_health)).GetComponent<soldier_hurt_health>();
+			soldier.gameObject.tag = "SoldierHurt";
+			soldier.damage_prefab = Host.Prefab("blood");
+			soldier.blood_emit = soldier.transform;
+		});
+		ZombieHits(GameObject.Find("soldier_hurt"), 1);
+		Assert.True(Stuff.soldier_first_hit);
+		Assert.False(Stuff.soldier_halfdead);
+		ZombieHits(GameObject.Find("soldier_hurt"), 1);
+		Assert.True(Stuff.soldier_halfdead);
+		Assert.Equal(40, Stuff.hurt_soldier_1_hitpoints);
+		GameObject.Find("soldier_hurt").SendMessage("ApplyDamage", new object[] { 400f });
+		Host.Step();
+		Assert.True(Stuff.mission_failed);
+	}
+
+	/// <summary>The equipment buttons 0-2 (medkit, grenade, blue hologram) and their prefabs on Panel_top.</summary>
+	static void EquipmentMission()
+	{
+		Stuff.tech_slot_equipped[14] = "23086752";
+		Stuff.tech_slot_equipped[15] = "47289143";
+		Stuff.tech_slot_equipped[16] = "98721563";
+		Stuff.locked_slots[2] = "uiy564fg";
+		Stuff.equip[3] = 3; Stuff.equip[23] = 69;
+		Stuff.equip[5] = 1; Stuff.equip[25] = 25;
+		Stuff.equip[9] = 1; Stuff.equip[29] = 29;
+		Mission("ATTACK", () =>
+		{
+			var prefabs = Make("NGUI_root/Camera/Anchor/Panel_top", typeof(button_equipment_prefabs)).GetComponent<button_equipment_prefabs>();
+			prefabs.grenade = Host.Prefab("grenade", typeof(Rigidbody));
+			prefabs.hologram_blue = Host.Prefab("hologram_blue", typeof(Rigidbody));
+			var holo = new GameObject("holo");
+			holo.transform.parent = prefabs.hologram_blue.transform;
+			holo.AddComponent<hologram_blue>().hologram_base = prefabs.hologram_blue;
+			holo.AddComponent<Animation>();
+			Make("Player/Weapon Camera/shoot_equip").transform.rotation = Quaternion.Euler(0, 90, 0);
+			for (int i = 0; i < 3; i++)
+			{
+				string button = "NGUI_root/Camera/Anchor/Panel_top/button" + i;
+				Make(button, typeof(AudioSource), typeof(button_equipment));
+				Make(button + "/Label", typeof(UILabel));
+				Make(button + "/Sprite", typeof(UISprite));
+			}
+		});
+	}
+
+	[Fact]
+	public void MedkitHealsBy300UpToTheMaximumAndGrenadeIsThrownForward()
+	{
+		EquipmentMission();
+		var health = Player.GetComponent<PlayerHealth>();
+		health.health = 20;
+		health.maxHealth = 500;
+		Assert.Equal("3", Text("Panel_top/button0/Label"));
+		Host.Click(Ui("Panel_top/button0"));
+		Assert.Equal(320, health.health);
+		Host.Click(Ui("Panel_top/button0"));
+		Assert.Equal(500, health.health);
+		Assert.Equal(1, Stuff.equip[3]);
+		Assert.Equal(23, Stuff.equip[23]);
+		Assert.Equal("1", Text("Panel_top/button0/Label"));
+
+		Host.Click(Ui("Panel_top/button1"));
+		GameObject grenade = GameObject.Find("grenade(Clone)");
+		Assert.Equal(10, grenade.rigidbody.velocity.x, 3);
+		Assert.Equal(3, grenade.rigidbody.velocity.y, 3);
+		Assert.Equal(0, Stuff.equip[5] + Stuff.equip[25]);
+		Assert.Equal("0", Text("Panel_top/button1/Label"));
+		Host.Click(Ui("Panel_top/button1"));
+		Assert.Single(Object.FindObjectsOfType<Rigidbody>(), r => r.name == "grenade(Clone)");
+	}
+
+	[Fact]
+	public void ThrownHologramDistractsAZombieThatEntersItOnceItIsUp()
+	{
+		EquipmentMission();
+		Host.Click(Ui("Panel_top/button2"));
+		GameObject holo = GameObject.Find("hologram_blue(Clone)/holo");
+		GameObject zombie = Make("zombie_01_walker(Clone)", typeof(Zombie_Brain));
+		Make("zombie_01_walker(Clone)/body", typeof(BoxCollider)).tag = "Enemy";
+		var brain = zombie.GetComponent<Zombie_Brain>();
+		Touch(holo, zombie.transform.Find("body").collider);
+		Assert.False(brain.is_distracted);
+		Host.Run(1f);
+		Touch(holo, zombie.transform.Find("body").collider);
+		Assert.True(brain.is_distracted);
+		Assert.Same(holo.transform, brain.distracted_target);
+		Assert.InRange(brain.distracted_time, 13.9f, 16.1f);
+		Host.Run(18f);
+		Assert.Null(GameObject.Find("hologram_blue(Clone)"));
+	}
+
+	/// <summary>The player's rifle (LG_A, id 8: ammo 40 money, clip 30, weight 8) in hand with the weapon HUD, the reload button and its input.</summary>
+	static GunScript RifleMission(int money)
+	{
+		Stuff.items_list[8] = "s0";
+		Stuff.mg_player_array[10] = money; Stuff.mg_bin_array[4] = (money + 1283) * 9; Stuff.mg_bin_array[5] = money * 7 + 15987;
+		Mission("ATTACK", () =>
+		{
+			Make("Manager/InputManager/Reload", typeof(InputItem));
+			foreach (string label in new[] { "/Label_ammo", "/Label_buyammo" }) Make(Reload + label, typeof(UILabel));
+			Make(Reload + "/weapon_icon", typeof(UISprite));
+			Make(Reload + "/sprite_money");
+			Make(Reload, typeof(AudioSource), typeof(buy_ammo_ingame));
+			Make("NGUI_root/Camera/Anchor/Panel_weapon/Button_next_gun/weapon_2nd", typeof(UISprite));
+			GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().weapons[0] = Make("Player/Weapon Camera/GunMotion/LG_A_453896", typeof(GunScript), typeof(weapon_ammo_NGUI));
+		});
+		return GameObject.Find("Player/Weapon Camera/GunMotion/LG_A_453896").GetComponent<GunScript>();
+	}
+
+	[Fact]
+	public void SelectedGunSetsIconSpeedAndAmmoLabelAndReloadButtonBuysAClipWhileMoneyLasts()
+	{
+		GunScript gun = RifleMission(79);
+		gun.SendMessage("SelectWeapon");
+		Host.Run(0.2f);
+		Assert.Equal("LG_A_rifle", GameObject.Find(Reload + "/weapon_icon").GetComponent<UISprite>().spriteName);
+		Assert.Equal(9.2f, Player.GetComponent<DemoFppCharaJS>().walkSpeed, 4);
+		Assert.Equal(9.2f, Player.GetComponent<CharacterMotor>().movement.maxForwardSpeed, 4);
+		Assert.Equal("0/0", AmmoLabel);
+
+		Host.Click(GameObject.Find(Reload));
+		int[] left = Money;
+		Assert.Equal(new[] { 39, 39 * 7 + 15987, (39 + 1283) * 9 }, left);
+		Assert.Equal(30, gun.clips);
+		Assert.Equal("-40", Text("Panel_weapon/Button_reload/Label_buyammo"));
+		Assert.True(MoneyIcon.activeSelf);
+		Assert.True(ReloadInput.down);
+		Host.Step();
+		Assert.Equal("0/30", AmmoLabel);
+		Host.Run(0.6f);
+		Assert.False(ReloadInput.down);
+		Assert.Equal("", Text("Panel_weapon/Button_reload/Label_buyammo"));
+		gun.ammoLeft = 30; gun.clips = 0;
+		Host.Step();
+		Assert.Equal("30/0", AmmoLabel);
+		Host.Click(GameObject.Find(Reload)); //39 left: too little for another clip
+		Host.Step();
+		Assert.Equal(0, gun.clips);
+		Assert.Equal(left, Money);
+		Assert.False(MoneyIcon.activeSelf);
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+	}
+}
