@@ -1,5 +1,6 @@
 // Stand-in for the FPS kit's classes that the game's scripts name (the player's weapons, input and
-// effects are not in this code): only the members the scripts call.
+// effects are not in this code), and for the standard assets' first-person motor (CharacterMotor) that
+// the player carries beside it: only the members the scripts call.
 using UnityEngine;
 
 public class HitBox : MonoBehaviour { }
@@ -28,3 +29,9 @@ public class Drag : MonoBehaviour { public float sensitivity = 1f; }
 
 /// <summary>The kit's hit points for an enemy that weapons damage.</summary>
 public class EnemyDamageReceiver : MonoBehaviour { public float hitPoints; }
+
+/// <summary>The standard assets' first-person motor on Player (desktop controls): its top walking speeds (Unity's defaults).</summary>
+public class CharacterMotor : MonoBehaviour { public CharacterMotorMovement movement = new CharacterMotorMovement(); }
+
+[System.Serializable]
+public class CharacterMotorMovement { public float maxForwardSpeed = 10f, maxSidewaysSpeed = 10f, maxBackwardsSpeed = 10f; }
