@@ -172,6 +172,11 @@ public class OlderScriptsTests : GameTest
 		GameObject bullet = Host.Prefab("tank_bullet", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), typeof(enemy_bullet_damage));
 		bullet.GetComponent<enemy_bullet_damage>().lifespan = 10f;
 		GameObject flash = Host.Prefab("muzzleflash", typeof(muzzleflash_destroy));
+		GameObject blast = Host.Prefab("explosion", typeof(DeadTime));
+		GameObject grenade = Host.Prefab("tank_grenade", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), typeof(enemy_bullet_grenade));
+		grenade.GetComponent<enemy_bullet_grenade>().lifespan = 10f;
+		grenade.GetComponent<enemy_bullet_grenade>().explosivePrefab = blast.transform;
+		tank_fire_grenade mortar = null;
 		GameObject player = null, near = null, far = null, shadow = null, hips = null, brief = null;
 		tank_fire tank = null;
 		Host.Scene("level_factory_B", () =>
@@ -194,7 +199,7 @@ public class OlderScriptsTests : GameTest
 			Host.Create("crate", typeof(MeshRenderer), typeof(crate_collision_test));
 			Host.Create("lightmaps", typeof(lightmap_load), typeof(get_screen_info), typeof(test_set_screen_resolution));
 			Host.Create("covers", typeof(position_list_script), typeof(position_list_script_inspectortest), typeof(sniper_pos_info));
-			Host.Create("leftovers", typeof(trailer_killzombie), typeof(in_shadow), typeof(getcolor_test), typeof(fps_position_checker), typeof(Glow_turn_on_off), typeof(puke_shrink), typeof(back_to_menu), typeof(disable_mobile_controls), typeof(workarea), typeof(Mission_Control), typeof(_Mission_Generator_ZO_nexus));
+			Host.Create("leftovers", typeof(trailer_killzombie), typeof(in_shadow), typeof(getcolor_test), typeof(fps_position_checker), typeof(Glow_turn_on_off), typeof(puke_shrink), typeof(back_to_menu), typeof(disable_mobile_controls), typeof(workarea), typeof(Mission_Control), typeof(_Mission_Generator_ZO_nexus), typeof(SampleSceneGUI), typeof(melee_hitboxes));
 			var path = Host.Create("sky_path", typeof(iTweenPath)).GetComponent<iTweenPath>();
 			path.pathName = "path_sky_1";
 			path.nodes.Add(new Vector3(0, 50, 0));
@@ -202,6 +207,16 @@ public class OlderScriptsTests : GameTest
 			Host.Create("Barrier_System/tank_target").transform.position = new Vector3(0, 0, -50);
 			tank = Host.Create("tank", typeof(AudioSource), typeof(tank_fire)).GetComponent<tank_fire>();
 			Host.Create("tank/shoot_from");
+			mortar = Host.Create("mortar", typeof(AudioSource), typeof(tank_fire_grenade)).GetComponent<tank_fire_grenade>();
+			Host.Create("mortar/shoot_from");
+			mortar.bulletPrefab = grenade.transform;
+			mortar.muzzleflash = flash.transform;
+			foreach (System.Type shell in new[] { typeof(enemy_bullet_tankshell), typeof(enemy_bullet_grenade_sniper) })
+			{
+				var shot = Host.Create("shells/" + shell.Name, typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), shell);
+				shell.GetField("lifespan").SetValue(shot.GetComponent(shell), 10f);
+				shell.GetField("explosivePrefab").SetValue(shot.GetComponent(shell), blast.transform);
+			}
 			tank.bulletPrefab = bullet.transform;
 			tank.muzzleflash = flash.transform;
 			var measure = GameObject.Find("sprite").GetComponent<distance_measurer>();
@@ -210,7 +225,7 @@ public class OlderScriptsTests : GameTest
 			GameObject.Find("sprite").GetComponent<StopCAM>().camAnim = GameObject.Find("sprite").GetComponent<Animation>();
 		});
 		Host.Step();
-		tank.ready_to_fire = true;
+		tank.ready_to_fire = mortar.ready_to_fire = true;
 		Host.Run(1.5f);
 		GameObject.Find("sprite").SendMessage("OnMouseDown");
 		Host.Run(6f);
@@ -225,8 +240,12 @@ public class OlderScriptsTests : GameTest
 		enemy_bullet_damage shot = Object.FindObjectOfType<enemy_bullet_damage>();
 		Assert.NotNull(shot);
 		Assert.Empty(Object.FindObjectsOfType<muzzleflash_destroy>());
-		shot.SendMessage("OnCollisionEnter", new Collision { gameObject = player, transform = player.transform });
+		Assert.NotNull(Object.FindObjectOfType<enemy_bullet_grenade>());
+		var hit = new Collision { gameObject = player, transform = player.transform };
+		shot.SendMessage("OnCollisionEnter", hit);
 		Assert.False(shot.collider.enabled);
+		GameObject.Find("shells").BroadcastMessage("OnCollisionEnter", hit);
+		Assert.Contains("cam_animnode:camshake_tankshell", Host.Animations);
 		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
 	}
 }
