@@ -21,7 +21,6 @@ public static class Host
 		return AndroidJavaObject.statics.TryGetValue(className, out var fields) && fields.TryGetValue(field, out object v) ? v : null;
 	}
 	public static bool QuitRequested { get { return Engine.quit; } }
-	public static bool Echo { get { return Engine.echo; } set { Engine.echo = value; } }
 
 	/// <summary>Forgets every object, scene, prefab, timer and record; PlayerPrefs are read again from their file;
 	/// the static fields of the given types go back to their starting values.</summary>
@@ -31,7 +30,7 @@ public static class Host
 		Engine.objects.Clear(); Engine.coroutines.Clear(); Engine.invokes.Clear(); Engine.destroys.Clear();
 		Engine.levels.Clear(); Engine.levelNames.Clear(); Engine.prefabs.Clear(); Engine.pendingAwake.Clear();
 		Engine.log.Clear(); Engine.androidCalls.Clear(); AndroidJavaObject.statics.Clear(); Engine.sounds.Clear(); Engine.urls.Clear(); Engine.animations.Clear(); Engine.levelsLoaded.Clear();
-		Engine.frame = 0; Engine.building = 0; Engine.levelLoadTime = 0; Engine.quit = false;
+		Engine.frame = 0; Engine.building = 0; Engine.quit = false;
 		Time.now = 0; Time.unscaledNow = 0; Time.scale = 1f;
 		Application.pendingLevel = null; Application.loadedLevelName = ""; Application.loadedLevel = 0;
 		Application.systemLanguage = SystemLanguage.English;

@@ -12,7 +12,7 @@ public struct LanguageCode
 		{ 0, "EN" }, { 199, "ZH" }, { 62, "FR" }, { 44, "DE" }, { 92, "ID" }, { 100, "IT" },
 		{ 109, "JA" }, { 117, "KO" }, { 143, "PT" }, { 154, "RU" }, { 53, "ES" }, { 178, "TH" } };
 
-	public static readonly LanguageCode EN = new LanguageCode(0), English = EN, ENGLISH = EN;
+	public static readonly LanguageCode EN = new LanguageCode(0), English = EN;
 	public static readonly LanguageCode ZH = new LanguageCode(199), CHINESE = ZH, ChineseSimplified = ZH;
 	public static readonly LanguageCode FR = new LanguageCode(62), DE = new LanguageCode(44), ID = new LanguageCode(92), IT = new LanguageCode(100);
 	public static readonly LanguageCode JA = new LanguageCode(109), JAPANESE = JA, Japanese = JA;

@@ -32,12 +32,10 @@ namespace UnityEngine
 		public override bool Equals(object o) { return o is Object other ? this == other : o == null && !this; }
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
-		public int GetInstanceID() { return GetHashCode(); }
 		internal Object CloneRaw() { return (Object)MemberwiseClone(); }
 
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { if (obj) Engine.ScheduleDestroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object obj)
 		{
 			GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -124,7 +122,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray(); }
 
-		public bool CompareTag(string t) { return tag == t; }
 		public void SendMessage(string method) { SendMessage(method, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string method, object value) { SendMessage(method, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string method, SendMessageOptions options) { SendMessage(method, null, options); }
@@ -162,9 +159,6 @@ namespace UnityEngine
 		public Light light { get { return GetComponent<Light>(); } }
 
 		public static GameObject Find(string name) { return Engine.Find(name); }
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.objects.Where(g => g.activeInHierarchy && g.tag == tag).ToArray(); }
 	}
 
 	public class Component : Object
@@ -187,7 +181,6 @@ namespace UnityEngine
 		public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return go.GetComponentsInChildren(type, includeInactive); }
 		public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
-		public bool CompareTag(string t) { return go.tag == t; }
 		public void SendMessage(string method) { go.SendMessage(method); }
 		public void SendMessage(string method, object value) { go.SendMessage(method, value); }
 		public void SendMessage(string method, SendMessageOptions options) { go.SendMessage(method, options); }
@@ -239,14 +232,10 @@ namespace UnityEngine
 
 	public class YieldInstruction { }
 	public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
 
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool started;
-		public bool useGUILayout = true;
-		public static void print(object message) { Debug.Log(message); }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
@@ -258,15 +247,10 @@ namespace UnityEngine
 			var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 1 ? new[] { value } : null);
 			return Engine.StartCoroutine(this, routine, methodName);
 		}
-		public void StopCoroutine(string methodName) { Engine.coroutines.Where(c => c.owner == (object)this && c.method == methodName).ToList().ForEach(c => c.done = true); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopAllCoroutines() { Engine.coroutines.Where(c => c.owner == (object)this).ToList().ForEach(c => c.done = true); }
 
 		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Time.time + time, repeat = -1 }); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Time.time + time, repeat = repeatRate }); }
-		public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == (object)this); }
 		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == (object)this && i.method == methodName); }
-		public bool IsInvoking(string methodName) { return Engine.invokes.Any(i => i.owner == (object)this && i.method == methodName); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -290,8 +274,6 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 		internal IEnumerable<Transform> Descendants() { return children.SelectMany(c => new[] { c }.Concat(c.Descendants())); }
 
@@ -318,8 +300,6 @@ namespace UnityEngine
 			Vector3 s = lossyScale, d = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(s.x == 0 ? 0 : d.x / s.x, s.y == 0 ? 0 : d.y / s.y, s.z == 0 ? 0 : d.z / s.z);
 		}
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 		public void Translate(Vector3 t) { Translate(t, Space.Self); }
 		public void Translate(Vector3 t, Space relativeTo) { position += relativeTo == Space.Self ? rotation * t : t; }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
@@ -343,25 +323,15 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public Transform FindChild(string path) { return Find(path); }
-		public void DetachChildren() { foreach (Transform c in children.ToList()) c.parent = null; }
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 	}
 
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Log("" + message); }
 		public static void Log(object message, Object context) { Log(message); }
-		public static void LogWarning(object message) { Engine.Log("Warning: " + message); }
-		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { Engine.Log("Error: " + message); }
 		public static void LogError(object message, Object context) { LogError(message); }
 		public static void LogException(Exception e) { Engine.Log("Exception: " + e); }
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-		public static void DrawRay(Vector3 start, Vector3 dir) { }
-		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-		public static void Break() { }
 	}
 
 	public static class Time
@@ -370,13 +340,10 @@ namespace UnityEngine
 		internal static float scale = 1f;
 		internal const float frameDelta = 1f / 30f;
 		public static float time { get { return (float)now; } }
-		public static float timeSinceLevelLoad { get { return (float)(now - Engine.levelLoadTime); } }
 		public static float deltaTime { get { return frameDelta * scale; } }
-		public static float smoothDeltaTime { get { return deltaTime; } }
 		public static float fixedDeltaTime = 0.02f;
 		public static float realtimeSinceStartup { get { return (float)unscaledNow; } }
 		public static float timeScale { get { return scale; } set { scale = value; } }
-		public static int frameCount { get { return Engine.frame; } }
 	}
 
 	public static class Application
@@ -388,18 +355,10 @@ namespace UnityEngine
 		public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
 		public static NetworkReachability internetReachability { get; set; } = NetworkReachability.NotReachable;
 		public static bool isPlaying { get { return true; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isLoadingLevel { get { return pendingLevel != null; } }
-		public static int targetFrameRate;
-		public static bool runInBackground;
-		public static string persistentDataPath { get { return PlayerPrefs.Folder; } }
-		public static string dataPath { get { return AppContext.BaseDirectory; } }
-		public static string unityVersion { get { return "4.6.0f3"; } }
 		public static void LoadLevel(string name) { pendingLevel = name; }
 		public static void LoadLevel(int index) { LoadLevel(Engine.levelNames.ElementAtOrDefault(index) ?? index.ToString()); }
 		public static void OpenURL(string url) { Engine.urls.Add(url); Debug.Log("OpenURL " + url); }
 		public static void Quit() { Engine.quit = true; PlayerPrefs.Save(); }
-		public static void CaptureScreenshot(string filename) { }
 	}
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
@@ -438,8 +397,6 @@ namespace UnityEngine
 		}
 		internal static void Reload() { prefs = null; }
 		public static bool HasKey(string key) { return Prefs.ContainsKey(key); }
-		public static void DeleteKey(string key) { Prefs.Remove(key); }
-		public static void DeleteAll() { Prefs.Clear(); }
 		public static void SetInt(string key, int value) { Prefs[key] = value; }
 		public static void SetFloat(string key, float value) { Prefs[key] = value; }
 		public static void SetString(string key, string value) { Prefs[key] = value; }
@@ -460,7 +417,6 @@ namespace UnityEngine
 	public class TextAsset : Object
 	{
 		public string text { get; internal set; } = "";
-		public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
 	}
 
 	public static class Resources
@@ -492,15 +448,9 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int width = 1280, height = 720;
-		public static float dpi = 160f;
-		public static bool fullScreen;
-		public static int sleepTimeout;
-		public static ScreenOrientation orientation;
 		public static Resolution[] resolutions { get { return new[] { new Resolution { width = width, height = height } }; } }
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
 	}
-	public struct Resolution { public int width, height, refreshRate; }
-	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+	public struct Resolution { public int width, height; }
 
 	public enum KeyCode { None, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, UpArrow = 273, DownArrow, RightArrow, LeftArrow, Menu = 319, Mouse0 = 323, Mouse1, Mouse2 }
 
@@ -509,8 +459,6 @@ namespace UnityEngine
 		internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), held = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
 		internal static readonly HashSet<string> buttonsDown = new HashSet<string>(), buttonsHeld = new HashSet<string>(), buttonsUp = new HashSet<string>();
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-		public static bool GetKey(KeyCode key) { return held.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 		public static bool GetKeyDown(string name) { return GetKeyDown(KeyNamed(name)); }
 		static KeyCode KeyNamed(string name)
 		{
@@ -521,14 +469,6 @@ namespace UnityEngine
 		public static bool GetButtonDown(string name) { return buttonsDown.Contains(name); }
 		public static bool GetButton(string name) { return buttonsHeld.Contains(name); }
 		public static bool GetButtonUp(string name) { return buttonsUp.Contains(name); }
-		public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
-		public static float GetAxis(string name) { return 0f; }
-		public static Vector3 mousePosition;
-		public static Vector3 acceleration;
-		public static int touchCount { get { return 0; } }
-		public static bool anyKeyDown { get { return down.Count > 0; } }
 		internal static void EndFrame() { down.Clear(); up.Clear(); buttonsDown.Clear(); buttonsUp.Clear(); }
 	}
 
@@ -539,14 +479,12 @@ namespace UnityEngine
 		public static float value { get { return (float)rng.NextDouble(); } }
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
-		public static Vector3 insideUnitSphere { get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; } }
-		public static Vector2 insideUnitCircle { get { Vector2 v; do v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; } }
 		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
 	}
 
 	public static class Mathf
 	{
-		public const float PI = (float)Math.PI, Infinity = float.PositiveInfinity, NegativeInfinity = float.NegativeInfinity, Deg2Rad = PI / 180f, Rad2Deg = 180f / PI, Epsilon = float.Epsilon;
+		public const float PI = (float)Math.PI, Infinity = float.PositiveInfinity, Deg2Rad = PI / 180f, Rad2Deg = 180f / PI;
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static int Abs(int i) { return Math.Abs(i); }
 		public static float Max(float a, float b) { return Math.Max(a, b); }
@@ -561,26 +499,15 @@ namespace UnityEngine
 		public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0f, 1f); }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-		public static float LerpAngle(float a, float b, float t) { float d = Repeat(b - a, 360f); if (d > 180f) d -= 360f; return a + d * Clamp01(t); }
-		public static float MoveTowards(float current, float target, float maxDelta) { return Abs(target - current) <= maxDelta ? target : current + Sign(target - current) * maxDelta; }
 		public static float Repeat(float t, float length) { return t - Floor(t / length) * length; }
 		public static float PingPong(float t, float length) { t = Repeat(t, length * 2f); return length - Abs(t - length); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
-		public static float Ceil(float f) { return (float)Math.Ceiling(f); }
-		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
-		public static float Round(float f) { return (float)Math.Round(f); }
-		public static int RoundToInt(float f) { return (int)Math.Round(f); }
-		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
 		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static float Cos(float f) { return (float)Math.Cos(f); }
-		public static float Tan(float f) { return (float)Math.Tan(f); }
 		public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
-		public static float Acos(float f) { return (float)Math.Acos(f); }
 		public static float Asin(float f) { return (float)Math.Asin(f); }
-		public static bool Approximately(float a, float b) { return Abs(b - a) < Math.Max(1E-06f * Math.Max(Abs(a), Abs(b)), Epsilon * 8f); }
 	}
 
 	public struct Vector2
@@ -637,8 +564,6 @@ namespace UnityEngine
 		public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
-		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDelta) { Vector3 d = target - current; float m = d.magnitude; return m <= maxDelta || m == 0f ? target : current + d / m * maxDelta; }
-		public static float Angle(Vector3 a, Vector3 b) { return Mathf.Acos(Mathf.Clamp(Dot(a.normalized, b.normalized), -1f, 1f)) * Mathf.Rad2Deg; }
 		public override string ToString() { return "(" + x.ToString("F1") + ", " + y.ToString("F1") + ", " + z.ToString("F1") + ")"; }
 	}
 
@@ -718,13 +643,7 @@ namespace UnityEngine
 		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
 		public static Color white { get { return new Color(1f, 1f, 1f); } }
 		public static Color black { get { return new Color(0f, 0f, 0f); } }
-		public static Color red { get { return new Color(1f, 0f, 0f); } }
-		public static Color green { get { return new Color(0f, 1f, 0f); } }
 		public static Color blue { get { return new Color(0f, 0f, 1f); } }
-		public static Color yellow { get { return new Color(1f, 0.92f, 0.016f); } }
-		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
-		public static Color grey { get { return gray; } }
-		public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 		public static bool operator ==(Color a, Color b) { return a.r == b.r && a.g == b.g && a.b == b.b && a.a == b.a; }
 		public static bool operator !=(Color a, Color b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Color c && this == c; }
@@ -763,64 +682,45 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public Material material = new Material();
-		public Material sharedMaterial { get { return material; } set { material = value; } }
-		public Material[] materials { get { return new[] { material }; } set { material = value.FirstOrDefault(); } }
-		public bool castShadows, receiveShadows;
-		public int lightmapIndex = -1;
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 	}
 	public class MeshRenderer : Renderer { }
 	public class LODGroup : Component { public int forcedLOD = -1; public void ForceLOD(int index) { forcedLOD = index; } }
 	public class ParticleEmitter : Component { public bool emit = true; }
-	public class SkinnedMeshRenderer : Renderer { }
 
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 5f, fieldOfView = 60f, depth, nearClipPlane = 0.3f, farClipPlane = 1000f, aspect = 1.7777f;
-		public bool orthographic;
-		public Color backgroundColor;
-		public int cullingMask = -1;
-		public static Camera main { get { return GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.camera).FirstOrDefault(c => c); } }
+		public float orthographicSize = 5f;
 	}
 
-	public class Light : Behaviour { public float intensity = 1f, range = 10f; public Color color = Color.white; }
+	public class Light : Behaviour { public float range = 10f; public Color color = Color.white; }
 
-	public enum RigidbodyConstraints { None, FreezeAll = 126 }
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
 		public float mass = 1f, drag, angularDrag = 0.05f;
-		public bool isKinematic, useGravity = true, freezeRotation;
-		public RigidbodyConstraints constraints;
+		public bool isKinematic, freezeRotation;
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(Vector3 force, ForceMode mode) { velocity += mode == ForceMode.Impulse || mode == ForceMode.VelocityChange ? force / (mode == ForceMode.Impulse ? mass : 1f) : force * Time.fixedDeltaTime / (mode == ForceMode.Force ? mass : 1f); }
 		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
 		public void AddTorque(Vector3 torque) { angularVelocity += torque * Time.fixedDeltaTime / mass; }
 		public void AddTorque(float x, float y, float z) { AddTorque(new Vector3(x, y, z)); }
-		public void AddRelativeForce(Vector3 force) { AddForce(transform.rotation * force); }
-		public void AddExplosionForce(float force, Vector3 position, float radius) { Vector3 d = transform.position - position; if (d.magnitude <= radius) AddForce(d.normalized * force); }
 		public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-		public void WakeUp() { }
 	}
 
 	public class Collider : Component { public bool enabled = true, isTrigger; }
 	public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
 	public class SphereCollider : Collider { public Vector3 center; public float radius = 0.5f; }
-	public class CapsuleCollider : Collider { public Vector3 center; public float radius = 0.5f, height = 2f; }
-	public class MeshCollider : Collider { }
 	public class CharacterController : Collider
 	{
 		public Vector3 velocity, center;
-		public bool isGrounded = true;
 		public float radius = 0.5f, height = 2f;
 		public void Move(Vector3 motion) { transform.position += motion; velocity = motion / Time.deltaTime; }
-		public void SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime); }
 	}
 
 	public class NavMeshAgent : Behaviour { public float baseOffset; }
 
-	public class Collision { public GameObject gameObject; public Collider collider; public Transform transform; public Rigidbody rigidbody; public Vector3 relativeVelocity; }
+	public class Collision { public GameObject gameObject; public Collider collider; public Transform transform; public Rigidbody rigidbody; }
 
 	public class Physics
 	{
@@ -828,7 +728,6 @@ namespace UnityEngine
 		static readonly HashSet<int> ignored = new HashSet<int>();
 		public static void IgnoreLayerCollision(int a, int b) { IgnoreLayerCollision(a, b, true); }
 		public static void IgnoreLayerCollision(int a, int b, bool ignore) { if (ignore) ignored.Add(a * 32 + b); else ignored.Remove(a * 32 + b); }
-		public static bool GetIgnoreLayerCollision(int a, int b) { return ignored.Contains(a * 32 + b) || ignored.Contains(b * 32 + a); }
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(origin, direction, out hitInfo, Mathf.Infinity); }
 		/// <summary>The nearest enabled box or sphere collider (axis-aligned bounds) that the ray meets.</summary>
@@ -876,22 +775,14 @@ namespace UnityEngine
 		public Rigidbody rigidbody { get { return collider ? collider.rigidbody : null; } }
 	}
 
-	public struct Ray
-	{
-		public Vector3 origin, direction;
-		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-		public Vector3 GetPoint(float d) { return origin + direction * d; }
-	}
-
-	public class AudioClip : Object { public float length = 1f; public int samples, frequency = 44100, channels = 1; }
+	public class AudioClip : Object { public float length = 1f; }
 	public enum AudioRolloffMode { Logarithmic, Linear, Custom }
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1f, pitch = 1f, minDistance = 1f, maxDistance = 500f, panLevel = 1f, spread, dopplerLevel = 1f, time;
-		public bool loop, mute, playOnAwake = true, ignoreListenerPause, bypassEffects;
+		public float volume = 1f, pitch = 1f, maxDistance = 500f, time;
+		public bool loop, mute, ignoreListenerPause, bypassEffects;
 		public AudioRolloffMode rolloffMode;
-		public int priority = 128;
 		internal double playingUntil = -1;
 		public bool isPlaying { get { return playingUntil >= 0 && (loop || Time.now < playingUntil); } }
 		public void Play() { Play(0UL); }
@@ -900,19 +791,12 @@ namespace UnityEngine
 			playingUntil = Time.now + (clip ? clip.length / Math.Max(Mathf.Abs(pitch), 0.01f) : 0f);
 			Engine.sounds.Add(clip ? clip.name : "");
 		}
-		public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1f); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { Engine.sounds.Add(c ? c.name : ""); }
 		public void Stop() { playingUntil = -1; }
 		public void Pause() { playingUntil = -1; }
-		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { Engine.sounds.Add(c ? c.name : ""); }
-		public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume) { PlayClipAtPoint(c, position); }
 	}
-	public class AudioListener : Behaviour { public static float volume = 1f; public static bool pause; }
 
 	public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-	public enum AnimationBlendMode { Blend, Additive }
 	public class AnimationClip : Object { public float length = 1f; public WrapMode wrapMode; }
 	public class AnimationState
 	{
@@ -921,17 +805,14 @@ namespace UnityEngine
 		public float speed = 1f, weight, length = 1f;
 		public int layer;
 		public WrapMode wrapMode;
-		public AnimationBlendMode blendMode;
 		internal double startedAt;
 		public float time { get { return enabled ? (float)(Time.now - startedAt) * speed : 0f; } set { startedAt = Time.now - value / (speed == 0 ? 1 : speed); } }
-		public float normalizedTime { get { return time / length; } set { time = value * length; } }
 		internal bool Playing { get { return enabled && (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || wrapMode == WrapMode.ClampForever || time < length); } }
 	}
 	public class Animation : Behaviour, IEnumerable
 	{
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public AnimationClip clip;
-		public bool playAutomatically = true, animatePhysics;
 		public WrapMode wrapMode;
 		public AnimationState this[string name]
 		{
@@ -954,18 +835,8 @@ namespace UnityEngine
 			Engine.animations.Add(gameObject.name + ":" + name);
 			return true;
 		}
-		public void CrossFade(string name) { Play(name); }
-		public void CrossFade(string name, float fadeLength) { Play(name); }
-		public void CrossFade(string name, float fadeLength, PlayMode mode) { Play(name, mode); }
-		public void Blend(string name) { Blend(name, 1f); }
-		public void Blend(string name, float targetWeight) { Blend(name, targetWeight, 0.3f); }
-		public void Blend(string name, float targetWeight, float fadeLength) { AnimationState s = this[name]; if (!s.enabled) s.startedAt = Time.now; s.enabled = true; s.weight = targetWeight; }
-		public void PlayQueued(string name) { Play(name); }
-		public void CrossFadeQueued(string name) { Play(name); }
 		public void Stop() { foreach (AnimationState s in states.Values) s.enabled = false; }
 		public void Stop(string name) { this[name].enabled = false; }
-		public void Sample() { }
-		public void AddClip(AnimationClip c, string name) { this[name].length = c ? c.length : 1f; }
 	}
 	public struct AnimatorStateInfo { public int nameHash { get; internal set; } }
 	/// <summary>Mecanim's animator: the state each layer is in, as the host sets it (no state machine runs here).</summary>
@@ -1042,13 +913,10 @@ namespace UnityEngine
 	public class GUIContent
 	{
 		public string text, tooltip;
-		public Texture image;
 		public GUIContent() { }
 		public GUIContent(string text) { this.text = text; }
 		public GUIContent(string text, string tooltip) { this.text = text; this.tooltip = tooltip; }
-		public GUIContent(Texture image) { this.image = image; }
 	}
-	public class GUIStyle { }
 	public class GUISkin : Object { }
 	public class GUIText : Behaviour { public string text = ""; }
 	public static class GUI
@@ -1056,25 +924,14 @@ namespace UnityEngine
 		public static GUISkin skin;
 		public static string tooltip = "";
 		public static Color color = Color.white;
-		public static int depth;
 		public static void Label(Rect r, string text) { }
-		public static void Label(Rect r, string text, GUIStyle style) { }
 		public static void Label(Rect r, GUIContent content) { }
 		public static bool Button(Rect r, string text) { return false; }
 		public static bool Button(Rect r, GUIContent content) { return false; }
-		public static bool Button(Rect r, string text, GUIStyle style) { return false; }
 		public static void Box(Rect r, string text) { }
-		public static void DrawTexture(Rect r, Texture t) { }
 	}
 
-	public class SerializeField : Attribute { }
 	public class HideInInspector : Attribute { }
-	public class ExecuteInEditMode : Attribute { }
-	public class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
-	public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-	public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-	public class TooltipAttribute : Attribute { public TooltipAttribute(string tip) { } }
-	public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
 
 	/// <summary>The engine's inner works: the object registry, messages, coroutines, invokes, frames and scenes.</summary>
 	public static class Engine
@@ -1090,14 +947,13 @@ namespace UnityEngine
 		internal static readonly List<string> androidCalls = new List<string>();
 		internal static readonly List<Component> pendingAwake = new List<Component>();
 		internal static int frame, building;
-		internal static double levelLoadTime;
-		internal static bool quit, echo;
+		internal static bool quit;
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
 		internal class Invocation { public MonoBehaviour owner; public string method; public double due; public float repeat; }
 
-		internal static void Log(string message) { log.Add(message); if (echo) Console.WriteLine(message); }
+		internal static void Log(string message) { log.Add(message); }
 
 		internal static Type FindType(string name)
 		{
@@ -1367,7 +1223,6 @@ namespace UnityEngine
 			Application.loadedLevelName = name;
 			if (!levelNames.Contains(name)) levelNames.Add(name);
 			Application.loadedLevel = levelNames.IndexOf(name);
-			levelLoadTime = Time.now;
 			levelsLoaded.Add(name);
 			Log("Loaded level " + name);
 			Build(() => { if (levels.TryGetValue(name, out Action builder)) builder(); });

@@ -4,10 +4,8 @@ using UnityEngine;
 
 public class exSpriteAnimation : MonoBehaviour
 {
-	public string playing;
 	public void Play(string name)
 	{
-		playing = name;
 		Engine.animations.Add(gameObject.name + ":" + name);
 	}
 }
