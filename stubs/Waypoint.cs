@@ -4,6 +4,6 @@ using UnityEngine;
 
 public class Waypoint : MonoBehaviour
 {
-	public enum Display { Off, FullTime }
+	public enum Display { Off, FullTime, None, AlwaysIfNotOnScreen }
 	public Display DisplayStyle;
 }

@@ -142,6 +142,7 @@ public class Tutorial_Control_ZO : MonoBehaviour
         button180_right.SetActive(false);
         button180_left_arrow.SetActive(false);
         button180_right_arrow.SetActive(false);
+        UIEventListener.Get(button180_left).onClick = UIEventListener.Get(button180_right).onClick = go => button180_clicked = true;
         gun_waypoint.DisplayStyle = Waypoint.Display.None;
         exit_waypoint.DisplayStyle = Waypoint.Display.None;
         subtitle = GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent(typeof(UILabel)) as UILabel;
