@@ -110,7 +110,7 @@ public class TutorialTests : GameTest
 		Until("TUTORIAL_USELEFT");
 		Assert.False(c.rightscreen.activeSelf || ctrl.GetStick(0).disableGui);
 		Assert.True(ctrl.GetZone(control_freak_tutorial.ZONE_ZOOM).disableGui);
-		Assert.True(Play(() => { Player.GetComponent<CharacterController>().SimpleMove(new Vector3(3, 0, 0)); return Player.transform.position.x > -83; }, 2f));
+		Assert.True(Play(() => { Player.GetComponent<CharacterController>().Move(new Vector3(3, 0, 0) * Time.deltaTime); return Player.transform.position.x > -83; }, 2f));
 		Assert.Contains("cam_animnode:WalkCam", Host.Animations);
 		Player.GetComponent<CharacterController>().Move(Vector3.zero);
 
