@@ -18,6 +18,7 @@ public class HurtPauseReviveTests : GameTest
 	static void Mission()
 	{
 		Stuff.mission_type = "ATTACK";
+		Stuff.total_enemies = 20;
 		Stuff.armor_equipped = "7645875";
 		Host.Scene("level_camp_A", () =>
 		{

@@ -10,10 +10,13 @@ public class MissionRunTests : GameTest
 	static Zombie_Brain[] Zombies { get { return Object.FindObjectsOfType<Zombie_Brain>(); } }
 	static string Subtitle { get { return GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text; } }
 
-	/// <summary>A zombie prefab as the host registers it: a root with its brain and NavMeshAgent.</summary>
+	/// <summary>A zombie prefab as the host registers it: a root with its brain (100 hitpoints), NavMeshAgent and voice.</summary>
 	static GameObject Prefab(string name)
 	{
-		return Host.Prefab(name, typeof(Zombie_Brain), typeof(NavMeshAgent));
+		GameObject zombie = Host.Prefab(name, typeof(Zombie_Brain), typeof(NavMeshAgent), typeof(AudioSource), typeof(enemy_voice));
+		zombie.GetComponent<Zombie_Brain>().hitpoints = 100;
+		zombie.GetComponent<enemy_voice>().audio_die = new[] { new AudioClip { name = "die_0" }, new AudioClip { name = "die_1" } };
+		return zombie;
 	}
 
 	/// <summary>A mission scene: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
@@ -21,6 +24,7 @@ public class MissionRunTests : GameTest
 	{
 		Stuff.mission_type = type;
 		Stuff.location = level;
+		Stuff.total_enemies = 8;
 		Stuff.zombies_onscreen = 6;
 		Stuff.zombie_prespawn_amount = 2;
 		for (int i = 1; i <= 6; i++) typeof(Stuff).GetField("zombie_" + i).SetValue(null, Prefab("zombie_0" + i + "_walker").name);
@@ -90,9 +94,52 @@ public class MissionRunTests : GameTest
 	}
 
 	[Fact]
+	public void KilledZombiesAreRefilledUntilTheKillsCompleteAnAttack()
+	{
+		Mission("ATTACK");
+		Host.Run(8f);
+		Assert.Equal(6, Count.count);
+		Zombie_Brain zombie = Zombies[0];
+		for (int i = 0; i < 3; i++) zombie.SendMessage("ApplyDamage", new object[] { 60f, false });
+		Assert.True(zombie.is_dead);
+		Assert.Equal(5, Count.count);
+		Assert.Equal(1, Count.level_kills);
+		Assert.StartsWith("die_", Host.Sounds.Last());
+		Host.Run(1.5f);
+		Assert.Equal(6, Count.count);
+		Host.Run(5f);
+		Assert.False(zombie);
+		foreach (Zombie_Brain z in Zombies) z.SendMessage("ApplyDamage", new object[] { 100f, false });
+		Assert.False(Stuff.mission_complete);
+		Host.Run(2f);
+		Zombies.First(z => !z.is_dead).SendMessage("ApplyDamage", new object[] { 100f, false });
+		Host.Step(5);
+		Assert.Equal(8, Count.level_kills);
+		Assert.True(Stuff.mission_complete);
+		Assert.Equal("Mission complete!", Subtitle);
+	}
+
+	[Fact]
+	public void AnAirStrikeKillsAZombieASecondForFiveRuns()
+	{
+		Stuff.tech_inv[1] = 1;
+		Mission("ATTACK");
+		Host.Create("NGUI_root/Camera/Anchor/Panel/Button_airstrike/Label", typeof(UILabel));
+		GameObject button = Host.Create("NGUI_root/Camera/Anchor/Panel/Button_airstrike", typeof(AudioSource), typeof(button_airstrike));
+		Host.Run(8f);
+		Host.Click(button);
+		Host.Run(1.5f);
+		Assert.True(Init.airstrike);
+		Assert.Equal(1, Count.level_kills);
+		Host.Run(5f);
+		Assert.False(Init.airstrike);
+		Assert.Equal(5, Count.level_kills);
+		Assert.Equal(0, Stuff.tech_inv[1]);
+	}
+
+	[Fact]
 	public void BossMissionSpawnsTheBossAndTheRadioWarns()
 	{
-		Stuff.total_enemies = 8;
 		Stuff.boss_health = 500;
 		Stuff.boss_angry = true;
 		Stuff.boss_prefab = Prefab("zombie_99_boss");
@@ -157,9 +204,11 @@ public class MissionRunTests : GameTest
 	public void DefendMissionPicksATargetThatTheRadioNames()
 	{
 		Mission("DEFEND");
+		Stuff.defendtarget_sethealth = 100;
+		Host.Create("Sniper_RedCar_control", typeof(redcar_health_control));
 		var targets = Host.Create("defend_targets", typeof(sniper_pos_info)).GetComponent<sniper_pos_info>();
-		targets.defend_target = new GameObject("food_crates");
-		targets.defend_target_B = new GameObject("generator");
+		targets.defend_target = Host.Create("food_crates", typeof(defend_target_health));
+		targets.defend_target_B = Host.Create("generator", typeof(defend_target_health));
 		Host.Run(2f);
 		Assert.Contains(Count.selected_defend_target, new[] { "food_crates", "generator" });
 		Assert.Equal(Init.defend_target_select == 0 ? "This is the last of our food supply." : "This generator powers our base.", Subtitle);

@@ -20,6 +20,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 	static void Mission(string type, System.Action more)
 	{
 		Stuff.mission_type = type;
+		Stuff.total_enemies = 20;
 		Host.Scene("level_camp_A", () =>
 		{
 			Make("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
@@ -119,11 +120,15 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 			GameObject target = Make("food_crates", typeof(BoxCollider), typeof(defend_target_health));
 			target.tag = "DefendTarget";
 			target.GetComponent<defend_target_health>().explosion_prefab = Host.Prefab("explosion");
+			target.GetComponent<defend_target_health>().damage_prefab = Host.Prefab("wood_splinters");
+			target.GetComponent<defend_target_health>().hit_sound = new AudioClip { name = "crate_hit" };
 			Make("defend_targets", typeof(sniper_pos_info)).GetComponent<sniper_pos_info>().defend_target = target;
 		});
 		ZombieHits(GameObject.Find("food_crates"), 2);
 		Assert.Equal(40, Stuff.defendtarget_hitpoints);
 		Assert.True(Stuff.defendtarget_50health);
+		Assert.NotNull(GameObject.Find("wood_splinters(Clone)"));
+		Assert.Contains("crate_hit", Host.Sounds);
 		Assert.False(Stuff.defendtarget_25health || Stuff.mission_failed);
 		ZombieHits(GameObject.Find("food_crates"), 2);
 		Assert.Equal(0, Stuff.defendtarget_hitpoints);

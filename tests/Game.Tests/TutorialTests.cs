@@ -15,6 +15,8 @@ public class TutorialTests : GameTest
 	static GunScript Gun { get { return Get<GunScript>("Player/Weapon Camera/GunMotion/SG_B_45387"); } }
 	static string Subtitle { get { return Get<UILabel>(Hud + "Panel/Subtitle").text; } }
 	static void Touch(string trigger) { GameObject.Find(trigger).SendMessage("OnTriggerStay", Player.collider); }
+	/// <summary>The player shoots a tutorial zombie dead: the FPS kit's bullet sends it ApplyDamage.</summary>
+	static void Shoot(Zombie_Brain_Tutorial zombie) { zombie.SendMessage("ApplyDamage", new object[] { 100f, false }); }
 
 	readonly List<string> lines = new List<string>();
 	/// <summary>Runs frames until the condition holds (or for `seconds`), noting each new subtitle.</summary>
@@ -147,8 +149,7 @@ public class TutorialTests : GameTest
 		Host.Step();
 		hand.SendMessage("OnTriggerEnter", Player.collider);
 		Assert.Equal(70, health.health);
-		zombie.hitpoints = 0; //the player shoots it: the AI's part
-		Count.Tutorial_1stzombie_dead = true; Count.level_kills = 1;
+		Shoot(zombie);
 		Host.Step();
 		Assert.Equal("1/4", c.label_zcounter.text);
 
@@ -159,9 +160,9 @@ public class TutorialTests : GameTest
 		Until("SUBTITLES_TAKEOUT");
 		Assert.False(ctrl.GetZone(control_freak_tutorial.ZONE_ZOOM).disableGui);
 		Play(() => false, 1f);
-		Count.Tutorial_3rdZombieA_dead = true; Count.level_kills = 2;
+		Shoot(Add<Zombie_Brain_Tutorial>("zombie_3rd_A"));
 		Play(() => false, 1f);
-		Count.Tutorial_3rdZombieB_dead = true; Count.level_kills = 3;
+		Shoot(Add<Zombie_Brain_Tutorial>("zombie_3rd_B"));
 		Until("SUBTITLES_PRAISE_KEEPGOING");
 
 		Touch("trigger_4thzombie");
@@ -172,7 +173,7 @@ public class TutorialTests : GameTest
 		Until("TUTORIAL_TRYANOTHER");
 		Assert.Equal("1", grenades.text);
 		Host.Click(c.grenade_button);
-		Count.Tutorial_4thzombie_dead = true; Count.level_kills = 4;
+		Shoot(Add<Zombie_Brain_Tutorial>("zombie_4th"));
 		Until("TUTORIAL_CAMP");
 		Assert.True(Host.RunUntil(() => Application.loadedLevelName == "war_map", 3.1f));
 

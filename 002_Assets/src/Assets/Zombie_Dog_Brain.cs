@@ -1,12 +1,8 @@
 using UnityEngine;
 
-// A zombie dog's state on its prefab root, as its attack and the hologram set and read it (its AI is not in this code).
+// A zombie dog's state on its prefab root, as its attack and the hologram set and read it (its AI is not in this code);
+// it takes damage and dies as a zombie does.
 [System.Serializable]
-public class Zombie_Dog_Brain : MonoBehaviour
+public class Zombie_Dog_Brain : Zombie_Brain
 {
-	public float hitpoints;
-	public float attack_damage;
-	public bool is_distracted;
-	public float distracted_time;
-	public Transform distracted_target;
 }
