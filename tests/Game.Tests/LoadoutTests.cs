@@ -69,6 +69,10 @@ public class LoadoutTests : GameTest
 			}
 			loadout.buy_screen = GameObject.Find(P + "buy_screen");
 			loadout.unlock_screen = GameObject.Find(P + "unlock_screen");
+			loadout.button_buy_yes.AddComponent<button_buy_yes>().screen = loadout.buy_screen;
+			var unlock_yes = loadout.button_unlock_yes.AddComponent<button_buy_yes>();
+			unlock_yes.screen = loadout.unlock_screen;
+			unlock_yes.unlock_button = true;
 			loadout.star_effect = Host.Prefab("star_effect");
 			loadout.non_stop_button = GameObject.Find(P + "UIPanel_nonstop/UIGrid_nonstop/pow_nonstop/Buttons_Group/Button");
 			Scenes.WireFonts(loadout);
@@ -141,6 +145,28 @@ public class LoadoutTests : GameTest
 	}
 
 	[Fact]
+	public void BuyingAGunPaysEveryMoneyCopyAndShowsItOwnedWithAStar()
+	{
+		Stuff.player_level = 6;
+		SetMoney(10000);
+		loadout_switch_inventory_ZO loadout = Build();
+		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
+		Host.Click(loadout.button_buy_yes);
+		Host.Step();
+		Assert.Equal(1000, Stuff.mg_player_array[10]);
+		Assert.Equal(1000, Stuff.mg_bin_array[4] / 9 - 1283);
+		Assert.Equal(1000, (Stuff.mg_bin_array[5] - 15987) / 7);
+		Assert.False(loadout.buy_screen.activeSelf);
+		Assert.Equal("Equip", loadout.gunbutton_label[10].text);
+		Assert.NotNull(GameObject.Find("star_effect(Clone)"));
+
+		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
+		Assert.Equal("2305986", Stuff.weapons_equipped[0]);
+		Assert.Equal("LG_C_sniper", Sprite("Select Weapon 1"));
+		NoExceptions();
+	}
+
+	[Fact]
 	public void OwnedEquipmentShowsItsCountAndAPowerUpIsUsedUp()
 	{
 		Stuff.equip[3] = 3; Stuff.equip[23] = 69;    // 3 medkits
@@ -172,7 +198,7 @@ public class LoadoutTests : GameTest
 	}
 
 	[Fact]
-	public void ClickOnALockedSlotOffersToUnlockItForGold()
+	public void ClickOnALockedSlotOffersToUnlockItForGoldAndYesOpensIt()
 	{
 		SetGold(40);
 		loadout_switch_inventory_ZO loadout = Build();
@@ -187,9 +213,14 @@ public class LoadoutTests : GameTest
 		Assert.False(Stuff.inventory_button_clicked);
 		Assert.Equal(40, Stuff.mg_player_array[11]);
 
-		loadout.unlock_screen.SetActiveRecursively(false);   // "no"
+		Host.Click(loadout.button_unlock_yes);
 		Host.Step();
 		Assert.False(loadout.unlock_screen.activeSelf);
+		Assert.Equal(10, Stuff.mg_player_array[11]);
+		Assert.Equal(10, Stuff.mg_bin_array[7] / 6 - 1457);
+		Assert.Equal(10, (Stuff.mg_bin_array[10] - 2763) / 13);
+		Assert.Null(GameObject.Find(P + "Tech 3 LOCK"));
+		Assert.NotNull(GameObject.Find(P + "Tech 3"));
 		SetGold(29);
 		Host.Click(GameObject.Find(P + "Select Weapon 2 LOCK"));
 		Host.Step();
