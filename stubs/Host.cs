@@ -36,6 +36,7 @@ public static class Host
 		Application.systemLanguage = SystemLanguage.English;
 		Screen.width = 1280; Screen.height = 720;
 		Input.held.Clear(); Input.EndFrame();
+		Application.internetReachability = NetworkReachability.NotReachable;
 		PlayerPrefs.Reload();
 		Language.SwitchLanguage("EN");
 		foreach (Type type in statics)
