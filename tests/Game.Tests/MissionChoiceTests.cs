@@ -106,7 +106,7 @@ public class MissionChoiceTests : GameTest
 	}
 
 	[Fact]
-	public void ThePreloaderLoadsTheMissionAfterFiveSecondsWithATip()
+	public void AcceptLoadsThePreloaderWhichLoadsTheMissionAfterFiveSecondsWithATip()
 	{
 		Stuff.location = "level_highway_A";
 		Stuff.mission_type = "SNIPER";
@@ -116,12 +116,11 @@ public class MissionChoiceTests : GameTest
 			Host.Create("mission_loader", typeof(mission_loader_script));
 			Host.Create("tip", typeof(UILabel), typeof(tip_selector));
 		});
-		Host.Scene("mission_preloader", () =>
-		{
-			Object.DontDestroyOnLoad(Host.Create("_SuperSpawner"));
-			Host.Create("mission_preloader", typeof(mission_preloader));
-		});
-		Host.Step(2);
+		Host.OnLoad("mission_preloader", () => Host.Create("mission_preloader", typeof(mission_preloader)));
+		Host.Scene("war_map", () => Object.DontDestroyOnLoad(Host.Create("_SuperSpawner")));
+		Host.Click(Host.Create(Panel + "/Button_accept", typeof(button_mission_accept)));
+		Host.Step(3);
+		Assert.Contains("mission_preloader", Host.LevelsLoaded);
 		Assert.Equal("mission_loader", Application.loadedLevelName);
 		Assert.Null(GameObject.Find("_SuperSpawner"));
 		Assert.Contains(Text("tip"), new[] { "TIP_SNIPER_0", "TIP_SNIPER_1", "TIP_SNIPER_2" }.Select(Language.Get));
