@@ -20,6 +20,11 @@ public class player_setup : MonoBehaviour
 		playerweapons = GameObject.Find("Player/Weapon Camera").GetComponent(typeof(PlayerWeapons)) as PlayerWeapons;
 	}
 
+	public virtual void Start() //a mission starts: the player takes the loadout
+	{
+		WeaponLoadout();
+	}
+
 	public virtual void WeaponLoadout()
 	{
 		for (int i = 0; i < 2; i++)

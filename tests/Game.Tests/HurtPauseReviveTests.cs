@@ -148,7 +148,6 @@ public class HurtPauseReviveTests : GameTest
 		Assert.Equal(0.8f, chara.aimSensitivity);
 		Assert.Equal(0.8f, PlayerPrefs.GetFloat("look_pref"));
 
-		GameObject.Find("INIT").GetComponent<player_setup>().WeaponLoadout();
 		var gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387").GetComponent<GunScript>();
 		Assert.Equal(60, gun.clips);
 		gun.clips = 42;
