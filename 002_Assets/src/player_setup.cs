@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// The player's loadout on INIT: the equipped guns (Stuff.weapons_equipped, item codes) go into the player's weapons with the
+// The player's loadout on INIT, taken when a mission starts: the equipped guns (Stuff.weapons_equipped, item codes) go into the player's weapons with the
 // ammo kept for them (Stuff.weapon_ammo, by weapon ID), and the ammo they have left is kept again when leaving the mission.
 [System.Serializable]
 public class player_setup : MonoBehaviour
@@ -20,9 +20,19 @@ public class player_setup : MonoBehaviour
 		playerweapons = GameObject.Find("Player/Weapon Camera").GetComponent(typeof(PlayerWeapons)) as PlayerWeapons;
 	}
 
-	public virtual void Start() //a mission starts: the player takes the loadout
+	public virtual void Start() //a mission starts: the player takes the loadout, the armor's and helmet's points and the speed they give
 	{
 		WeaponLoadout();
+		PlayerHealth health = GameObject.Find("Player").GetComponent(typeof(PlayerHealth)) as PlayerHealth;
+		health.armor_hitpoints = health.armor_max = Boost(itemDB.healthboost, Stuff.armor_equipped);
+		health.helmet_hitpoints = health.helmet_max = Boost(itemDB.healthboost, Stuff.helmet_equipped);
+		Stuff.adjusted_player_speed = 10 * (1 + (Boost(itemDB.speedboost, Stuff.armor_equipped) + Boost(itemDB.speedboost, Stuff.helmet_equipped) + Boost(itemDB.speedboost, Stuff.shoes_equipped)) / 100);
+	}
+
+	static float Boost(float[] boosts, string item) //the store's "+N" of an equipped item: its stat id is its index in itemDB.hgc less 35; none when nothing is equipped
+	{
+		int stat_ID = System.Array.IndexOf(itemDB.hgc, item) - 35;
+		return stat_ID >= 0 && stat_ID < boosts.Length ? boosts[stat_ID] : 0;
 	}
 
 	public virtual void WeaponLoadout()

@@ -13,26 +13,27 @@ public class HurtPauseReviveTests : GameTest
 	static string Text(string path) { return Ui(path).GetComponent<UILabel>().text; }
 	static T Add<T>(string path) where T : Component { return (T)Host.Create("NGUI_root/Camera/Anchor/" + path, typeof(T)).GetComponent(typeof(T)); }
 
-	/// <summary>A mission scene: the player (50 armor, no helmet) with weapons and the camera's death effect, the HUD bars,
-	/// the pause button with its hidden panel (resume, exit), and the revive panel (yes, no).</summary>
+	/// <summary>A mission scene: the player (a Kevlar Vest equipped: 40 pts) with the ATK-9 and the camera's death effect, the HUD
+	/// bars and weapon icon, the pause button with its hidden panel (resume, exit), and the revive panel (yes, no).</summary>
 	static void Mission()
 	{
 		Stuff.mission_type = "ATTACK";
-		Stuff.armor_equipped = "7645875";
+		Stuff.armor_equipped = "89458";
 		Host.Scene("level_camp_A", () =>
 		{
 			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
-			GameObject player = Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(ImpactReceiver), typeof(DemoFppCharaJS));
+			GameObject player = Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(ImpactReceiver), typeof(DemoFppCharaJS), typeof(CharacterMotor));
 			player.tag = "Player";
-			player.GetComponent<PlayerHealth>().armor_hitpoints = player.GetComponent<PlayerHealth>().armor_max = 50;
 			Host.Create("Player/Weapon Camera", typeof(PlayerWeapons));
-			Host.Create("Player/Weapon Camera/GunMotion/SG_B_45387", typeof(GunScript));
+			Host.Create("Player/Weapon Camera/GunMotion/SG_B_45387", typeof(GunScript), typeof(weapon_ammo_NGUI));
 			Host.Create("Player/Weapon Camera/cam_animnode/mainCam", typeof(Animation), typeof(DeathEffects));
 			Host.Create("INIT", typeof(level_INIT), typeof(player_setup));
 			Host.Create("Timer", typeof(timer));
 			Host.Create("MusicPlayer", typeof(AudioSource));
 			Host.Create("Control_Freak", typeof(DemoFppGameJS));
 			foreach (string bar in new[] { "health", "armor", "helmet" }) Add<UISlicedSprite>("Panel/bar_" + bar);
+			Add<UILabel>("Panel_weapon/Button_reload/Label_ammo");
+			Add<UISprite>("Panel_weapon/Button_reload/weapon_icon");
 			Add<bar_disable_enable>("Panel/bar_health");
 			Add<bar_health_update>("Panel/bar_health").label = Add<UILabel>("Panel/bar_health_label");
 			Add<bar_armor_update>("Panel/bar_armor").armor_label = Add<UILabel>("Panel/bar_armor_label");
@@ -51,13 +52,32 @@ public class HurtPauseReviveTests : GameTest
 	}
 
 	[Fact]
+	public void MissionStartGivesTheGunItsKeptClipsArmorAndHelmetTheirPointsAndShoesTheirSpeed()
+	{
+		Stuff.weapons_equipped = new[] { "3454370", "000" };
+		Stuff.weapon_ammo[2] = 60;
+		Stuff.helmet_equipped = "42657"; //Hard Hat: +20 pts
+		Stuff.shoes_equipped = "18923637"; //Tactical Boots: +20% speed
+		Mission();
+		GameObject gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387");
+		Assert.Equal(60, gun.GetComponent<GunScript>().clips);
+		Assert.Equal("40/40", Text("Panel/bar_armor_label"));
+		Assert.Equal(200, Ui("Panel/bar_armor").transform.localScale.x);
+		Assert.Equal("20/20", Text("Panel/bar_helmet_label"));
+		Assert.Equal(200, Ui("Panel/bar_helmet").transform.localScale.x);
+		gun.SendMessage("SelectWeapon");
+		Host.Run(0.2f);
+		Assert.Equal(10 * 1.2f * 0.98f, Player.GetComponent<DemoFppCharaJS>().walkSpeed, 4); //the ATK-9 weighs 2%
+	}
+
+	[Fact]
 	public void ZombieHandHitsArmorThenHealthPushesBackAndBarsFollow()
 	{
 		Mission();
 		GameObject zombie = Host.Create("zombie_01", typeof(Zombie_Brain), typeof(Animator));
 		zombie.transform.position = new Vector3(0, 0, 1);
 		zombie.GetComponent<Zombie_Brain>().hitpoints = 100;
-		zombie.GetComponent<Zombie_Brain>().attack_damage = 30;
+		zombie.GetComponent<Zombie_Brain>().attack_damage = 25;
 		GameObject hand = Host.Create("zombie_01/hand_R", typeof(AudioSource), typeof(SphereCollider), typeof(EnemyAttack_melee));
 		hand.GetComponent<EnemyAttack_melee>().is_right_hand = true;
 		hand.GetComponent<EnemyAttack_melee>().playerhit_sound = new AudioClip { name = "player_hit" };
@@ -77,13 +97,13 @@ public class HurtPauseReviveTests : GameTest
 			Assert.False(hand.collider.enabled);
 			if (hit == 1)
 			{
-				Assert.Equal("20/50", Text("Panel/bar_armor_label"));
-				Assert.Equal(80, Ui("Panel/bar_armor").transform.localScale.x, 3);
+				Assert.Equal("15/40", Text("Panel/bar_armor_label"));
+				Assert.Equal(75, Ui("Panel/bar_armor").transform.localScale.x, 3);
 				Assert.Equal("100/100", Text("Panel/bar_health_label"));
 				Assert.True(Player.transform.position.z < -0.5f);
 			}
 		}
-		Assert.Equal("0/50", Text("Panel/bar_armor_label"));
+		Assert.Equal("0/40", Text("Panel/bar_armor_label"));
 		Assert.False(Ui("Panel/bar_armor").GetComponent<UISlicedSprite>().enabled);
 		Assert.Equal("90/100", Text("Panel/bar_health_label"));
 		Assert.Equal(180, Ui("Panel/bar_health").transform.localScale.x, 3);
@@ -106,21 +126,20 @@ public class HurtPauseReviveTests : GameTest
 		Host.Step();
 		jaw.SendMessage("OnTriggerEnter", Player.collider);
 		Host.Step(2);
-		Assert.Equal(-10, Health.health);
+		Assert.Equal(-20, Health.health);
 		Assert.Equal(0, Health.armor_hitpoints);
 		Assert.True(Health.dead);
 		Assert.True(Death.dead);
 		Assert.True(GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().frozen);
 		Assert.False(Ui("Panel/bar_health").GetComponent<UISlicedSprite>().enabled);
 		jaw.SendMessage("OnTriggerEnter", Player.collider);
-		Assert.Equal(-10, Health.health);
+		Assert.Equal(-20, Health.health);
 	}
 
 	[Fact]
 	public void PauseResumeThenExitSavesTheLoadoutAndLoadsWarMap()
 	{
 		Stuff.weapons_equipped = new[] { "3454370", "000" };
-		Stuff.weapon_ammo[2] = 60;
 		PlayerPrefs.SetFloat("look_pref", 0.3f);
 		Mission();
 		var chara = Player.GetComponent<DemoFppCharaJS>();
@@ -149,7 +168,6 @@ public class HurtPauseReviveTests : GameTest
 		Assert.Equal(0.8f, PlayerPrefs.GetFloat("look_pref"));
 
 		var gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387").GetComponent<GunScript>();
-		Assert.Equal(60, gun.clips);
 		gun.clips = 42;
 		Host.Click(Ui("Panel/Button_pause"));
 		Assert.True(Stuff.paused);
