@@ -47,6 +47,8 @@ public class HurtPauseReviveTests : GameTest
 			pause.pause_panel.SetActive(false);
 			Add<button_revive_yes>("Panel_revive/Button_yes").panel_revive = Ui("Panel_revive");
 			Add<button_revive_no>("Panel_revive/Button_no").panel_revive = Ui("Panel_revive");
+			player.GetComponent<PlayerHealth>().panel_revive = Ui("Panel_revive");
+			Ui("Panel_revive").transform.localPosition = new Vector3(0, 1400, 0);
 		});
 		Host.Step();
 	}
@@ -188,6 +190,8 @@ public class HurtPauseReviveTests : GameTest
 		object[] lethal = { 500f, false };
 		Player.SendMessage("ApplyDamagetoPlayer", lethal);
 		Assert.True(Health.dead && Death.dead);
+		Assert.Equal(0, Ui("Panel_revive").transform.localPosition.y);
+		Assert.True(Stuff.revive_menu && Stuff.reviveMenu_activate);
 		Host.Click(Ui("Panel_revive/Button_yes"));
 		Assert.False(Health.dead);
 		Assert.Equal(100, Health.health);
@@ -195,6 +199,7 @@ public class HurtPauseReviveTests : GameTest
 		Assert.False(GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().frozen);
 		Assert.Contains("mainCam:Null", Host.Animations);
 		Assert.Equal(1400, Ui("Panel_revive").transform.localPosition.y);
+		Assert.False(Stuff.revive_menu || Stuff.reviveMenu_activate);
 
 		Player.SendMessage("ApplyDamagetoPlayer", lethal);
 		Stuff.video_revive = true;

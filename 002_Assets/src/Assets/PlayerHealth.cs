@@ -1,7 +1,8 @@
 using UnityEngine;
 
 // The player's health, armor and helmet on Player, as the HUD bars, medkits, enemies, timer and radio read and write them.
-// Damage (from the enemies' ApplyDamagetoPlayer message) wears the armor, then the helmet, then health; at 0 the player is dead.
+// Damage (from the enemies' ApplyDamagetoPlayer message) wears the armor, then the helmet, then health; at 0 the player is dead
+// and the revive panel comes in (its yes and no buttons move it away again).
 [System.Serializable]
 public class PlayerHealth : MonoBehaviour
 {
@@ -12,6 +13,7 @@ public class PlayerHealth : MonoBehaviour
 	public float helmet_hitpoints;
 	public float helmet_max;
 	public bool dead;
+	public GameObject panel_revive;
 
 	public PlayerHealth()
 	{
@@ -37,6 +39,11 @@ public class PlayerHealth : MonoBehaviour
 			DeathEffects death_effects = GetComponentInChildren(typeof(DeathEffects)) as DeathEffects;
 			if (death_effects)
 				death_effects.dead = true;
+			Vector3 position = panel_revive.transform.localPosition;
+			position.y = 0;
+			panel_revive.transform.localPosition = position;
+			Stuff.revive_menu = true;
+			Stuff.reviveMenu_activate = true;
 		}
 	}
 
