@@ -139,6 +139,17 @@ public class HurtPauseReviveTests : GameTest
 	}
 
 	[Fact]
+	public void EnemyBulletHitsArmorThenHealth()
+	{
+		Mission();
+		GameObject bullet = Host.Create("tank_bullet", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), typeof(enemy_bullet_damage));
+		bullet.GetComponent<enemy_bullet_damage>().damage = 50;
+		bullet.SendMessage("OnCollisionEnter", new Collision { gameObject = Player, transform = Player.transform });
+		Assert.Equal(0, Health.armor_hitpoints);
+		Assert.Equal(90, Health.health);
+	}
+
+	[Fact]
 	public void PauseResumeThenExitSavesTheLoadoutAndLoadsWarMap()
 	{
 		Stuff.weapons_equipped = new[] { "3454370", "000" };

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // The player's health, armor and helmet on Player, as the HUD bars, medkits, enemies, timer and radio read and write them.
-// Damage (from the enemies' ApplyDamagetoPlayer message) wears the armor, then the helmet, then health; at 0 the player is dead
+// Damage (from the enemies' ApplyDamagetoPlayer message, or their shots' ApplyDamage) wears the armor, then the helmet, then health; at 0 the player is dead
 // and the revive panel comes in (its yes and no buttons move it away again).
 [System.Serializable]
 public class PlayerHealth : MonoBehaviour
@@ -46,6 +46,8 @@ public class PlayerHealth : MonoBehaviour
 			Stuff.reviveMenu_activate = true;
 		}
 	}
+
+	public virtual void ApplyDamage(object[] Arr) { ApplyDamagetoPlayer(Arr); } //{ damage, bool } from the enemies' bullets, grenades and shells
 
 	public virtual void Revive()
 	{
