@@ -10,6 +10,7 @@ public class load_warmap_screen : MonoBehaviour
         yield return new WaitForSeconds((float)1);
         if (PlayerPrefs.HasKey("data"))
         {
+            MasterSave.Load();
             yield return new WaitForSeconds(1f);
             Application.LoadLevel("war_map");
         }
