@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,7 +12,7 @@ using System.Reflection;
 namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-	public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, Unknown }
+	public enum SystemLanguage { Chinese, English, French, German, Indonesian, Italian, Japanese, Korean, Portuguese, Russian, Spanish, Thai, Unknown }
 	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }
 	public enum Space { World, Self }
 
@@ -351,7 +352,9 @@ namespace UnityEngine
 		internal static string pendingLevel;
 		public static string loadedLevelName { get; internal set; } = "";
 		public static int loadedLevel { get; internal set; }
-		public static SystemLanguage systemLanguage { get; internal set; } = SystemLanguage.English;
+		/// <summary>The machine's language (the current UI culture, which LANG sets); Unknown for one the scripts don't name.</summary>
+		public static SystemLanguage systemLanguage { get; internal set; } =
+			Enum.TryParse(CultureInfo.GetCultureInfo(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName).EnglishName, out SystemLanguage language) ? language : SystemLanguage.Unknown;
 		public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
 		public static NetworkReachability internetReachability { get; set; } = NetworkReachability.NotReachable;
 		public static bool isPlaying { get { return true; } }
@@ -452,7 +455,7 @@ namespace UnityEngine
 	}
 	public struct Resolution { public int width, height; }
 
-	public enum KeyCode { None, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, UpArrow = 273, DownArrow, RightArrow, LeftArrow, Menu = 319, Mouse0 = 323, Mouse1, Mouse2 }
+	public enum KeyCode { None, Escape = 27, E = 101, Q = 113, W = 119, Z = 122 }
 
 	public static class Input
 	{
@@ -462,8 +465,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(string name) { return GetKeyDown(KeyNamed(name)); }
 		static KeyCode KeyNamed(string name)
 		{
-			if (name.Length == 1 && name[0] >= 'a' && name[0] <= 'z') return KeyCode.A + (name[0] - 'a');
-			if (name.Length == 1 && name[0] >= '0' && name[0] <= '9') return KeyCode.Alpha0 + (name[0] - '0');
 			return Enum.TryParse(name.Replace(" ", ""), true, out KeyCode key) ? key : KeyCode.None;
 		}
 		public static bool GetButtonDown(string name) { return buttonsDown.Contains(name); }
