@@ -1220,7 +1220,7 @@ namespace UnityEngine
 		{
 			string name = Application.pendingLevel;
 			Application.pendingLevel = null;
-			foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.keep).ToList()) DestroyNow(go);
+			foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.keep && !g.asset).ToList()) DestroyNow(go);
 			Application.loadedLevelName = name;
 			if (!levelNames.Contains(name)) levelNames.Add(name);
 			Application.loadedLevel = levelNames.IndexOf(name);

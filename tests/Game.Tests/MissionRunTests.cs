@@ -16,7 +16,7 @@ public class MissionRunTests : GameTest
 		return Host.Prefab(name, typeof(Zombie_Brain), typeof(NavMeshAgent));
 	}
 
-	/// <summary>A mission scene: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
+	/// <summary>A mission scene, loaded as a level: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
 	static void Mission(string type, string level = "level_camp_A")
 	{
 		Stuff.mission_type = type;
@@ -24,7 +24,7 @@ public class MissionRunTests : GameTest
 		Stuff.zombies_onscreen = 6;
 		Stuff.zombie_prespawn_amount = 2;
 		for (int i = 1; i <= 6; i++) typeof(Stuff).GetField("zombie_" + i).SetValue(null, Prefab("zombie_0" + i + "_walker").name);
-		Host.Scene(level, () =>
+		Host.OnLoad(level, () =>
 		{
 			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count), typeof(Zombie_Spawn), typeof(spawnpoints_setup), typeof(spawnpoints_setup_randomposition));
 			Host.Create("Player", typeof(PlayerHealth));
@@ -41,6 +41,8 @@ public class MissionRunTests : GameTest
 				if (f.FieldType == typeof(AudioClip)) f.SetValue(radio, new AudioClip { name = f.Name });
 				else if (f.GetValue(radio) is AudioClip[] clips) for (int i = 0; i < clips.Length; i++) clips[i] = new AudioClip { name = f.Name + "_" + i };
 		});
+		Application.LoadLevel(level);
+		Host.Step();
 	}
 
 	[Fact]
