@@ -50,10 +50,11 @@ public class StoreTests : GameTest
 		Host.Scene("war_map", () =>
 		{
 			Add<current_button_store_armor>(Window + "Panel_store/Button_armor");
-			addmoney = Host.Create(Window + "Panel_buy/Button_addmoney", typeof(UIButtonPlayAnimation_DUU), typeof(button_addmoney)).GetComponent<button_addmoney>();
+			addmoney = Host.Create(Window + "Panel_buy/Button_addmoney", typeof(button_addmoney), typeof(UIButtonPlayAnimation_DUU)).GetComponent<button_addmoney>();
 			addmoney.buy_screen = GameObject.Find(Window + "Panel_buy");
 			addmoney.store_guns = Add<Animation>(Window + "Panel_store_guns");
 			addmoney.store_armor = Add<Animation>(Window + "Panel_store_armor");
+			addmoney.store_armor.clip = new AnimationClip { name = "section_close" };
 		});
 		Host.Click(GameObject.Find(Window + "Panel_store/Button_armor"));
 		Assert.Equal("buttontop_armor", Stuff.current_button);
@@ -62,7 +63,7 @@ public class StoreTests : GameTest
 
 		Stuff.store_name = "Panel_store_armor";
 		Host.Click(addmoney.gameObject);
-		Assert.Same(addmoney.store_armor, addmoney.panel_animation.target);
+		Assert.Equal(new[] { "Panel_store_armor:section_close" }, Host.Animations);
 		Assert.False(addmoney.buy_screen.activeSelf);
 		Assert.Equal("Panel_store", Stuff.store_back_button);
 	}

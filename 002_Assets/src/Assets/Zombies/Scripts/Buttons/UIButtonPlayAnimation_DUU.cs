@@ -4,4 +4,9 @@ using UnityEngine;
 public class UIButtonPlayAnimation_DUU : MonoBehaviour {
 
 	public Animation target;
+
+	public virtual void OnClick()
+	{
+		if (target) target.Play();
+	}
 }
