@@ -6,5 +6,8 @@ public class GGManager
 	public static void Log(string message) { Debug.Log("GGManager: " + message); }
 	public static void getwudian() { Log("getwudian"); }
 	public static void showAD(int type) { Log("showAD " + type); }
+	public static void showAD(AdType type) { Log("showAD " + type); }
 	public static void hidebanner() { Log("hidebanner"); }
 }
+
+public enum AdType { Game }

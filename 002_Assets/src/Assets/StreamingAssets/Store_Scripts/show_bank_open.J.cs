@@ -26,7 +26,7 @@ public class show_bank_open : MonoBehaviour {
 		}
 
 	public void OnClick () {
-	GGManager.showAD(3);
+	GGManager.showAD(AdType.Game);
 	  GGManager.Log("show_bank_open OnClick"+name);
 	  Stuff.debug = "";
 
