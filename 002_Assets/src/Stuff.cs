@@ -71,8 +71,8 @@ public class Stuff : MonoBehaviour {
 	public static bool there_is_new_game;
 	public static bool turn_off_fire;
 	public static bool turn_off_reload;
-	public static bool turn_off_stick;
-	public static bool turn_off_zoom;
+	public static bool turn_off_stick = true; //the tutorial shows the walk stick and the zoom at their steps
+	public static bool turn_off_zoom = true;
 	public static bool Tutorial_boughtammo;
 	public static bool tutorial_complete;
 	public static bool Tutorial_controls_ON;

@@ -96,7 +96,6 @@ public class TutorialTests : GameTest
 	[Fact]
 	public void TheWholeTutorialEndsOnTheWarMapWithTheStarterKit()
 	{
-		Stuff.turn_off_stick = Stuff.turn_off_zoom = true; //the controls the tutorial has not shown yet
 		var c = Tutorial();
 		var health = Player.GetComponent<PlayerHealth>();
 		var ctrl = Get<TouchController>("Control_Freak/CONTROL-FREAK");
