@@ -122,6 +122,21 @@ public class MissionRunTests : GameTest
 	}
 
 	[Fact]
+	public void ASecondMissionAfterACompletedOneSpawnsAgain()
+	{
+		Stuff.time = 3;
+		Mission("SURVIVE");
+		Assert.True(Host.RunUntil(() => Stuff.mission_complete, 6f));
+		Object.Destroy(GameObject.Find("_SuperSpawner")); //kept for the mission_end scene (not in this code), which is done with it
+		Mission("ATTACK", "level_camp_B");
+		Host.Run(3f);
+		Assert.False(Stuff.mission_complete);
+		Assert.True(Zombies.Length > 2);
+		Assert.Equal(Zombies.Length, Count.count);
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
 	public void AnAirStrikeKillsAZombieASecondForFiveRuns()
 	{
 		Stuff.tech_inv[1] = 1;
