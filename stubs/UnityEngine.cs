@@ -14,7 +14,6 @@ namespace UnityEngine
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 	public enum SystemLanguage { Chinese, English, French, German, Indonesian, Italian, Japanese, Korean, Portuguese, Russian, Spanish, Thai, Unknown }
 	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }
-	public enum Space { World, Self }
 
 	public class Object
 	{
@@ -110,7 +109,6 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => !c.destroyed && Engine.IsNamed(c.GetType(), type)); }
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 		public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
-		public T[] GetComponents<T>() { return GetComponents(typeof(T)).Cast<T>().ToArray(); }
 		public Component GetComponentInChildren(Type type) { return GetComponentsInChildren(type, false).FirstOrDefault(); }
 		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
 		public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
@@ -157,7 +155,6 @@ namespace UnityEngine
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
-		public Light light { get { return GetComponent<Light>(); } }
 
 		public static GameObject Find(string name) { return Engine.Find(name); }
 	}
@@ -174,8 +171,6 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return go.GetComponent(type); }
 		public Component GetComponent(string type) { return go.GetComponent(type); }
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
-		public Component[] GetComponents(Type type) { return go.GetComponents(type); }
-		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
 		public Component GetComponentInChildren(Type type) { return go.GetComponentInChildren(type); }
 		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 		public Component[] GetComponentsInChildren(Type type) { return go.GetComponentsInChildren(type); }
@@ -201,7 +196,6 @@ namespace UnityEngine
 		public AudioSource audio { get { return go.audio; } }
 		public Animation animation { get { return go.animation; } }
 		public Camera camera { get { return go.camera; } }
-		public Light light { get { return go.light; } }
 	}
 
 	public class Behaviour : Component
@@ -251,7 +245,6 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Time.time + time, repeat = -1 }); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Time.time + time, repeat = repeatRate }); }
-		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == (object)this && i.method == methodName); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -301,16 +294,8 @@ namespace UnityEngine
 			Vector3 s = lossyScale, d = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(s.x == 0 ? 0 : d.x / s.x, s.y == 0 ? 0 : d.y / s.y, s.z == 0 ? 0 : d.z / s.z);
 		}
-		public void Translate(Vector3 t) { Translate(t, Space.Self); }
-		public void Translate(Vector3 t, Space relativeTo) { position += relativeTo == Space.Self ? rotation * t : t; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
-		public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
-		public void Rotate(Vector3 euler, Space relativeTo)
-		{
-			if (relativeTo == Space.Self) localRotation = localRotation * Quaternion.Euler(euler);
-			else rotation = Quaternion.Euler(euler) * rotation;
-		}
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
+		public void Translate(Vector3 t) { position += rotation * t; }
+		public void Rotate(float x, float y, float z) { localRotation = localRotation * Quaternion.Euler(x, y, z); }
 		public void LookAt(Transform target) { LookAt(target.position); }
 		public void LookAt(Vector3 worldPosition) { Vector3 d = worldPosition - position; if (d != Vector3.zero) rotation = Quaternion.LookRotation(d); }
 
@@ -693,14 +678,13 @@ namespace UnityEngine
 		public float orthographicSize = 5f;
 	}
 
-	public class Light : Behaviour { public float range = 10f; public Color color = Color.white; }
+	public class Light : Behaviour { }
 
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
-		public float mass = 1f, drag, angularDrag = 0.05f;
-		public bool isKinematic, freezeRotation;
+		public float mass = 1f, drag;
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(Vector3 force, ForceMode mode) { velocity += mode == ForceMode.Impulse || mode == ForceMode.VelocityChange ? force / (mode == ForceMode.Impulse ? mass : 1f) : force * Time.fixedDeltaTime / (mode == ForceMode.Force ? mass : 1f); }
 		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
@@ -709,7 +693,7 @@ namespace UnityEngine
 		public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
 	}
 
-	public class Collider : Component { public bool enabled = true, isTrigger; }
+	public class Collider : Component { public bool enabled = true; }
 	public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
 	public class SphereCollider : Collider { public Vector3 center; public float radius = 0.5f; }
 	public class CharacterController : Collider
@@ -726,9 +710,7 @@ namespace UnityEngine
 	public class Physics
 	{
 		public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
-		static readonly HashSet<int> ignored = new HashSet<int>();
-		public static void IgnoreLayerCollision(int a, int b) { IgnoreLayerCollision(a, b, true); }
-		public static void IgnoreLayerCollision(int a, int b, bool ignore) { if (ignore) ignored.Add(a * 32 + b); else ignored.Remove(a * 32 + b); }
+		public static void IgnoreLayerCollision(int a, int b, bool ignore) { } //contacts come from the host, which has no layers to ignore
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(origin, direction, out hitInfo, Mathf.Infinity); }
 		/// <summary>The nearest enabled box or sphere collider (axis-aligned bounds) that the ray meets.</summary>
@@ -782,7 +764,7 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f, pitch = 1f, maxDistance = 500f, time;
-		public bool loop, mute, ignoreListenerPause, bypassEffects;
+		public bool loop;
 		public AudioRolloffMode rolloffMode;
 		internal double playingUntil = -1;
 		public bool isPlaying { get { return playingUntil >= 0 && (loop || Time.now < playingUntil); } }
@@ -1109,7 +1091,7 @@ namespace UnityEngine
 			{
 				if (!go.activeInHierarchy) continue;
 				if (type.IsInstanceOfType(go)) yield return go;
-				foreach (Component c in go.components) if (!c.destroyed && type.IsInstanceOfType(c) && (!(c is Behaviour b) || b.enabled || true)) yield return c;
+				foreach (Component c in go.components) if (!c.destroyed && type.IsInstanceOfType(c)) yield return c;
 			}
 		}
 

@@ -8,7 +8,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum EaseType { easeInQuad, easeOutQuad, easeInOutQuad, easeInSine, easeOutSine, easeInOutSine, linear, spring, punch }
+	public enum EaseType { easeOutSine, easeInOutSine, linear }
 
 	string kind;
 	Hashtable args;
