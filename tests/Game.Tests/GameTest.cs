@@ -19,6 +19,17 @@ public abstract class GameTest : IDisposable
 	/// <summary>A new start of the game: the engine forgets everything but what the PlayerPrefs file holds.</summary>
 	protected void Restart() { Host.Reset(typeof(Stuff)); }
 
+	/// <summary>Money as the game keeps it: the amount and its two coded copies.</summary>
+	protected static void SetMoney(int money) { Stuff.mg_player_array[10] = money; Stuff.mg_bin_array[4] = (money + 1283) * 9; Stuff.mg_bin_array[5] = money * 7 + 15987; }
+	/// <summary>Gold as the game keeps it: the amount and its two coded copies.</summary>
+	protected static void SetGold(int gold) { Stuff.mg_player_array[11] = gold; Stuff.mg_bin_array[7] = (gold + 1457) * 6; Stuff.mg_bin_array[10] = gold * 13 + 2763; }
+	/// <summary>The money and both its copies hold the amount.</summary>
+	protected static void MoneyIs(int money) { Assert.Equal(new[] { money, (money + 1283) * 9, money * 7 + 15987 }, new[] { Stuff.mg_player_array[10], Stuff.mg_bin_array[4], Stuff.mg_bin_array[5] }); }
+	/// <summary>The gold and both its copies hold the amount.</summary>
+	protected static void GoldIs(int gold) { Assert.Equal(new[] { gold, (gold + 1457) * 6, gold * 13 + 2763 }, new[] { Stuff.mg_player_array[11], Stuff.mg_bin_array[7], Stuff.mg_bin_array[10] }); }
+	/// <summary>No script threw or logged an error.</summary>
+	protected static void NoExceptions() { Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error")); }
+
 	public void Dispose()
 	{
 		Host.Reset(typeof(Stuff));

@@ -113,7 +113,7 @@ public class HurtPauseReviveTests : GameTest
 		Assert.False(Ui("Panel/bar_helmet").GetComponent<UISlicedSprite>().enabled);
 		Assert.Equal(2, Host.Sounds.Count(s => s == "player_hit"));
 		Assert.False(Health.dead);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -191,7 +191,7 @@ public class HurtPauseReviveTests : GameTest
 		Assert.True(Stuff.exit_mission);
 		Assert.Equal(42, Stuff.weapon_ammo[2]);
 		Assert.Null(GameObject.Find("_SuperSpawner"));
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -223,6 +223,6 @@ public class HurtPauseReviveTests : GameTest
 		Host.Click(Ui("Panel_revive/Button_no"));
 		Assert.True(Stuff.mission_failed);
 		Assert.True(Health.dead);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 }

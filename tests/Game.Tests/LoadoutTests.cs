@@ -11,9 +11,6 @@ public class LoadoutTests : GameTest
 
 	static T Add<T>(string path) where T : Component { return Host.Create(path, typeof(T)).GetComponent<T>(); }
 	static string Sprite(string slot) { return GameObject.Find(P + slot + "/Image").GetComponent<UISprite>().spriteName; }
-	static void NoExceptions() { Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception")); }
-	static void SetMoney(int money) { Stuff.mg_player_array[10] = money; Stuff.mg_bin_array[4] = (money + 1283) * 9; Stuff.mg_bin_array[5] = money * 7 + 15987; }
-	static void SetGold(int gold) { Stuff.mg_player_array[11] = gold; Stuff.mg_bin_array[7] = (gold + 1457) * 6; Stuff.mg_bin_array[10] = gold * 13 + 2763; }
 
 	/// <summary>Panel_loadout as the scene holds it: slots (and their LOCK twins), item grids, buy and unlock screens.</summary>
 	static loadout_switch_inventory_ZO Build()
@@ -135,7 +132,7 @@ public class LoadoutTests : GameTest
 		Assert.Equal("9000", loadout.buy_screen_price.text);
 		Assert.False(loadout.button_buy_yes.activeSelf);
 		Assert.True(loadout.button_addmoney.activeSelf);
-		Assert.Equal(8999, Stuff.mg_player_array[10]);
+		MoneyIs(8999);
 
 		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun12");   // level 10: gold unlocks it
 		Assert.True(loadout.unlock_screen.activeSelf);
@@ -153,9 +150,7 @@ public class LoadoutTests : GameTest
 		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
 		Host.Click(loadout.button_buy_yes);
 		Host.Step();
-		Assert.Equal(1000, Stuff.mg_player_array[10]);
-		Assert.Equal(1000, Stuff.mg_bin_array[4] / 9 - 1283);
-		Assert.Equal(1000, (Stuff.mg_bin_array[5] - 15987) / 7);
+		MoneyIs(1000);
 		Assert.False(loadout.buy_screen.activeSelf);
 		Assert.Equal("Equip", loadout.gunbutton_label[10].text);
 		Assert.NotNull(GameObject.Find("star_effect(Clone)"));
@@ -216,9 +211,7 @@ public class LoadoutTests : GameTest
 		Host.Click(loadout.button_unlock_yes);
 		Host.Step();
 		Assert.False(loadout.unlock_screen.activeSelf);
-		Assert.Equal(10, Stuff.mg_player_array[11]);
-		Assert.Equal(10, Stuff.mg_bin_array[7] / 6 - 1457);
-		Assert.Equal(10, (Stuff.mg_bin_array[10] - 2763) / 13);
+		GoldIs(10);
 		Assert.Null(GameObject.Find(P + "Tech 3 LOCK"));
 		Assert.NotNull(GameObject.Find(P + "Tech 3"));
 		SetGold(29);

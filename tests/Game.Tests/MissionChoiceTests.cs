@@ -37,7 +37,6 @@ public class MissionChoiceTests : GameTest
 	}
 
 	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
-	static void NoExceptions() { Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error")); }
 
 	[Fact]
 	public void ClickingTheHighwayShowsItsMissionAndFillsTheSettings()

@@ -77,7 +77,7 @@ public class MissionRunTests : GameTest
 		Assert.True(Stuff.mission_complete);
 		Assert.Equal("Mission complete!", Subtitle);
 		Assert.Contains("time_5", Host.Sounds);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -133,7 +133,7 @@ public class MissionRunTests : GameTest
 		Assert.False(Stuff.mission_complete);
 		Assert.True(Zombies.Length > 2);
 		Assert.Equal(Zombies.Length, Count.count);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -229,6 +229,6 @@ public class MissionRunTests : GameTest
 		Host.Run(2f);
 		Assert.Contains(Count.selected_defend_target, new[] { "food_crates", "generator" });
 		Assert.Equal(Init.defend_target_select == 0 ? "This is the last of our food supply." : "This generator powers our base.", Subtitle);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 }

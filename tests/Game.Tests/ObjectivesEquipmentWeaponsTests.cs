@@ -14,7 +14,6 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 	static GameObject MoneyIcon { get { return GameObject.Find(Reload).GetComponent<buy_ammo_ingame>().money_icon; } }
 	static InputItem ReloadInput { get { return GameObject.Find("Manager/InputManager/Reload").GetComponent<InputItem>(); } }
 	static string AmmoLabel { get { return Text("Panel_weapon/Button_reload/Label_ammo"); } }
-	static int[] Money { get { return new[] { Stuff.mg_player_array[10], Stuff.mg_bin_array[5], Stuff.mg_bin_array[4] }; } }
 
 	/// <summary>A mission scene: the spawner, the player (tagged, with its controllers and weapon camera) and INIT.</summary>
 	static void Mission(string type, System.Action more)
@@ -107,7 +106,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		Assert.Equal(new[] { 600, 600, 0 }, new[] { Count.level_xp, Count.level_money_earned, Count.gather_pickups_left });
 		Assert.True(Count.gather_pickup_received_RADIO);
 		Assert.InRange(GameObject.Find("DropOff/HUD").transform.localScale.x, 1.05f, 1.95f); //growing to twice its size
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -237,7 +236,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 	static GunScript RifleMission(int money)
 	{
 		Stuff.items_list[8] = "s0";
-		Stuff.mg_player_array[10] = money; Stuff.mg_bin_array[4] = (money + 1283) * 9; Stuff.mg_bin_array[5] = money * 7 + 15987;
+		SetMoney(money);
 		Mission("ATTACK", () =>
 		{
 			Make("Manager/InputManager/Reload", typeof(InputItem));
@@ -263,8 +262,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		Assert.Equal("0/0", AmmoLabel);
 
 		Host.Click(GameObject.Find(Reload));
-		int[] left = Money;
-		Assert.Equal(new[] { 39, 39 * 7 + 15987, (39 + 1283) * 9 }, left);
+		MoneyIs(39);
 		Assert.Equal(30, gun.clips);
 		Assert.Equal("-40", Text("Panel_weapon/Button_reload/Label_buyammo"));
 		Assert.True(MoneyIcon.activeSelf);
@@ -280,8 +278,8 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		Host.Click(GameObject.Find(Reload)); //39 left: too little for another clip
 		Host.Step();
 		Assert.Equal(0, gun.clips);
-		Assert.Equal(left, Money);
+		MoneyIs(39);
 		Assert.False(MoneyIcon.activeSelf);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 }

@@ -8,9 +8,7 @@ public class OlderScriptsTests : GameTest
 	[Fact]
 	public void MoneyOverlayShowsMoneyAndItsCopies()
 	{
-		Stuff.mg_player_array[10] = 100;
-		Stuff.mg_bin_array[4] = (100 + 1283) * 9;
-		Stuff.mg_bin_array[5] = 100 * 7 + 15987;
+		SetMoney(100);
 		UILabel label = null;
 		Host.Scene("war_map", () => label = Host.Create("debug/money", typeof(UILabel), typeof(debug_moneycheck)).GetComponent<UILabel>());
 		Host.Step();
@@ -51,7 +49,7 @@ public class OlderScriptsTests : GameTest
 		Assert.NotEmpty(Object.FindObjectsOfType<bird_dead_destroy>());
 		Host.Run(4f);
 
-		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+		NoExceptions();
 		Assert.False(bird0);
 		Assert.Equal(0, bird1.GetComponent<FlockChild>().bird_ID);
 		Assert.Equal(1, Stuff.bird_amount);
@@ -94,7 +92,7 @@ public class OlderScriptsTests : GameTest
 		Assert.Equal(2, Host.Sounds.Count(clip => clip.StartsWith("wave_intro_")));
 		Host.Run(10f);
 		Assert.True(Object.FindObjectsOfType<Zombie_Brain>().Length >= 8);
-		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -163,7 +161,7 @@ public class OlderScriptsTests : GameTest
 		Assert.Equal(0, spawner.enemy_amount);
 		Assert.DoesNotContain(true, spawner.path_occupied);
 		Assert.Equal(2, Stuff.level_sniper_kills);
-		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -246,6 +244,6 @@ public class OlderScriptsTests : GameTest
 		Assert.False(shot.collider.enabled);
 		GameObject.Find("shells").BroadcastMessage("OnCollisionEnter", hit);
 		Assert.Contains("cam_animnode:camshake_tankshell", Host.Animations);
-		Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+		NoExceptions();
 	}
 }

@@ -6,7 +6,6 @@ using Xunit;
 public class ProgressAndMoneyTests : GameTest
 {
 	static UILabel Label(string path) { return Host.Create(path, typeof(UILabel)).GetComponent<UILabel>(); }
-	static void NoExceptions() { Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception")); }
 
 	[Fact]
 	public void XpBoxShowsLevelXpAndProgress()
@@ -126,8 +125,8 @@ public class ProgressAndMoneyTests : GameTest
 	[Fact]
 	public void MoneyAndGoldShownWhenTheyAgreeWithTheirCopies()
 	{
-		Stuff.mg_player_array[10] = 5000; Stuff.mg_bin_array[4] = (5000 + 1283) * 9; Stuff.mg_bin_array[5] = 5000 * 7 + 15987;
-		Stuff.mg_player_array[11] = 40; Stuff.mg_bin_array[7] = (40 + 1457) * 6; Stuff.mg_bin_array[10] = 40 * 13 + 2763;
+		SetMoney(5000);
+		SetGold(40);
 		Host.Scene("war_map", () => { Host.Create("money", typeof(UILabel), typeof(display_error18)); Host.Create("gold", typeof(UILabel), typeof(display_hex128)); });
 		Host.Step();
 		Assert.Equal("5000", GameObject.Find("money").GetComponent<UILabel>().text);
@@ -137,8 +136,8 @@ public class ProgressAndMoneyTests : GameTest
 		Stuff.mg_player_array[11] = 999999;
 		Host.Step();
 		Assert.Equal("", GameObject.Find("money").GetComponent<UILabel>().text);
-		Assert.Equal(5000, Stuff.mg_player_array[10]);
-		Assert.Equal(40, Stuff.mg_player_array[11]);
+		MoneyIs(5000);
+		GoldIs(40);
 		Host.Step();
 		Assert.Equal("5000", GameObject.Find("money").GetComponent<UILabel>().text);
 		Assert.Equal("40", GameObject.Find("gold").GetComponent<UILabel>().text);
@@ -147,7 +146,8 @@ public class ProgressAndMoneyTests : GameTest
 	[Fact]
 	public void MoneyWhoseCopiesDisagreeBecomesZero()
 	{
-		Stuff.mg_player_array[10] = 5000; Stuff.mg_bin_array[4] = (5000 + 1283) * 9; Stuff.mg_bin_array[5] = 9000 * 7 + 15987;
+		SetMoney(5000);
+		Stuff.mg_bin_array[5] = 9000 * 7 + 15987;
 		Host.Scene("war_map", () => Host.Create("money", typeof(UILabel), typeof(display_error18)));
 		Host.Step(2);
 		Assert.Equal(0, Stuff.mg_player_array[10]);

@@ -9,12 +9,6 @@ public class StoreTests : GameTest
 
 	static T Add<T>(string path) where T : Component { return Host.Create(path, typeof(T)).GetComponent<T>(); }
 	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
-	static void SetMoney(int money)
-	{
-		Stuff.mg_player_array[10] = money;
-		Stuff.mg_bin_array[4] = (money + 1283) * 9;
-		Stuff.mg_bin_array[5] = money * 7 + 15987;
-	}
 
 	[Fact]
 	public void RecommendedWeaponOpensLongGunsTabAndScrollsToIt()
@@ -126,14 +120,12 @@ public class StoreTests : GameTest
 		Stuff.weapon_ammo[10] = 5;
 		SetMoney(1000);
 		Host.Click(button);
-		Assert.Equal(1000 - itemDB.ammo_cost[10], Stuff.mg_player_array[10]);
-		Assert.Equal((1000 - itemDB.ammo_cost[10] + 1283) * 9, Stuff.mg_bin_array[4]);
-		Assert.Equal((1000 - itemDB.ammo_cost[10]) * 7 + 15987, Stuff.mg_bin_array[5]);
+		MoneyIs(1000 - itemDB.ammo_cost[10]);
 		Assert.Equal(5 + itemDB.clipsize[10], Stuff.weapon_ammo[10]);
 
 		SetMoney(50);
 		Host.Click(button);
-		Assert.Equal(50, Stuff.mg_player_array[10]);
+		MoneyIs(50);
 		Assert.Equal(5 + itemDB.clipsize[10], Stuff.weapon_ammo[10]);
 	}
 

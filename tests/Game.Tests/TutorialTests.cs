@@ -188,7 +188,7 @@ public class TutorialTests : GameTest
 		Assert.Contains("mission_complete", Host.Sounds);
 		Assert.Equal("3454370", Stuff.weapons_equipped[0]);
 		Assert.Equal(new[] { 3, 69, 3, 75 }, new[] { Stuff.equip[3], Stuff.equip[23], Stuff.equip[5], Stuff.equip[25] });
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]

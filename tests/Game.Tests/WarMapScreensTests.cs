@@ -14,7 +14,6 @@ public class WarMapScreensTests : GameTest
 		return fields.Select(f => (UILabel)f.GetValue(script)).ToArray();
 	}
 
-	static void NoExceptions() { Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception")); }
 
 	[Fact]
 	public void MapLabelsFollowTheLanguageSwitch()
