@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -18,6 +19,20 @@ public abstract class GameTest : IDisposable
 
 	/// <summary>A new start of the game: the engine forgets everything but what the PlayerPrefs file holds.</summary>
 	protected void Restart() { Host.Reset(typeof(Stuff)); }
+
+	protected const string Hud = "NGUI_root/Camera/Anchor/";
+	protected static GameObject Player { get { return GameObject.Find("Player"); } }
+	protected static Zombie_Count Count { get { return Get<Zombie_Count>("_SuperSpawner"); } }
+	protected static string Subtitle { get { return Text(Hud + "Panel/Subtitle"); } }
+
+	/// <summary>The object at the path (made if missing) with the other components, then a T, added; returns the T.</summary>
+	protected static T Add<T>(string path, params Type[] more) where T : Component { return Host.Create(path, more.Append(typeof(T)).ToArray()).GetComponent<T>(); }
+	/// <summary>The T of the object found at the path.</summary>
+	protected static T Get<T>(string path) where T : Component { return GameObject.Find(path).GetComponent<T>(); }
+	/// <summary>The text of the label found at the path.</summary>
+	protected static string Text(string path) { return Get<UILabel>(path).text; }
+	/// <summary>The HUD's object at the path below NGUI_root/Camera/Anchor/.</summary>
+	protected static GameObject Ui(string path) { return GameObject.Find(Hud + path); }
 
 	/// <summary>Money as the game keeps it: the amount and its two coded copies.</summary>
 	protected static void SetMoney(int money) { Stuff.mg_player_array[10] = money; Stuff.mg_bin_array[4] = (money + 1283) * 9; Stuff.mg_bin_array[5] = money * 7 + 15987; }

@@ -6,12 +6,8 @@ using Xunit;
 // J21 enemies hurt the player, health bars; J25 pause, resume, leave; J26 death and revive
 public class HurtPauseReviveTests : GameTest
 {
-	static GameObject Player { get { return GameObject.Find("Player"); } }
 	static PlayerHealth Health { get { return Player.GetComponent<PlayerHealth>(); } }
-	static DeathEffects Death { get { return GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam").GetComponent<DeathEffects>(); } }
-	static GameObject Ui(string path) { return GameObject.Find("NGUI_root/Camera/Anchor/" + path); }
-	static string Text(string path) { return Ui(path).GetComponent<UILabel>().text; }
-	static T Add<T>(string path) where T : Component { return (T)Host.Create("NGUI_root/Camera/Anchor/" + path, typeof(T)).GetComponent(typeof(T)); }
+	static DeathEffects Death { get { return Get<DeathEffects>("Player/Weapon Camera/cam_animnode/mainCam"); } }
 
 	/// <summary>A mission scene: the player (a Kevlar Vest equipped: 40 pts) with the ATK-9 and the camera's death effect, the HUD
 	/// bars and weapon icon, the pause button with its hidden panel (resume, exit), and the revive panel (yes, no).</summary>
@@ -32,22 +28,22 @@ public class HurtPauseReviveTests : GameTest
 			Host.Create("Timer", typeof(timer));
 			Host.Create("MusicPlayer", typeof(AudioSource));
 			Host.Create("Control_Freak", typeof(DemoFppGameJS));
-			foreach (string bar in new[] { "health", "armor", "helmet" }) Add<UISlicedSprite>("Panel/bar_" + bar);
-			Add<UILabel>("Panel_weapon/Button_reload/Label_ammo");
-			Add<UISprite>("Panel_weapon/Button_reload/weapon_icon");
-			Add<bar_disable_enable>("Panel/bar_health");
-			Add<bar_health_update>("Panel/bar_health").label = Add<UILabel>("Panel/bar_health_label");
-			Add<bar_armor_update>("Panel/bar_armor").armor_label = Add<UILabel>("Panel/bar_armor_label");
-			Add<bar_helmet_update>("Panel/bar_helmet").helmet_label = Add<UILabel>("Panel/bar_helmet_label");
-			var pause = Add<button_pause>("Panel/Button_pause");
-			pause.slider = Add<UISlider>("Panel_pause/Slider_look");
-			pause.slider_smoothing = Add<UISlider>("Panel_pause/Slider_smooth");
+			foreach (string bar in new[] { "health", "armor", "helmet" }) Add<UISlicedSprite>(Hud + "Panel/bar_" + bar);
+			Add<UILabel>(Hud + "Panel_weapon/Button_reload/Label_ammo");
+			Add<UISprite>(Hud + "Panel_weapon/Button_reload/weapon_icon");
+			Add<bar_disable_enable>(Hud + "Panel/bar_health");
+			Add<bar_health_update>(Hud + "Panel/bar_health").label = Add<UILabel>(Hud + "Panel/bar_health_label");
+			Add<bar_armor_update>(Hud + "Panel/bar_armor").armor_label = Add<UILabel>(Hud + "Panel/bar_armor_label");
+			Add<bar_helmet_update>(Hud + "Panel/bar_helmet").helmet_label = Add<UILabel>(Hud + "Panel/bar_helmet_label");
+			var pause = Add<button_pause>(Hud + "Panel/Button_pause");
+			pause.slider = Add<UISlider>(Hud + "Panel_pause/Slider_look");
+			pause.slider_smoothing = Add<UISlider>(Hud + "Panel_pause/Slider_smooth");
 			pause.pause_panel = Ui("Panel_pause");
-			Add<button_pause_resume>("Panel_pause/Button_resume");
-			Add<button_pause_exit>("Panel_pause/Button_exit").label_top = Add<UILabel>("Panel_pause/Label_top");
+			Add<button_pause_resume>(Hud + "Panel_pause/Button_resume");
+			Add<button_pause_exit>(Hud + "Panel_pause/Button_exit").label_top = Add<UILabel>(Hud + "Panel_pause/Label_top");
 			pause.pause_panel.SetActive(false);
-			Add<button_revive_yes>("Panel_revive/Button_yes").panel_revive = Ui("Panel_revive");
-			Add<button_revive_no>("Panel_revive/Button_no").panel_revive = Ui("Panel_revive");
+			Add<button_revive_yes>(Hud + "Panel_revive/Button_yes").panel_revive = Ui("Panel_revive");
+			Add<button_revive_no>(Hud + "Panel_revive/Button_no").panel_revive = Ui("Panel_revive");
 			player.GetComponent<PlayerHealth>().panel_revive = Ui("Panel_revive");
 			Ui("Panel_revive").transform.localPosition = new Vector3(0, 1400, 0);
 		});
@@ -64,9 +60,9 @@ public class HurtPauseReviveTests : GameTest
 		Mission();
 		GameObject gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387");
 		Assert.Equal(60, gun.GetComponent<GunScript>().clips);
-		Assert.Equal("40/40", Text("Panel/bar_armor_label"));
+		Assert.Equal("40/40", Text(Hud + "Panel/bar_armor_label"));
 		Assert.Equal(200, Ui("Panel/bar_armor").transform.localScale.x);
-		Assert.Equal("20/20", Text("Panel/bar_helmet_label"));
+		Assert.Equal("20/20", Text(Hud + "Panel/bar_helmet_label"));
 		Assert.Equal(200, Ui("Panel/bar_helmet").transform.localScale.x);
 		gun.SendMessage("SelectWeapon");
 		Host.Run(0.2f);
@@ -100,15 +96,15 @@ public class HurtPauseReviveTests : GameTest
 			Assert.False(hand.collider.enabled);
 			if (hit == 1)
 			{
-				Assert.Equal("15/40", Text("Panel/bar_armor_label"));
+				Assert.Equal("15/40", Text(Hud + "Panel/bar_armor_label"));
 				Assert.Equal(75, Ui("Panel/bar_armor").transform.localScale.x, 3);
-				Assert.Equal("100/100", Text("Panel/bar_health_label"));
+				Assert.Equal("100/100", Text(Hud + "Panel/bar_health_label"));
 				Assert.True(Player.transform.position.z < -0.5f);
 			}
 		}
-		Assert.Equal("0/40", Text("Panel/bar_armor_label"));
+		Assert.Equal("0/40", Text(Hud + "Panel/bar_armor_label"));
 		Assert.False(Ui("Panel/bar_armor").GetComponent<UISlicedSprite>().enabled);
-		Assert.Equal("90/100", Text("Panel/bar_health_label"));
+		Assert.Equal("90/100", Text(Hud + "Panel/bar_health_label"));
 		Assert.Equal(180, Ui("Panel/bar_health").transform.localScale.x, 3);
 		Assert.False(Ui("Panel/bar_helmet").GetComponent<UISlicedSprite>().enabled);
 		Assert.Equal(2, Host.Sounds.Count(s => s == "player_hit"));
@@ -133,7 +129,7 @@ public class HurtPauseReviveTests : GameTest
 		Assert.Equal(0, Health.armor_hitpoints);
 		Assert.True(Health.dead);
 		Assert.True(Death.dead);
-		Assert.True(GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().frozen);
+		Assert.True(Get<PlayerWeapons>("Player/Weapon Camera").frozen);
 		Assert.False(Ui("Panel/bar_health").GetComponent<UISlicedSprite>().enabled);
 		jaw.SendMessage("OnTriggerEnter", Player.collider);
 		Assert.Equal(-20, Health.health);
@@ -157,7 +153,7 @@ public class HurtPauseReviveTests : GameTest
 		PlayerPrefs.SetFloat("look_pref", 0.3f);
 		Mission();
 		var chara = Player.GetComponent<DemoFppCharaJS>();
-		var controls = GameObject.Find("Control_Freak").GetComponent<DemoFppGameJS>();
+		var controls = Get<DemoFppGameJS>("Control_Freak");
 		Assert.Equal(0.3f, chara.aimSensitivity);
 		Assert.Equal(0.1f, chara.aimSmoothingTime, 5);
 		GameObject.Find("MusicPlayer").audio.loop = true;
@@ -181,12 +177,12 @@ public class HurtPauseReviveTests : GameTest
 		Assert.Equal(0.8f, chara.aimSensitivity);
 		Assert.Equal(0.8f, PlayerPrefs.GetFloat("look_pref"));
 
-		var gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387").GetComponent<GunScript>();
+		var gun = Get<GunScript>("Player/Weapon Camera/GunMotion/SG_B_45387");
 		gun.clips = 42;
 		Host.Click(Ui("Panel/Button_pause"));
 		Assert.True(Stuff.paused);
 		Host.Click(Ui("Panel_pause/Button_exit"));
-		Assert.Equal("Loading...", Text("Panel_pause/Label_top"));
+		Assert.Equal("Loading...", Text(Hud + "Panel_pause/Label_top"));
 		Assert.True(Host.RunUntil(() => Application.loadedLevelName == "war_map", 2f));
 		Assert.True(Stuff.exit_mission);
 		Assert.Equal(42, Stuff.weapon_ammo[2]);
@@ -208,7 +204,7 @@ public class HurtPauseReviveTests : GameTest
 		Assert.False(Health.dead);
 		Assert.Equal(100, Health.health);
 		Assert.False(Death.dead);
-		Assert.False(GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().frozen);
+		Assert.False(Get<PlayerWeapons>("Player/Weapon Camera").frozen);
 		Assert.Contains("mainCam:Null", Host.Animations);
 		Assert.Equal(1400, Ui("Panel_revive").transform.localPosition.y);
 		Assert.False(Stuff.revive_menu || Stuff.reviveMenu_activate);

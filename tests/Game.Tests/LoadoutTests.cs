@@ -9,8 +9,7 @@ public class LoadoutTests : GameTest
 	const string P = "UI_Root/Camera/Anchor/Window_Root/Panel_loadout/";
 	const BindingFlags Pub = BindingFlags.Public | BindingFlags.Instance;
 
-	static T Add<T>(string path) where T : Component { return Host.Create(path, typeof(T)).GetComponent<T>(); }
-	static string Sprite(string slot) { return GameObject.Find(P + slot + "/Image").GetComponent<UISprite>().spriteName; }
+	static string Sprite(string slot) { return Get<UISprite>(P + slot + "/Image").spriteName; }
 
 	/// <summary>Panel_loadout as the scene holds it: slots (and their LOCK twins), item grids, buy and unlock screens.</summary>
 	static loadout_switch_inventory_ZO Build()
@@ -169,7 +168,7 @@ public class LoadoutTests : GameTest
 		SetGold(10);
 		loadout_switch_inventory_ZO loadout = Build();
 		Choose("Select Equip 1", "UIPanel_equ/UIGrid_equ/equ1/Buttons_Group_equpment/Button_equip");
-		Assert.Equal("x 3", GameObject.Find(P + "Select Equip 1/Label").GetComponent<UILabel>().text);
+		Assert.Equal("x 3", Text(P + "Select Equip 1/Label"));
 		Assert.Equal("equ1", Sprite("Select Equip 1"));
 		Assert.Equal("23086752", Stuff.tech_slot_equipped[14]);
 

@@ -7,8 +7,6 @@ public class MissionChoiceTests : GameTest
 {
 	const string Panel = "UI_Root/Camera/Anchor/Window_Root/Panel_mission";
 
-	static UISprite Sprite(string path) { return Host.Create(path, typeof(UISprite)).GetComponent<UISprite>(); }
-
 	/// <summary>The war map's mission panel, the generator and the given map icons, wired as the Inspector would.</summary>
 	static void WarMap(params string[] icons)
 	{
@@ -21,22 +19,21 @@ public class MissionChoiceTests : GameTest
 		GameObject panel = Host.Create(Panel, typeof(mission_helper_video), typeof(mission_decline_update));
 		panel.GetComponent<mission_decline_update>().arrow = Host.Create(Panel + "/arrow");
 		var helper = panel.GetComponent<mission_helper_video>();
-		helper.item_sprite = Sprite(Panel + "/helper/item");
+		helper.item_sprite = Add<UISprite>(Panel + "/helper/item");
 		helper.item_sprite_obj = helper.item_sprite.gameObject;
-		helper.background = Sprite(Panel + "/helper/background");
+		helper.background = Add<UISprite>(Panel + "/helper/background");
 		helper.background_obj = helper.background.gameObject;
-		helper.lightning = Sprite(Panel + "/helper/lightning");
-		helper.blue_button = Sprite(Panel + "/helper/button");
+		helper.lightning = Add<UISprite>(Panel + "/helper/lightning");
+		helper.blue_button = Add<UISprite>(Panel + "/helper/button");
 		helper.watch_text = Scenes.Label(Panel + "/helper/watch_text", "");
 		foreach (string icon in icons)
 		{
 			Scenes.Label("locations/" + icon + "/Label", "");
-			Scenes.WireFonts(Host.Create("locations/" + icon, typeof(Mission_Selector_Infinite_ZO)).GetComponent<Mission_Selector_Infinite_ZO>());
+			Scenes.WireFonts(Add<Mission_Selector_Infinite_ZO>("locations/" + icon));
 		}
-		Host.Create("recheck", typeof(recheck_locations_afterRestore)).GetComponent<recheck_locations_afterRestore>().locations = GameObject.Find("locations");
+		Add<recheck_locations_afterRestore>("recheck").locations = GameObject.Find("locations");
 	}
 
-	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
 
 	[Fact]
 	public void ClickingTheHighwayShowsItsMissionAndFillsTheSettings()
@@ -44,7 +41,7 @@ public class MissionChoiceTests : GameTest
 		Stuff.player_level = 12;
 		Host.Scene("war_map", () => WarMap("location_00", "location_03"));
 		Host.Run(0.2f);
-		var generator = GameObject.Find("MISSION_GENERATOR").GetComponent<_Mission_Generator_ZO>();
+		var generator = Get<_Mission_Generator_ZO>("MISSION_GENERATOR");
 		string shown = Text("locations/location_03/Label");
 		Assert.NotEqual("", shown);
 
@@ -78,11 +75,11 @@ public class MissionChoiceTests : GameTest
 		Stuff.player_level = 1;
 		Host.Scene("war_map", () => Host.Create("MISSION_GENERATOR", typeof(_Mission_Generator_ZO)));
 		Host.Step();
-		var low = GameObject.Find("MISSION_GENERATOR").GetComponent<_Mission_Generator_ZO>();
+		var low = Get<_Mission_Generator_ZO>("MISSION_GENERATOR");
 		Stuff.player_level = 25;
 		Host.Scene("war_map", () => Host.Create("MISSION_GENERATOR_B", typeof(_Mission_Generator_ZO)));
 		Host.Step();
-		var high = GameObject.Find("MISSION_GENERATOR_B").GetComponent<_Mission_Generator_ZO>();
+		var high = Get<_Mission_Generator_ZO>("MISSION_GENERATOR_B");
 		Assert.True(high.mission_level.Min() > low.mission_level.Max());
 		Assert.True(high.xp_reward_mission.Min() > low.xp_reward_mission.Max());
 		// a first-level player meets only civilians and the police zombie

@@ -5,10 +5,8 @@ using Xunit;
 // J19 a mission runs: spawning and timer; J20 the radio dispatcher
 public class MissionRunTests : GameTest
 {
-	static Zombie_Count Count { get { return GameObject.Find("_SuperSpawner").GetComponent<Zombie_Count>(); } }
-	static level_INIT Init { get { return GameObject.Find("INIT").GetComponent<level_INIT>(); } }
+	static level_INIT Init { get { return Get<level_INIT>("INIT"); } }
 	static Zombie_Brain[] Zombies { get { return Object.FindObjectsOfType<Zombie_Brain>(); } }
-	static string Subtitle { get { return GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text; } }
 
 	/// <summary>A zombie prefab as the host registers it: a root with its brain (100 hitpoints), NavMeshAgent and voice.</summary>
 	static GameObject Prefab(string name)
@@ -38,9 +36,9 @@ public class MissionRunTests : GameTest
 				Host.Create("_SuperSpawnerPoints/zombie_spawn_" + i, typeof(spawn_point_switch)).transform.position = i < 8 ? Quaternion.Euler(0, 45 * i, 0) * new Vector3(0, 0, 40) : new Vector3(5, 0, 0);
 			for (int i = 0; i < 4; i++)
 				Host.Create("_Random_Positions/position_" + i, typeof(spawn_point_random_position)).transform.position = Quaternion.Euler(0, 90 * i, 0) * new Vector3(0, 0, 30);
-			Host.Create("NGUI_root/Camera/Anchor/Panel/Subtitle", typeof(UILabel));
-			Host.Create("NGUI_root/Camera/Anchor/Panel/TimeLeft", typeof(UILabel), typeof(timer_reader));
-			var radio = Host.Create("Radio", typeof(AudioSource), typeof(Radio_Dispatcher_ZO)).GetComponent<Radio_Dispatcher_ZO>();
+			Host.Create(Hud + "Panel/Subtitle", typeof(UILabel));
+			Host.Create(Hud + "Panel/TimeLeft", typeof(UILabel), typeof(timer_reader));
+			var radio = Add<Radio_Dispatcher_ZO>("Radio", typeof(AudioSource));
 			foreach (var f in typeof(Radio_Dispatcher_ZO).GetFields())
 				if (f.FieldType == typeof(AudioClip)) f.SetValue(radio, new AudioClip { name = f.Name });
 				else if (f.GetValue(radio) is AudioClip[] clips) for (int i = 0; i < clips.Length; i++) clips[i] = new AudioClip { name = f.Name + "_" + i };
@@ -67,12 +65,12 @@ public class MissionRunTests : GameTest
 		}
 		Assert.Equal(6, Count.count);
 		Assert.All(Zombies, z => Assert.True(z.transform.position.magnitude > 20));
-		Assert.Equal(":  11s", GameObject.Find("NGUI_root/Camera/Anchor/Panel/TimeLeft").GetComponent<UILabel>().text);
+		Assert.Equal(":  11s", Text(Hud + "Panel/TimeLeft"));
 
 		Host.Run(1f);
 		Assert.Equal("10 seconds!", Subtitle);
 		Assert.True(Host.RunUntil(() => Init.times_up, 11f));
-		Assert.Equal(0, GameObject.Find("Timer").GetComponent<timer>().time_remaining);
+		Assert.Equal(0, Get<timer>("Timer").time_remaining);
 		Host.Run(0.2f);
 		Assert.True(Stuff.mission_complete);
 		Assert.Equal("Mission complete!", Subtitle);
@@ -86,13 +84,13 @@ public class MissionRunTests : GameTest
 		Stuff.time = 60;
 		Mission("SURVIVE");
 		Host.Run(5.5f);
-		var player = GameObject.Find("Player").GetComponent<PlayerHealth>();
+		var player = Get<PlayerHealth>("Player");
 		player.health = 0;
 		Host.Run(10f);
 		Assert.Equal(55, Stuff.time);
 		player.health = 100;
 		Host.Run(3.5f);
-		Assert.Equal(52, GameObject.Find("Timer").GetComponent<timer>().time_remaining);
+		Assert.Equal(52, Get<timer>("Timer").time_remaining);
 	}
 
 	[Fact]
@@ -141,8 +139,8 @@ public class MissionRunTests : GameTest
 	{
 		Stuff.tech_inv[1] = 1;
 		Mission("ATTACK");
-		Host.Create("NGUI_root/Camera/Anchor/Panel/Button_airstrike/Label", typeof(UILabel));
-		GameObject button = Host.Create("NGUI_root/Camera/Anchor/Panel/Button_airstrike", typeof(AudioSource), typeof(button_airstrike));
+		Host.Create(Hud + "Panel/Button_airstrike/Label", typeof(UILabel));
+		GameObject button = Host.Create(Hud + "Panel/Button_airstrike", typeof(AudioSource), typeof(button_airstrike));
 		Host.Run(8f);
 		Host.Click(button);
 		Host.Run(1.5f);
@@ -163,7 +161,7 @@ public class MissionRunTests : GameTest
 		Stuff.boss_prefab.GetComponent<Zombie_Brain>().head_bone = new GameObject("head").transform;
 		Stuff.boss_prefab.GetComponent<Zombie_Brain>().head_bone.parent = Stuff.boss_prefab.transform;
 		Mission("BOSS");
-		var spawn = GameObject.Find("_SuperSpawner").GetComponent<Zombie_Spawn>();
+		var spawn = Get<Zombie_Spawn>("_SuperSpawner");
 		spawn.boss_headbone_offset = spawn.boss_health_bar_prefab = spawn.boss_icon = new GameObject("boss_hud");
 		Host.Run(8f);
 		Zombie_Brain boss = Zombies.Single(z => z.is_boss);
@@ -207,7 +205,7 @@ public class MissionRunTests : GameTest
 	{
 		Mission("ATTACK");
 		Host.Run(10f);
-		GameObject.Find("Player").GetComponent<PlayerHealth>().health = 0;
+		Get<PlayerHealth>("Player").health = 0;
 		Host.Run(0.2f);
 		Assert.Equal("Soldier down!", Subtitle);
 		Stuff.mission_failed = true; // the player declined the revive
@@ -223,7 +221,7 @@ public class MissionRunTests : GameTest
 		Mission("DEFEND");
 		Stuff.defendtarget_sethealth = 100;
 		Host.Create("Sniper_RedCar_control", typeof(redcar_health_control));
-		var targets = Host.Create("defend_targets", typeof(sniper_pos_info)).GetComponent<sniper_pos_info>();
+		var targets = Add<sniper_pos_info>("defend_targets");
 		targets.defend_target = Host.Create("food_crates", typeof(defend_target_health));
 		targets.defend_target_B = Host.Create("generator", typeof(defend_target_health));
 		Host.Run(2f);

@@ -4,16 +4,11 @@ using Xunit;
 // J22 mission objectives; J23 equipment and tech; J24 weapons and ammo in a mission
 public class ObjectivesEquipmentWeaponsTests : GameTest
 {
-	static GameObject Player { get { return GameObject.Find("Player"); } }
-	static Zombie_Count Count { get { return GameObject.Find("_SuperSpawner").GetComponent<Zombie_Count>(); } }
-	static GameObject Ui(string path) { return GameObject.Find("NGUI_root/Camera/Anchor/" + path); }
-	static string Text(string path) { return Ui(path).GetComponent<UILabel>().text; }
-	static GameObject Make(string path, params System.Type[] components) { return Host.Create(path, components); }
 	static void Touch(GameObject trigger, Collider other) { trigger.SendMessage("OnTriggerEnter", other); }
-	const string Reload = "NGUI_root/Camera/Anchor/Panel_weapon/Button_reload";
-	static GameObject MoneyIcon { get { return GameObject.Find(Reload).GetComponent<buy_ammo_ingame>().money_icon; } }
-	static InputItem ReloadInput { get { return GameObject.Find("Manager/InputManager/Reload").GetComponent<InputItem>(); } }
-	static string AmmoLabel { get { return Text("Panel_weapon/Button_reload/Label_ammo"); } }
+	const string Reload = Hud + "Panel_weapon/Button_reload";
+	static GameObject MoneyIcon { get { return Get<buy_ammo_ingame>(Reload).money_icon; } }
+	static InputItem ReloadInput { get { return Get<InputItem>("Manager/InputManager/Reload"); } }
+	static string AmmoLabel { get { return Text(Hud + "Panel_weapon/Button_reload/Label_ammo"); } }
 
 	/// <summary>A mission scene: the spawner, the player (tagged, with its controllers and weapon camera) and INIT.</summary>
 	static void Mission(string type, System.Action more)
@@ -22,10 +17,10 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		Stuff.total_enemies = 20;
 		Host.Scene("level_camp_A", () =>
 		{
-			Make("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
-			Make("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(DemoFppCharaJS), typeof(CharacterMotor)).tag = "Player";
-			Make("Player/Weapon Camera", typeof(PlayerWeapons));
-			Make("INIT", typeof(level_INIT));
+			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
+			Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(DemoFppCharaJS), typeof(CharacterMotor)).tag = "Player";
+			Host.Create("Player/Weapon Camera", typeof(PlayerWeapons));
+			Host.Create("INIT", typeof(level_INIT));
 			more();
 		});
 		Host.Step();
@@ -37,10 +32,10 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		GameObject zombie = GameObject.Find("zombie_01"), hand = GameObject.Find("zombie_01/hand_R");
 		if (zombie == null)
 		{
-			zombie = Make("zombie_01", typeof(Zombie_Brain), typeof(Animator));
+			zombie = Host.Create("zombie_01", typeof(Zombie_Brain), typeof(Animator));
 			zombie.GetComponent<Zombie_Brain>().hitpoints = 100;
 			zombie.GetComponent<Zombie_Brain>().attack_damage = 30;
-			hand = Make("zombie_01/hand_R", typeof(AudioSource), typeof(SphereCollider), typeof(EnemyAttack_melee));
+			hand = Host.Create("zombie_01/hand_R", typeof(AudioSource), typeof(SphereCollider), typeof(EnemyAttack_melee));
 			hand.GetComponent<EnemyAttack_melee>().is_right_hand = true;
 			Host.Step();
 		}
@@ -61,42 +56,42 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		Mission("GATHER", () =>
 		{
 			foreach (string cam in new[] { "gas", "food" })
-				Make("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/" + cam, typeof(MeshRenderer)).renderer.enabled = false;
-			var dump = Make("DropOff", typeof(AudioSource), typeof(BoxCollider), typeof(GatherDump_script)).GetComponent<GatherDump_script>();
-			Make("DropOff/DropOff_icon", typeof(Waypoint));
-			dump.HUD_scalenode = Make("DropOff/HUD", typeof(GatherDump_HUD));
+				Host.Create("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/" + cam, typeof(MeshRenderer)).renderer.enabled = false;
+			var dump = Add<GatherDump_script>("DropOff", typeof(AudioSource), typeof(BoxCollider));
+			Host.Create("DropOff/DropOff_icon", typeof(Waypoint));
+			dump.HUD_scalenode = Host.Create("DropOff/HUD", typeof(GatherDump_HUD));
 			foreach (string slots in new[] { "gas_empty", "gas_full", "food_empty", "food_full" })
 				for (int i = 0; i < 4; i++)
 				{
-					GameObject slot = Make("DropOff/" + slots + i, typeof(MeshRenderer));
+					GameObject slot = Host.Create("DropOff/" + slots + i, typeof(MeshRenderer));
 					slot.renderer.enabled = false;
 					((GameObject[])typeof(GatherDump_script).GetField(slots).GetValue(dump))[i] = slot;
 				}
 			foreach (string kind in new[] { "GAS", "FOOD" })
 				for (int i = 0; i < 2; i++)
 				{
-					var item = Make("item_" + kind + i, typeof(AudioSource), typeof(SphereCollider), typeof(GatherItem_script)).GetComponent<GatherItem_script>();
-					Make(item.name + "/Gather_icon", typeof(Waypoint));
-					item.gatherItem_object = Make(item.name + "/" + kind);
-					item.gatherItem_HUD = Make(item.name + "/HUD", typeof(GatherItem_HUD));
+					var item = Add<GatherItem_script>("item_" + kind + i, typeof(AudioSource), typeof(SphereCollider));
+					Host.Create(item.name + "/Gather_icon", typeof(Waypoint));
+					item.gatherItem_object = Host.Create(item.name + "/" + kind);
+					item.gatherItem_HUD = Host.Create(item.name + "/HUD", typeof(GatherItem_HUD));
 				}
 		});
 		string kind0 = Stuff.gather_type, other = kind0 == "GAS" ? "FOOD" : "GAS"; //level_INIT's pick
 		Renderer carried = GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/" + kind0.ToLower()).renderer;
 		GameObject dropoff = GameObject.Find("DropOff");
 		Host.Step();
-		Assert.Equal(Waypoint.Display.Off, GameObject.Find("item_" + other + "0/Gather_icon").GetComponent<Waypoint>().DisplayStyle);
+		Assert.Equal(Waypoint.Display.Off, Get<Waypoint>("item_" + other + "0/Gather_icon").DisplayStyle);
 		Touch(GameObject.Find("item_" + other + "0"), Player.collider);
 		Assert.False(Stuff.gather_is_carrying_pickup);
 
 		for (int i = 0; i < 2; i++)
 		{
-			Assert.Equal(Waypoint.Display.FullTime, GameObject.Find("item_" + kind0 + i + "/Gather_icon").GetComponent<Waypoint>().DisplayStyle);
+			Assert.Equal(Waypoint.Display.FullTime, Get<Waypoint>("item_" + kind0 + i + "/Gather_icon").DisplayStyle);
 			Touch(GameObject.Find("item_" + kind0 + i), Player.collider);
 			Host.Step();
 			Assert.True(Stuff.gather_is_carrying_pickup && carried.enabled);
 			Assert.Null(GameObject.Find("item_" + kind0 + i));
-			Assert.Equal(Waypoint.Display.FullTime, GameObject.Find("DropOff/DropOff_icon").GetComponent<Waypoint>().DisplayStyle);
+			Assert.Equal(Waypoint.Display.FullTime, Get<Waypoint>("DropOff/DropOff_icon").DisplayStyle);
 			Touch(dropoff, Player.collider);
 			Host.Step();
 			Assert.False(Stuff.gather_is_carrying_pickup || carried.enabled);
@@ -115,13 +110,13 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		Stuff.defendtarget_sethealth = 100;
 		Mission("DEFEND", () =>
 		{
-			Make("Sniper_RedCar_control", typeof(redcar_health_control));
-			GameObject target = Make("food_crates", typeof(BoxCollider), typeof(defend_target_health));
+			Host.Create("Sniper_RedCar_control", typeof(redcar_health_control));
+			GameObject target = Host.Create("food_crates", typeof(BoxCollider), typeof(defend_target_health));
 			target.tag = "DefendTarget";
 			target.GetComponent<defend_target_health>().explosion_prefab = Host.Prefab("explosion");
 			target.GetComponent<defend_target_health>().damage_prefab = Host.Prefab("wood_splinters");
 			target.GetComponent<defend_target_health>().hit_sound = new AudioClip { name = "crate_hit" };
-			Make("defend_targets", typeof(sniper_pos_info)).GetComponent<sniper_pos_info>().defend_target = target;
+			Add<sniper_pos_info>("defend_targets").defend_target = target;
 		});
 		ZombieHits(GameObject.Find("food_crates"), 2);
 		Assert.Equal(40, Stuff.defendtarget_hitpoints);
@@ -140,7 +135,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 	{
 		Mission("RESCUE", () =>
 		{
-			var soldier = Make("soldier_hurt", typeof(AudioSource), typeof(BoxCollider), typeof(soldier_hurt_health)).GetComponent<soldier_hurt_health>();
+			var soldier = Add<soldier_hurt_health>("soldier_hurt", typeof(AudioSource), typeof(BoxCollider));
 			soldier.gameObject.tag = "SoldierHurt";
 			soldier.damage_prefab = Host.Prefab("blood");
 			soldier.blood_emit = soldier.transform;
@@ -168,20 +163,20 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		Stuff.equip[9] = 1; Stuff.equip[29] = 29;
 		Mission("ATTACK", () =>
 		{
-			var prefabs = Make("NGUI_root/Camera/Anchor/Panel_top", typeof(button_equipment_prefabs)).GetComponent<button_equipment_prefabs>();
+			var prefabs = Add<button_equipment_prefabs>(Hud + "Panel_top");
 			prefabs.grenade = Host.Prefab("grenade", typeof(Rigidbody));
 			prefabs.hologram_blue = Host.Prefab("hologram_blue", typeof(Rigidbody));
 			var holo = new GameObject("holo");
 			holo.transform.parent = prefabs.hologram_blue.transform;
 			holo.AddComponent<hologram_blue>().hologram_base = prefabs.hologram_blue;
 			holo.AddComponent<Animation>();
-			Make("Player/Weapon Camera/shoot_equip").transform.rotation = Quaternion.Euler(0, 90, 0);
+			Host.Create("Player/Weapon Camera/shoot_equip").transform.rotation = Quaternion.Euler(0, 90, 0);
 			for (int i = 0; i < 3; i++)
 			{
-				string button = "NGUI_root/Camera/Anchor/Panel_top/button" + i;
-				Make(button, typeof(AudioSource), typeof(button_equipment));
-				Make(button + "/Label", typeof(UILabel));
-				Make(button + "/Sprite", typeof(UISprite));
+				string button = Hud + "Panel_top/button" + i;
+				Host.Create(button, typeof(AudioSource), typeof(button_equipment));
+				Host.Create(button + "/Label", typeof(UILabel));
+				Host.Create(button + "/Sprite", typeof(UISprite));
 			}
 		});
 	}
@@ -193,21 +188,21 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		var health = Player.GetComponent<PlayerHealth>();
 		health.health = 20;
 		health.maxHealth = 500;
-		Assert.Equal("3", Text("Panel_top/button0/Label"));
+		Assert.Equal("3", Text(Hud + "Panel_top/button0/Label"));
 		Host.Click(Ui("Panel_top/button0"));
 		Assert.Equal(320, health.health);
 		Host.Click(Ui("Panel_top/button0"));
 		Assert.Equal(500, health.health);
 		Assert.Equal(1, Stuff.equip[3]);
 		Assert.Equal(23, Stuff.equip[23]);
-		Assert.Equal("1", Text("Panel_top/button0/Label"));
+		Assert.Equal("1", Text(Hud + "Panel_top/button0/Label"));
 
 		Host.Click(Ui("Panel_top/button1"));
 		GameObject grenade = GameObject.Find("grenade(Clone)");
 		Assert.Equal(10, grenade.rigidbody.velocity.x, 3);
 		Assert.Equal(3, grenade.rigidbody.velocity.y, 3);
 		Assert.Equal(0, Stuff.equip[5] + Stuff.equip[25]);
-		Assert.Equal("0", Text("Panel_top/button1/Label"));
+		Assert.Equal("0", Text(Hud + "Panel_top/button1/Label"));
 		Host.Click(Ui("Panel_top/button1"));
 		Assert.Single(Object.FindObjectsOfType<Rigidbody>(), r => r.name == "grenade(Clone)");
 	}
@@ -218,8 +213,8 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		EquipmentMission();
 		Host.Click(Ui("Panel_top/button2"));
 		GameObject holo = GameObject.Find("hologram_blue(Clone)/holo");
-		GameObject zombie = Make("zombie_01_walker(Clone)", typeof(Zombie_Brain));
-		Make("zombie_01_walker(Clone)/body", typeof(BoxCollider)).tag = "Enemy";
+		GameObject zombie = Host.Create("zombie_01_walker(Clone)", typeof(Zombie_Brain));
+		Host.Create("zombie_01_walker(Clone)/body", typeof(BoxCollider)).tag = "Enemy";
 		var brain = zombie.GetComponent<Zombie_Brain>();
 		Touch(holo, zombie.transform.Find("body").collider);
 		Assert.False(brain.is_distracted);
@@ -239,15 +234,15 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		SetMoney(money);
 		Mission("ATTACK", () =>
 		{
-			Make("Manager/InputManager/Reload", typeof(InputItem));
-			foreach (string label in new[] { "/Label_ammo", "/Label_buyammo" }) Make(Reload + label, typeof(UILabel));
-			Make(Reload + "/weapon_icon", typeof(UISprite));
-			Make(Reload + "/sprite_money");
-			Make(Reload, typeof(AudioSource), typeof(buy_ammo_ingame));
-			Make("NGUI_root/Camera/Anchor/Panel_weapon/Button_next_gun/weapon_2nd", typeof(UISprite));
-			GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().weapons[0] = Make("Player/Weapon Camera/GunMotion/LG_A_453896", typeof(GunScript), typeof(weapon_ammo_NGUI));
+			Host.Create("Manager/InputManager/Reload", typeof(InputItem));
+			foreach (string label in new[] { "/Label_ammo", "/Label_buyammo" }) Host.Create(Reload + label, typeof(UILabel));
+			Host.Create(Reload + "/weapon_icon", typeof(UISprite));
+			Host.Create(Reload + "/sprite_money");
+			Host.Create(Reload, typeof(AudioSource), typeof(buy_ammo_ingame));
+			Host.Create(Hud + "Panel_weapon/Button_next_gun/weapon_2nd", typeof(UISprite));
+			Get<PlayerWeapons>("Player/Weapon Camera").weapons[0] = Host.Create("Player/Weapon Camera/GunMotion/LG_A_453896", typeof(GunScript), typeof(weapon_ammo_NGUI));
 		});
-		return GameObject.Find("Player/Weapon Camera/GunMotion/LG_A_453896").GetComponent<GunScript>();
+		return Get<GunScript>("Player/Weapon Camera/GunMotion/LG_A_453896");
 	}
 
 	[Fact]
@@ -256,7 +251,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		GunScript gun = RifleMission(79);
 		gun.SendMessage("SelectWeapon");
 		Host.Run(0.2f);
-		Assert.Equal("LG_A_rifle", GameObject.Find(Reload + "/weapon_icon").GetComponent<UISprite>().spriteName);
+		Assert.Equal("LG_A_rifle", Get<UISprite>(Reload + "/weapon_icon").spriteName);
 		Assert.Equal(9.2f, Player.GetComponent<DemoFppCharaJS>().walkSpeed, 4);
 		Assert.Equal(9.2f, Player.GetComponent<CharacterMotor>().movement.maxForwardSpeed, 4);
 		Assert.Equal("0/0", AmmoLabel);
@@ -264,14 +259,14 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 		Host.Click(GameObject.Find(Reload));
 		MoneyIs(39);
 		Assert.Equal(30, gun.clips);
-		Assert.Equal("-40", Text("Panel_weapon/Button_reload/Label_buyammo"));
+		Assert.Equal("-40", Text(Hud + "Panel_weapon/Button_reload/Label_buyammo"));
 		Assert.True(MoneyIcon.activeSelf);
 		Assert.True(ReloadInput.down);
 		Host.Step();
 		Assert.Equal("0/30", AmmoLabel);
 		Host.Run(0.6f);
 		Assert.False(ReloadInput.down);
-		Assert.Equal("", Text("Panel_weapon/Button_reload/Label_buyammo"));
+		Assert.Equal("", Text(Hud + "Panel_weapon/Button_reload/Label_buyammo"));
 		gun.ammoLeft = 30; gun.clips = 0;
 		Host.Step();
 		Assert.Equal("30/0", AmmoLabel);

@@ -25,7 +25,7 @@ public class OlderScriptsTests : GameTest
 		{
 			Host.Create("Player/left_target");
 			Host.Create("Player/right_target");
-			FlockController flock = Host.Create("BirdFlock", typeof(FlockController)).GetComponent<FlockController>();
+			FlockController flock = Add<FlockController>("BirdFlock");
 			GameObject feathers = Host.Prefab("feathers", typeof(Rigidbody), typeof(bird_dead_destroy));
 			bird0 = Host.Create("bird0", typeof(FlockChild), typeof(BirdDamageReceiver));
 			bird1 = Host.Create("bird1", typeof(FlockChild), typeof(BirdDamageReceiver), typeof(bird_AI));
@@ -55,7 +55,7 @@ public class OlderScriptsTests : GameTest
 		Assert.Equal(1, Stuff.bird_amount);
 		Assert.Empty(Object.FindObjectsOfType<bird_dead_destroy>());
 		Assert.Contains("runner:run_45R", Host.Animations);
-		Assert.Equal(0, GameObject.Find("trailer/zombie").GetComponent<LODGroup>().forcedLOD);
+		Assert.Equal(0, Get<LODGroup>("trailer/zombie").forcedLOD);
 		Assert.Equal(new Color(0.12f, 0.12f, 0.12f, 1), crate.transform.Find("gun_aim").renderer.material.GetColor("_Emission"));
 	}
 
@@ -70,8 +70,8 @@ public class OlderScriptsTests : GameTest
 		for (int i = 1; i <= 6; i++) typeof(Stuff).GetField("zombie_" + i).SetValue(null, zombies[i]);
 		Host.Scene("level_camp_A", () =>
 		{
-			var backup = Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count), typeof(Zombie_Spawn_backup)).GetComponent<Zombie_Spawn_backup>();
-			var trailer = Host.Create("trailer_spawner", typeof(Zombie_Spawn_TRAILER)).GetComponent<Zombie_Spawn_TRAILER>();
+			var backup = Add<Zombie_Spawn_backup>("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
+			var trailer = Add<Zombie_Spawn_TRAILER>("trailer_spawner");
 			for (int i = 0; i < 6; i++)
 			{
 				GameObject point = Host.Create("_SuperSpawnerPoints/zombie_spawn_" + i, typeof(spawn_point_switch));
@@ -82,12 +82,12 @@ public class OlderScriptsTests : GameTest
 			Host.Create("Player", typeof(PlayerHealth));
 			Host.Create("INIT", typeof(level_INIT));
 			Host.Create("Timer", typeof(timer));
-			Host.Create("NGUI_root/Camera/Anchor/Panel/Subtitle", typeof(UILabel));
-			var radio = Host.Create("Radio", typeof(AudioSource), typeof(Radio_Dispatcher)).GetComponent<Radio_Dispatcher>();
+			Host.Create(Hud + "Panel/Subtitle", typeof(UILabel));
+			var radio = Add<Radio_Dispatcher>("Radio", typeof(AudioSource));
 			for (int i = 0; i < radio.wave_intro.Length; i++) radio.wave_intro[i] = new AudioClip { name = "wave_intro_" + i };
 		});
 		Host.Run(1.2f);
-		Assert.Contains(GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text, new[] { "SUBTITLE_EYESOPEN", "SUBTITLE_LETSDOTHIS", "SUBTITLE_LOCKLOAD", "SUBTITLE_STAYSHARP" }.Select(Language.Get));
+		Assert.Contains(Subtitle, new[] { "SUBTITLE_EYESOPEN", "SUBTITLE_LETSDOTHIS", "SUBTITLE_LOCKLOAD", "SUBTITLE_STAYSHARP" }.Select(Language.Get));
 		Host.Run(2f);
 		Assert.Equal(2, Host.Sounds.Count(clip => clip.StartsWith("wave_intro_")));
 		Host.Run(10f);
@@ -101,7 +101,7 @@ public class OlderScriptsTests : GameTest
 		GameObject tank = null;
 		Host.Scene("level_camp_A", () =>
 		{
-			var path = Host.Create("tank_path", typeof(iTweenPath)).GetComponent<iTweenPath>();
+			var path = Add<iTweenPath>("tank_path");
 			path.pathName = "tank_path_1";
 			path.nodes.AddRange(new[] { new Vector3(0, 0, 100), new Vector3(50, 0, 100), new Vector3(50, 0, 60) });
 			tank = Host.Create("tank", typeof(tank_control));
@@ -136,11 +136,11 @@ public class OlderScriptsTests : GameTest
 			foreach (var f in typeof(Tutorial_Control).GetFields())
 				if (f.FieldType == typeof(AudioClip)) f.SetValue(control, new AudioClip { name = f.Name });
 				else if (f.FieldType == typeof(GameObject) && f.GetValue(control) == null) f.SetValue(control, Host.Create("tutorial_ui/" + f.Name, typeof(Animation)));
-				else if (f.FieldType == typeof(InputItem)) f.SetValue(control, Host.Create("Manager/InputManager/" + f.Name, typeof(InputItem)).GetComponent<InputItem>());
+				else if (f.FieldType == typeof(InputItem)) f.SetValue(control, Add<InputItem>("Manager/InputManager/" + f.Name));
 			var snipers = spawner.GetComponent<SniperSpawner_script>();
 			snipers.enemy = sniper;
 			for (int i = 0; i < 3; i++) snipers.spawn_point[i] = Host.Create("sniper_start_" + i).transform;
-			var path = Host.Create("sniper_path", typeof(iTweenPath)).GetComponent<iTweenPath>();
+			var path = Add<iTweenPath>("sniper_path");
 			path.pathName = "ruined_city_path_sniper_2";
 			path.nodes.AddRange(new[] { new Vector3(0, 10, 50), new Vector3(10, 10, 50) });
 		});
@@ -157,7 +157,7 @@ public class OlderScriptsTests : GameTest
 		Assert.True(Stuff.sniper_on_roof);
 		spawned.GetComponent<EnemyDamageReceiver>().hitPoints = 0;
 		Host.Step(2);
-		var spawner = GameObject.Find("_SuperSpawner").GetComponent<SniperSpawner_script>();
+		var spawner = Get<SniperSpawner_script>("_SuperSpawner");
 		Assert.Equal(0, spawner.enemy_amount);
 		Assert.DoesNotContain(true, spawner.path_occupied);
 		Assert.Equal(2, Stuff.level_sniper_kills);
@@ -182,7 +182,7 @@ public class OlderScriptsTests : GameTest
 			player = Host.Create("Player");
 			player.tag = "Player";
 			Host.Create("Player/Weapon Camera/cam_animnode", typeof(Animation));
-			Host.Create("player_lock", typeof(player_position_check)).GetComponent<player_position_check>().position_check = new Vector3(1, 0, 1);
+			Add<player_position_check>("player_lock").position_check = new Vector3(1, 0, 1);
 			near = Host.Create("house_near", typeof(MeshRenderer), typeof(hide_polygons_25));
 			near.transform.position = new Vector3(10, 0, 0);
 			far = Host.Create("house_far", typeof(MeshRenderer), typeof(hide_polygons_50), typeof(hide_polygons_city));
@@ -198,14 +198,14 @@ public class OlderScriptsTests : GameTest
 			Host.Create("lightmaps", typeof(lightmap_load), typeof(get_screen_info), typeof(test_set_screen_resolution));
 			Host.Create("covers", typeof(position_list_script), typeof(position_list_script_inspectortest), typeof(sniper_pos_info));
 			Host.Create("leftovers", typeof(trailer_killzombie), typeof(in_shadow), typeof(getcolor_test), typeof(fps_position_checker), typeof(Glow_turn_on_off), typeof(puke_shrink), typeof(back_to_menu), typeof(disable_mobile_controls), typeof(workarea), typeof(Mission_Control), typeof(_Mission_Generator_ZO_nexus), typeof(SampleSceneGUI), typeof(melee_hitboxes));
-			var path = Host.Create("sky_path", typeof(iTweenPath)).GetComponent<iTweenPath>();
+			var path = Add<iTweenPath>("sky_path");
 			path.pathName = "path_sky_1";
 			path.nodes.Add(new Vector3(0, 50, 0));
 			Host.Create("plane", typeof(path_test));
 			Host.Create("Barrier_System/tank_target").transform.position = new Vector3(0, 0, -50);
-			tank = Host.Create("tank", typeof(AudioSource), typeof(tank_fire)).GetComponent<tank_fire>();
+			tank = Add<tank_fire>("tank", typeof(AudioSource));
 			Host.Create("tank/shoot_from");
-			mortar = Host.Create("mortar", typeof(AudioSource), typeof(tank_fire_grenade)).GetComponent<tank_fire_grenade>();
+			mortar = Add<tank_fire_grenade>("mortar", typeof(AudioSource));
 			Host.Create("mortar/shoot_from");
 			mortar.bulletPrefab = grenade.transform;
 			mortar.muzzleflash = flash.transform;
@@ -217,10 +217,10 @@ public class OlderScriptsTests : GameTest
 			}
 			tank.bulletPrefab = bullet.transform;
 			tank.muzzleflash = flash.transform;
-			var measure = GameObject.Find("sprite").GetComponent<distance_measurer>();
+			var measure = Get<distance_measurer>("sprite");
 			measure.point_A = player.transform;
 			measure.point_B = hips.transform;
-			GameObject.Find("sprite").GetComponent<StopCAM>().camAnim = GameObject.Find("sprite").GetComponent<Animation>();
+			Get<StopCAM>("sprite").camAnim = Get<Animation>("sprite");
 		});
 		Host.Step();
 		tank.ready_to_fire = mortar.ready_to_fire = true;
@@ -233,7 +233,7 @@ public class OlderScriptsTests : GameTest
 		Assert.False(far.renderer.enabled);
 		Assert.Equal(new Vector3(3, 0, 4), shadow.transform.position);
 		Assert.False(brief);
-		Assert.Equal(Vector3.Distance(new Vector3(1, 0, 1), new Vector3(3, 1, 4)), GameObject.Find("sprite").GetComponent<distance_measurer>().distance, 3);
+		Assert.Equal(Vector3.Distance(new Vector3(1, 0, 1), new Vector3(3, 1, 4)), Get<distance_measurer>("sprite").distance, 3);
 		Assert.InRange(GameObject.Find("plane").transform.position.y, 10f, 40f);
 		enemy_bullet_damage shot = Object.FindObjectOfType<enemy_bullet_damage>();
 		Assert.NotNull(shot);

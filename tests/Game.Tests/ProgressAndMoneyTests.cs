@@ -5,7 +5,6 @@ using Xunit;
 // J7 progress, stats and achievements; J8 money and gold labels
 public class ProgressAndMoneyTests : GameTest
 {
-	static UILabel Label(string path) { return Host.Create(path, typeof(UILabel)).GetComponent<UILabel>(); }
 
 	[Fact]
 	public void XpBoxShowsLevelXpAndProgress()
@@ -14,15 +13,15 @@ public class ProgressAndMoneyTests : GameTest
 		GameObject box = null;
 		Host.Scene("war_map", () =>
 		{
-			Label("Anchor/xp_box/Label_level"); Label("Anchor/xp_box/Label_xp");
+			Add<UILabel>("Anchor/xp_box/Label_level"); Add<UILabel>("Anchor/xp_box/Label_xp");
 			Host.Create("Anchor/xp_box/Progress_Bar", typeof(UISlider));
 			box = Host.Create("Anchor/xp_box", typeof(xp_check));
 			box.GetComponent<xp_check>().max_star = Host.Create("Anchor/xp_box/max_star");
 		});
 		Host.Step();
 		Assert.Equal(3, Stuff.player_level);
-		Assert.Equal(": 3", GameObject.Find("Anchor/xp_box/Label_level").GetComponent<UILabel>().text);
-		Assert.Equal("XP: 1500", GameObject.Find("Anchor/xp_box/Label_xp").GetComponent<UILabel>().text);
+		Assert.Equal(": 3", Text("Anchor/xp_box/Label_level"));
+		Assert.Equal("XP: 1500", Text("Anchor/xp_box/Label_xp"));
 		Assert.Equal(0.5f, box.GetComponent<xp_check>().slider.sliderValue, 3);
 
 		Stuff.equip[1] = (4200000 + 1287) * 3;  // a code restore brings the top level
@@ -30,12 +29,12 @@ public class ProgressAndMoneyTests : GameTest
 		Host.Step();
 		Assert.False(Stuff.code_restore_done);
 		Assert.Equal(31, Stuff.player_level);
-		Assert.Equal("", GameObject.Find("Anchor/xp_box/Label_level").GetComponent<UILabel>().text);
+		Assert.Equal("", Text("Anchor/xp_box/Label_level"));
 		Assert.True(box.transform.Find("max_star").gameObject.activeSelf);
 
 		Stuff.equip[1] = 0;  // checked again every 0.5 s; no negative XP
 		Host.Run(0.5f);
-		Assert.Equal("XP: 0", GameObject.Find("Anchor/xp_box/Label_xp").GetComponent<UILabel>().text);
+		Assert.Equal("XP: 0", Text("Anchor/xp_box/Label_xp"));
 		NoExceptions();
 	}
 
@@ -52,13 +51,13 @@ public class ProgressAndMoneyTests : GameTest
 			Host.Create("UI_Root/stats_switch", typeof(switch_stats_items));
 			Host.Create(root + "button_stats/Background"); Host.Create(root + "button_achievements/Background");
 			Host.Create(root + "UIPanel_stats", typeof(stat_updater));
-			var stats = GameObject.Find(root + "UIPanel_stats").GetComponent<stat_updater>();
+			var stats = Get<stat_updater>(root + "UIPanel_stats");
 			foreach (var f in typeof(stat_updater).GetFields().Where(f => f.FieldType == typeof(UILabel)))
-				f.SetValue(stats, Label(root + "UIPanel_stats/" + f.Name));
+				f.SetValue(stats, Add<UILabel>(root + "UIPanel_stats/" + f.Name));
 			foreach (string name in new[] { "total_kills_01", "total_kills_03" })
 			{
 				string a = root + "UIPanel_achievements/" + name;
-				Host.Create(a + "/Background_blue"); Host.Create(a + "/Background_grey"); Label(a + "/Label_percent");
+				Host.Create(a + "/Background_blue"); Host.Create(a + "/Background_grey"); Add<UILabel>(a + "/Label_percent");
 				Host.Create(a, typeof(achievement_list));
 			}
 			Host.Create(root + "date", typeof(UILabel), typeof(show_date));
@@ -69,21 +68,21 @@ public class ProgressAndMoneyTests : GameTest
 		});
 		Host.Step();
 		Assert.All(signs, s => Assert.False(s.activeSelf));
-		Assert.Equal(System.DateTime.Now.ToString("MM/dd/yyyy"), GameObject.Find(root + "date").GetComponent<UILabel>().text);
+		Assert.Equal(System.DateTime.Now.ToString("MM/dd/yyyy"), Text(root + "date"));
 		Assert.Null(GameObject.Find(root + "UIPanel_stats"));
 
 		Stuff.current_button = "button_stats"; Stuff.switched_button = true;  // the stats tab
 		Host.Run(0.5f);
-		Assert.Equal("60", GameObject.Find(root + "UIPanel_stats/total_kills").GetComponent<UILabel>().text);
-		Assert.Equal("7", GameObject.Find(root + "UIPanel_stats/headshots").GetComponent<UILabel>().text);
+		Assert.Equal("60", Text(root + "UIPanel_stats/total_kills"));
+		Assert.Equal("7", Text(root + "UIPanel_stats/headshots"));
 		Assert.Equal(80f, GameObject.Find(root + "button_stats/Background").transform.localScale.y);
 
 		Stuff.current_button = "button_achievements"; Stuff.switched_button = true;  // the achievements tab
 		Host.Step(2);
 		Assert.Null(GameObject.Find(root + "UIPanel_stats"));
-		Assert.Equal("100%", GameObject.Find(root + "UIPanel_achievements/total_kills_01/Label_percent").GetComponent<UILabel>().text);
+		Assert.Equal("100%", Text(root + "UIPanel_achievements/total_kills_01/Label_percent"));
 		Assert.Equal(new Vector3(800, 100, 1), GameObject.Find(root + "UIPanel_achievements/total_kills_01/Background_blue").transform.localScale);
-		Assert.Equal("8%", GameObject.Find(root + "UIPanel_achievements/total_kills_03/Label_percent").GetComponent<UILabel>().text);
+		Assert.Equal("8%", Text(root + "UIPanel_achievements/total_kills_03/Label_percent"));
 
 		Host.Click(GameObject.Find(root + "button_missionlog"));
 		Host.Step();
@@ -100,19 +99,19 @@ public class ProgressAndMoneyTests : GameTest
 		Host.OnLoad("war_map", () =>
 		{
 			for (int i = 2; i < 21; i++) Host.Create("Root/Camera/Anchor/Panel/level_" + i);
-			Label("Root/Camera/Anchor/Panel/Label_level");
+			Add<UILabel>("Root/Camera/Anchor/Panel/Label_level");
 			Host.Create("Root/Camera/Anchor/Panel", typeof(level_up_updater));
 			Host.Create("Root/Camera/Anchor/Panel/button_next", typeof(level_up_nextbutton));
 		});
-		Host.Scene("achievements", () => { Label("button_next/Label"); Host.Create("button_next", typeof(achievement_nextbutton)); });
+		Host.Scene("achievements", () => { Add<UILabel>("button_next/Label"); Host.Create("button_next", typeof(achievement_nextbutton)); });
 		Host.Step();
 		Host.Click(GameObject.Find("button_next"));
-		Assert.Equal("Loading", GameObject.Find("button_next/Label").GetComponent<UILabel>().text);
+		Assert.Equal("Loading", Text("button_next/Label"));
 		Assert.True(Stuff.is_levelup);
 		Assert.StartsWith("mg_player_array=1500,", PlayerPrefs.GetString("data"));
 		Host.Step(2);
 		Assert.Equal("war_map", Application.loadedLevelName);
-		Assert.Equal("Level 3", GameObject.Find("Root/Camera/Anchor/Panel/Label_level").GetComponent<UILabel>().text);
+		Assert.Equal("Level 3", Text("Root/Camera/Anchor/Panel/Label_level"));
 		Assert.NotNull(GameObject.Find("Root/Camera/Anchor/Panel/level_3"));
 		Assert.Null(GameObject.Find("Root/Camera/Anchor/Panel/level_2"));
 
@@ -129,18 +128,18 @@ public class ProgressAndMoneyTests : GameTest
 		SetGold(40);
 		Host.Scene("war_map", () => { Host.Create("money", typeof(UILabel), typeof(display_error18)); Host.Create("gold", typeof(UILabel), typeof(display_hex128)); });
 		Host.Step();
-		Assert.Equal("5000", GameObject.Find("money").GetComponent<UILabel>().text);
-		Assert.Equal("40", GameObject.Find("gold").GetComponent<UILabel>().text);
+		Assert.Equal("5000", Text("money"));
+		Assert.Equal("40", Text("gold"));
 
 		Stuff.mg_player_array[10] = 999999;  // changed alone: blanked, then put back from the copies
 		Stuff.mg_player_array[11] = 999999;
 		Host.Step();
-		Assert.Equal("", GameObject.Find("money").GetComponent<UILabel>().text);
+		Assert.Equal("", Text("money"));
 		MoneyIs(5000);
 		GoldIs(40);
 		Host.Step();
-		Assert.Equal("5000", GameObject.Find("money").GetComponent<UILabel>().text);
-		Assert.Equal("40", GameObject.Find("gold").GetComponent<UILabel>().text);
+		Assert.Equal("5000", Text("money"));
+		Assert.Equal("40", Text("gold"));
 	}
 
 	[Fact]
@@ -151,6 +150,6 @@ public class ProgressAndMoneyTests : GameTest
 		Host.Scene("war_map", () => Host.Create("money", typeof(UILabel), typeof(display_error18)));
 		Host.Step(2);
 		Assert.Equal(0, Stuff.mg_player_array[10]);
-		Assert.Equal("", GameObject.Find("money").GetComponent<UILabel>().text);
+		Assert.Equal("", Text("money"));
 	}
 }

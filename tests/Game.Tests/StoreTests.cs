@@ -7,8 +7,6 @@ public class StoreTests : GameTest
 {
 	const string Window = "UI_Root/Camera/Anchor/Window_Root/";
 
-	static T Add<T>(string path) where T : Component { return Host.Create(path, typeof(T)).GetComponent<T>(); }
-	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
 
 	[Fact]
 	public void RecommendedWeaponOpensLongGunsTabAndScrollsToIt()
@@ -86,7 +84,7 @@ public class StoreTests : GameTest
 		Assert.Equal("Police Vest", Text(Armor + "Buttons/Label_title"));
 		Assert.Equal("3000", Text(Armor + "Buttons/Button_buy/Label"));
 		Assert.Equal("+30 pts", Text(Armor + "helmets_info/Label_healthFactor"));
-		Assert.Equal("arm3", GameObject.Find(Armor + "Buttons/weapon_image").GetComponent<UISprite>().spriteName);
+		Assert.Equal("arm3", Get<UISprite>(Armor + "Buttons/weapon_image").spriteName);
 		Assert.NotNull(GameObject.Find(Armor + "Buttons/Button_buy"));
 		Assert.Null(GameObject.Find(Armor + "Buttons/padlock"));
 

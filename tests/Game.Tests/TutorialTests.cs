@@ -6,14 +6,8 @@ using Xunit;
 // J27 the tutorial
 public class TutorialTests : GameTest
 {
-	const string Hud = "NGUI_root/Camera/Anchor/", Reload = Hud + "Panel_weapon/Button_reload";
-	static GameObject Make(string path, params System.Type[] components) { return Host.Create(path, components); }
-	static T Add<T>(string path, params System.Type[] more) where T : Component { return Make(path, more.Append(typeof(T)).ToArray()).GetComponent<T>(); }
-	static T Get<T>(string path) where T : Component { return GameObject.Find(path).GetComponent<T>(); }
-	static Zombie_Count Count { get { return Get<Zombie_Count>("_SuperSpawner"); } }
-	static GameObject Player { get { return GameObject.Find("Player"); } }
+	const string Reload = Hud + "Panel_weapon/Button_reload";
 	static GunScript Gun { get { return Get<GunScript>("Player/Weapon Camera/GunMotion/SG_B_45387"); } }
-	static string Subtitle { get { return Get<UILabel>(Hud + "Panel/Subtitle").text; } }
 	static void Touch(string trigger) { GameObject.Find(trigger).SendMessage("OnTriggerStay", Player.collider); }
 	/// <summary>The player shoots a tutorial zombie dead: the FPS kit's bullet sends it ApplyDamage.</summary>
 	static void Shoot(Zombie_Brain_Tutorial zombie) { zombie.SendMessage("ApplyDamage", new object[] { 100f, false }); }
@@ -33,30 +27,30 @@ public class TutorialTests : GameTest
 		Tutorial_Control_ZO c = null;
 		Host.Scene("tutorial", () =>
 		{
-			Make("_SuperSpawner", typeof(Zombie_Count));
+			Host.Create("_SuperSpawner", typeof(Zombie_Count));
 			Add<music_player>("MusicPlayer", typeof(AudioSource)).mission_complete_song = new AudioClip { name = "mission_complete" };
-			GameObject player = Make("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(ImpactReceiver), typeof(DemoFppCharaJS), typeof(CharacterMotor));
+			GameObject player = Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(ImpactReceiver), typeof(DemoFppCharaJS), typeof(CharacterMotor));
 			player.tag = "Player";
 			player.transform.position = new Vector3(-83.5f, 0, -73.5f);
-			Make("Player/Weapon Camera/cam_animnode", typeof(Animation), typeof(play_walk_anim_TutorialZO));
-			Make("Player/Weapon Camera/shoot_equip");
-			Make("Manager/InputManager/Reload", typeof(InputItem));
-			Make(Hud + "Panel/Subtitle", typeof(UILabel));
+			Host.Create("Player/Weapon Camera/cam_animnode", typeof(Animation), typeof(play_walk_anim_TutorialZO));
+			Host.Create("Player/Weapon Camera/shoot_equip");
+			Host.Create("Manager/InputManager/Reload", typeof(InputItem));
+			Host.Create(Hud + "Panel/Subtitle", typeof(UILabel));
 			Add<button_equipment_prefabs>(Hud + "Panel_top").grenade = Host.Prefab("grenade", typeof(Rigidbody));
 			var buttons = new GameObject[2];
 			for (int i = 0; i < 2; i++)
 			{
 				string b = Hud + "Panel_top/button" + i;
-				Make(b + "/Label", typeof(UILabel));
-				Make(b + "/Sprite", typeof(UISprite));
-				buttons[i] = Make(b, typeof(AudioSource), typeof(button_equipment));
+				Host.Create(b + "/Label", typeof(UILabel));
+				Host.Create(b + "/Sprite", typeof(UISprite));
+				buttons[i] = Host.Create(b, typeof(AudioSource), typeof(button_equipment));
 			}
 			buttons[1].AddComponent<Tutorial_grenadebutton>();
-			foreach (string label in new[] { "/Label_ammo", "/Label_buyammo" }) Make(Reload + label, typeof(UILabel));
-			Make(Reload + "/weapon_icon", typeof(UISprite));
-			Make(Reload + "/sprite_money");
+			foreach (string label in new[] { "/Label_ammo", "/Label_buyammo" }) Host.Create(Reload + label, typeof(UILabel));
+			Host.Create(Reload + "/weapon_icon", typeof(UISprite));
+			Host.Create(Reload + "/sprite_money");
 			var buy = Add<buy_ammo_ingame_Tutorial>(Reload, typeof(AudioSource), typeof(UIButtonScale));
-			var gun = Make("Player/Weapon Camera/GunMotion/SG_B_45387", typeof(GunScript), typeof(weapon_ammo_NGUI));
+			var gun = Host.Create("Player/Weapon Camera/GunMotion/SG_B_45387", typeof(GunScript), typeof(weapon_ammo_NGUI));
 			var radio = Add<radio_outofammo_Tutorial>(Reload + "/Label_ammo", typeof(AudioSource));
 			radio.audio.clip = new AudioClip { name = "gun_empty" };
 			radio.buyammo_scale = buy.GetComponent<UIButtonScale>();
@@ -78,19 +72,19 @@ public class TutorialTests : GameTest
 			c.buyammo_button = buy.gameObject;
 			c.label_zcounter = Add<UILabel>(Hud + "Panel/zombie_killcount/Label");
 			c.zombie_killcount = GameObject.Find(Hud + "Panel/zombie_killcount");
-			c.button180_left = Make(Hud + "Panel/button180_left", typeof(turn180));
+			c.button180_left = Host.Create(Hud + "Panel/button180_left", typeof(turn180));
 			c.button180_left.GetComponent<turn180>().left_button = true;
-			c.button180_right = Make(Hud + "Panel/button180_right", typeof(turn180));
+			c.button180_right = Host.Create(Hud + "Panel/button180_right", typeof(turn180));
 			c.gun_waypoint = Add<Waypoint>("gun_pickup", typeof(BoxCollider), typeof(Tutorial_pickup_gun));
 			c.gun_waypoint.GetComponent<Tutorial_pickup_gun>().tutorialcontrol = c;
 			c.exit_waypoint = Add<Waypoint>("exit");
 			foreach (var f in typeof(Tutorial_Control_ZO).GetFields())
 				if (f.FieldType == typeof(AudioClip)) f.SetValue(c, new AudioClip { name = f.Name });
-				else if (f.FieldType == typeof(GameObject) && f.GetValue(c) == null) f.SetValue(c, Make("tutorial_ui/" + f.Name));
+				else if (f.FieldType == typeof(GameObject) && f.GetValue(c) == null) f.SetValue(c, Host.Create("tutorial_ui/" + f.Name));
 			Add<Tutorial_trigger_0_downstairs>("trigger_downstairs", typeof(BoxCollider)).down_icon = c.down_icon_1;
 			Add<Tutorial_trigger_3rdzombies>("trigger_3rdzombies", typeof(BoxCollider)).down_icon = c.down_icon_3;
 			foreach (var t in new[] { typeof(Tutorial_trigger_1stzombie), typeof(Tutorial_trigger_2nd), typeof(Tutorial_trigger_4thzombie) })
-				Make(t.Name.Substring(9), typeof(BoxCollider), t);
+				Host.Create(t.Name.Substring(9), typeof(BoxCollider), t);
 		});
 		return c;
 	}
@@ -211,15 +205,15 @@ public class TutorialTests : GameTest
 		button_pause_tutorial pause = null;
 		Host.OnLoad("tutorial", () =>
 		{
-			Make("_SuperSpawner");
-			Make("MusicPlayer", typeof(AudioSource)).audio.Play();
+			Host.Create("_SuperSpawner");
+			Host.Create("MusicPlayer", typeof(AudioSource)).audio.Play();
 			pause = Add<button_pause_tutorial>(Hud + "Panel/Button_pause");
-			pause.pause_panel = Make(Hud + "Panel_pause");
+			pause.pause_panel = Host.Create(Hud + "Panel_pause");
 			Add<button_pause_resume_tutorial>(Hud + "Panel_pause/Button_resume").pausebutton = pause;
 			var exit = Add<button_pause_exit_tutorial>(Hud + "Panel_pause/Button_exit");
 			exit.label_top = exit.label_bot = Add<UILabel>(Hud + "Panel_pause/Label");
 			Add<tutorial_skiptutorial>("Button_skip").label = Add<UILabel>("Button_skip/Label");
-			Make("debug", typeof(Tutorial_escape_debug));
+			Host.Create("debug", typeof(Tutorial_escape_debug));
 		});
 		Application.LoadLevel("tutorial");
 		Host.Step(2);
@@ -240,7 +234,7 @@ public class TutorialTests : GameTest
 		Application.LoadLevel("tutorial");
 		Host.Step(2);
 		Host.Click(GameObject.Find("Button_skip"));
-		Assert.Equal("Loading...", Get<UILabel>("Button_skip/Label").text);
+		Assert.Equal("Loading...", Text("Button_skip/Label"));
 		Assert.False(GameObject.Find("MusicPlayer").audio.isPlaying);
 		Host.Step();
 		Assert.Equal("title_screen", Application.loadedLevelName);
@@ -259,10 +253,10 @@ public class TutorialTests : GameTest
 		tutorial_warmap walk = null;
 		Host.Scene("war_map", () =>
 		{
-			Make("MusicPlayer", typeof(AudioSource));
+			Host.Create("MusicPlayer", typeof(AudioSource));
 			walk = Add<tutorial_warmap>("tutorial_warmap", typeof(AudioSource));
 			foreach (string arrow in new[] { "arrow_store", "arrow_loadout", "arrow_skull" })
-				typeof(tutorial_warmap).GetField(arrow).SetValue(walk, Make("tutorial_warmap/" + arrow));
+				typeof(tutorial_warmap).GetField(arrow).SetValue(walk, Host.Create("tutorial_warmap/" + arrow));
 			walk.subtitle = Add<UILabel>(Hud + "Panel/Subtitle");
 		});
 		return walk;

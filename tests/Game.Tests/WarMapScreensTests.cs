@@ -22,7 +22,7 @@ public class WarMapScreensTests : GameTest
 		UILabel[] labels = null;
 		Host.Scene("war_map", () =>
 		{
-			map = Host.Create("war_map/NGUI_root", typeof(localization_map)).GetComponent<localization_map>();
+			map = Add<localization_map>("war_map/NGUI_root");
 			labels = WireLabels(map, "war_map/NGUI_root");
 			Scenes.WireFonts(map);
 		});
@@ -55,11 +55,11 @@ public class WarMapScreensTests : GameTest
 		localization_tutorial tutorial = null;
 		Host.Scene("mission_load", () =>
 		{
-			load = Host.Create("loading", typeof(localization_missionload)).GetComponent<localization_missionload>();
+			load = Add<localization_missionload>("loading");
 			load.tips = Scenes.Label("loading/tips", "tip");
 			load.loading = Scenes.Label("loading/loading", "");
 			Scenes.WireFonts(load);
-			tutorial = Host.Create("tutorial", typeof(localization_tutorial)).GetComponent<localization_tutorial>();
+			tutorial = Add<localization_tutorial>("tutorial");
 			tutorial.TUTORIAL_SKIP = Scenes.Label("tutorial/skip", "");
 			tutorial.subtitles = Scenes.Label("tutorial/subtitles", "");
 			Scenes.WireFonts(tutorial);
@@ -132,7 +132,7 @@ public class WarMapScreensTests : GameTest
 		{
 			Host.Create("war_map", typeof(warmap_init), typeof(current_mission_map));
 			gui = Host.Create("NGUI_root/Camera", typeof(Camera)).camera;
-			Host.Create("NGUI_root", typeof(ipad_detector_warmap)).GetComponent<ipad_detector_warmap>().gui_cam = gui;
+			Add<ipad_detector_warmap>("NGUI_root").gui_cam = gui;
 		});
 		Host.Step();
 		Assert.Equal(1f, Time.timeScale);
