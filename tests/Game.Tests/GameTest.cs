@@ -34,6 +34,23 @@ public abstract class GameTest : IDisposable
 	/// <summary>The HUD's object at the path below NGUI_root/Camera/Anchor/.</summary>
 	protected static GameObject Ui(string path) { return GameObject.Find(Hud + path); }
 
+	/// <summary>A mission of the type, loaded as a level: the spawner, the tagged player with its controllers and weapon camera,
+	/// and INIT; `more` adds what the test needs. Runs the frame at whose end the level loads (its objects awake, none started).</summary>
+	protected static void Mission(string type, Action more, string level = "level_camp_A")
+	{
+		Stuff.mission_type = type;
+		Host.OnLoad(level, () =>
+		{
+			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
+			Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(DemoFppCharaJS), typeof(CharacterMotor)).tag = "Player";
+			Host.Create("Player/Weapon Camera", typeof(PlayerWeapons));
+			Host.Create("INIT", typeof(level_INIT));
+			more();
+		});
+		Application.LoadLevel(level);
+		Host.Step();
+	}
+
 	/// <summary>Money as the game keeps it: the amount and its two coded copies.</summary>
 	protected static void SetMoney(int money) { Stuff.mg_player_array[10] = money; Stuff.mg_bin_array[4] = (money + 1283) * 9; Stuff.mg_bin_array[5] = money * 7 + 15987; }
 	/// <summary>Gold as the game keeps it: the amount and its two coded copies.</summary>

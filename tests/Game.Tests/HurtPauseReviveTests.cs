@@ -9,22 +9,18 @@ public class HurtPauseReviveTests : GameTest
 	static PlayerHealth Health { get { return Player.GetComponent<PlayerHealth>(); } }
 	static DeathEffects Death { get { return Get<DeathEffects>("Player/Weapon Camera/cam_animnode/mainCam"); } }
 
-	/// <summary>A mission scene: the player (a Kevlar Vest equipped: 40 pts) with the ATK-9 and the camera's death effect, the HUD
+	/// <summary>An attack mission: the player (a Kevlar Vest equipped: 40 pts) with the ATK-9 and the camera's death effect, the HUD
 	/// bars and weapon icon, the pause button with its hidden panel (resume, exit), and the revive panel (yes, no).</summary>
-	static void Mission()
+	static void Attack()
 	{
-		Stuff.mission_type = "ATTACK";
 		Stuff.total_enemies = 20;
 		Stuff.armor_equipped = "89458";
-		Host.Scene("level_camp_A", () =>
+		Mission("ATTACK", () =>
 		{
-			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
-			GameObject player = Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(ImpactReceiver), typeof(DemoFppCharaJS), typeof(CharacterMotor));
-			player.tag = "Player";
-			Host.Create("Player/Weapon Camera", typeof(PlayerWeapons));
+			Host.Create("Player", typeof(ImpactReceiver));
 			Host.Create("Player/Weapon Camera/GunMotion/SG_B_45387", typeof(GunScript), typeof(weapon_ammo_NGUI));
 			Host.Create("Player/Weapon Camera/cam_animnode/mainCam", typeof(Animation), typeof(DeathEffects));
-			Host.Create("INIT", typeof(level_INIT), typeof(player_setup));
+			Host.Create("INIT", typeof(player_setup));
 			Host.Create("Timer", typeof(timer));
 			Host.Create("MusicPlayer", typeof(AudioSource));
 			Host.Create("Control_Freak", typeof(DemoFppGameJS));
@@ -44,7 +40,7 @@ public class HurtPauseReviveTests : GameTest
 			pause.pause_panel.SetActive(false);
 			Add<button_revive_yes>(Hud + "Panel_revive/Button_yes").panel_revive = Ui("Panel_revive");
 			Add<button_revive_no>(Hud + "Panel_revive/Button_no").panel_revive = Ui("Panel_revive");
-			player.GetComponent<PlayerHealth>().panel_revive = Ui("Panel_revive");
+			Get<PlayerHealth>("Player").panel_revive = Ui("Panel_revive");
 			Ui("Panel_revive").transform.localPosition = new Vector3(0, 1400, 0);
 		});
 		Host.Step();
@@ -57,7 +53,7 @@ public class HurtPauseReviveTests : GameTest
 		Stuff.weapon_ammo[2] = 60;
 		Stuff.helmet_equipped = "42657"; //Hard Hat: +20 pts
 		Stuff.shoes_equipped = "18923637"; //Tactical Boots: +20% speed
-		Mission();
+		Attack();
 		GameObject gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387");
 		Assert.Equal(60, gun.GetComponent<GunScript>().clips);
 		Assert.Equal("40/40", Text(Hud + "Panel/bar_armor_label"));
@@ -72,7 +68,7 @@ public class HurtPauseReviveTests : GameTest
 	[Fact]
 	public void ZombieHandHitsArmorThenHealthPushesBackAndBarsFollow()
 	{
-		Mission();
+		Attack();
 		GameObject zombie = Host.Create("zombie_01", typeof(Zombie_Brain), typeof(Animator));
 		zombie.transform.position = new Vector3(0, 0, 1);
 		zombie.GetComponent<Zombie_Brain>().hitpoints = 100;
@@ -115,7 +111,7 @@ public class HurtPauseReviveTests : GameTest
 	[Fact]
 	public void DogJumpPastArmorKillsThePlayer()
 	{
-		Mission();
+		Attack();
 		GameObject dog = Host.Create("dog_01", typeof(Zombie_Dog_Brain), typeof(Animation));
 		dog.GetComponent<Zombie_Dog_Brain>().hitpoints = 100;
 		dog.GetComponent<Zombie_Dog_Brain>().attack_damage = 40;
@@ -138,7 +134,7 @@ public class HurtPauseReviveTests : GameTest
 	[Fact]
 	public void EnemyBulletHitsArmorThenHealth()
 	{
-		Mission();
+		Attack();
 		GameObject bullet = Host.Create("tank_bullet", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), typeof(enemy_bullet_damage));
 		bullet.GetComponent<enemy_bullet_damage>().damage = 50;
 		bullet.SendMessage("OnCollisionEnter", new Collision { gameObject = Player, transform = Player.transform });
@@ -151,7 +147,7 @@ public class HurtPauseReviveTests : GameTest
 	{
 		Stuff.weapons_equipped = new[] { "3454370", "000" };
 		PlayerPrefs.SetFloat("look_pref", 0.3f);
-		Mission();
+		Attack();
 		var chara = Player.GetComponent<DemoFppCharaJS>();
 		var controls = Get<DemoFppGameJS>("Control_Freak");
 		Assert.Equal(0.3f, chara.aimSensitivity);
@@ -193,7 +189,7 @@ public class HurtPauseReviveTests : GameTest
 	[Fact]
 	public void DeadPlayerRevivedByYesOrByTheWatchedVideoAndNoFailsTheMission()
 	{
-		Mission();
+		Attack();
 		Host.Run(0.5f);
 		object[] lethal = { 500f, false };
 		Player.SendMessage("ApplyDamagetoPlayer", lethal);

@@ -17,20 +17,17 @@ public class MissionRunTests : GameTest
 		return zombie;
 	}
 
-	/// <summary>A mission scene, loaded as a level: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
-	static void Mission(string type, string level = "level_camp_A")
+	/// <summary>A mission with its spawners, timer and radio: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
+	static void Spawning(string type, string level = "level_camp_A")
 	{
-		Stuff.mission_type = type;
 		Stuff.location = level;
 		Stuff.total_enemies = 8;
 		Stuff.zombies_onscreen = 6;
 		Stuff.zombie_prespawn_amount = 2;
 		for (int i = 1; i <= 6; i++) typeof(Stuff).GetField("zombie_" + i).SetValue(null, Prefab("zombie_0" + i + "_walker").name);
-		Host.OnLoad(level, () =>
+		Mission(type, () =>
 		{
-			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count), typeof(Zombie_Spawn), typeof(spawnpoints_setup), typeof(spawnpoints_setup_randomposition));
-			Host.Create("Player", typeof(PlayerHealth));
-			Host.Create("INIT", typeof(level_INIT));
+			Host.Create("_SuperSpawner", typeof(Zombie_Spawn), typeof(spawnpoints_setup), typeof(spawnpoints_setup_randomposition));
 			Host.Create("Timer", typeof(timer));
 			for (int i = 0; i < 9; i++)
 				Host.Create("_SuperSpawnerPoints/zombie_spawn_" + i, typeof(spawn_point_switch)).transform.position = i < 8 ? Quaternion.Euler(0, 45 * i, 0) * new Vector3(0, 0, 40) : new Vector3(5, 0, 0);
@@ -42,16 +39,14 @@ public class MissionRunTests : GameTest
 			foreach (var f in typeof(Radio_Dispatcher_ZO).GetFields())
 				if (f.FieldType == typeof(AudioClip)) f.SetValue(radio, new AudioClip { name = f.Name });
 				else if (f.GetValue(radio) is AudioClip[] clips) for (int i = 0; i < clips.Length; i++) clips[i] = new AudioClip { name = f.Name + "_" + i };
-		});
-		Application.LoadLevel(level);
-		Host.Step();
+		}, level);
 	}
 
 	[Fact]
 	public void SurviveSpawnsUpToTheCapFarFromThePlayerUntilTimeIsUp()
 	{
 		Stuff.time = 20;
-		Mission("SURVIVE");
+		Spawning("SURVIVE");
 		Host.Run(1.5f);
 		Assert.Equal(2, Zombies.Length);
 		Assert.Equal(2, Count.count);
@@ -82,7 +77,7 @@ public class MissionRunTests : GameTest
 	public void DeathHoldsTheClockUntilRevive()
 	{
 		Stuff.time = 60;
-		Mission("SURVIVE");
+		Spawning("SURVIVE");
 		Host.Run(5.5f);
 		var player = Get<PlayerHealth>("Player");
 		player.health = 0;
@@ -96,7 +91,7 @@ public class MissionRunTests : GameTest
 	[Fact]
 	public void KilledZombiesAreRefilledUntilTheKillsCompleteAnAttack()
 	{
-		Mission("ATTACK");
+		Spawning("ATTACK");
 		Host.Run(8f);
 		Assert.Equal(6, Count.count);
 		Zombie_Brain zombie = Zombies[0];
@@ -123,10 +118,10 @@ public class MissionRunTests : GameTest
 	public void ASecondMissionAfterACompletedOneSpawnsAgain()
 	{
 		Stuff.time = 3;
-		Mission("SURVIVE");
+		Spawning("SURVIVE");
 		Assert.True(Host.RunUntil(() => Stuff.mission_complete, 6f));
 		Object.Destroy(GameObject.Find("_SuperSpawner")); //kept for the mission_end scene (not in this code), which is done with it
-		Mission("ATTACK", "level_camp_B");
+		Spawning("ATTACK", "level_camp_B");
 		Host.Run(3f);
 		Assert.False(Stuff.mission_complete);
 		Assert.True(Zombies.Length > 2);
@@ -138,7 +133,7 @@ public class MissionRunTests : GameTest
 	public void AnAirStrikeKillsAZombieASecondForFiveRuns()
 	{
 		Stuff.tech_inv[1] = 1;
-		Mission("ATTACK");
+		Spawning("ATTACK");
 		Host.Create(Hud + "Panel/Button_airstrike/Label", typeof(UILabel));
 		GameObject button = Host.Create(Hud + "Panel/Button_airstrike", typeof(AudioSource), typeof(button_airstrike));
 		Host.Run(8f);
@@ -160,7 +155,7 @@ public class MissionRunTests : GameTest
 		Stuff.boss_prefab = Prefab("zombie_99_boss");
 		Stuff.boss_prefab.GetComponent<Zombie_Brain>().head_bone = new GameObject("head").transform;
 		Stuff.boss_prefab.GetComponent<Zombie_Brain>().head_bone.parent = Stuff.boss_prefab.transform;
-		Mission("BOSS");
+		Spawning("BOSS");
 		var spawn = Get<Zombie_Spawn>("_SuperSpawner");
 		spawn.boss_headbone_offset = spawn.boss_health_bar_prefab = spawn.boss_icon = new GameObject("boss_hud");
 		Host.Run(8f);
@@ -178,7 +173,7 @@ public class MissionRunTests : GameTest
 	public void GatherRadioIntroThenPickupCountThenComplete()
 	{
 		Stuff.gather_pickups_goal = 3;
-		Mission("GATHER");
+		Spawning("GATHER");
 		Host.Run(1.6f);
 		Assert.Equal("We're running low on supplies.", Subtitle);
 		Assert.True(Stuff.radio_busy);
@@ -203,7 +198,7 @@ public class MissionRunTests : GameTest
 	[Fact]
 	public void DeadPlayerGetsSoldierDownThenMissionFailed()
 	{
-		Mission("ATTACK");
+		Spawning("ATTACK");
 		Host.Run(10f);
 		Get<PlayerHealth>("Player").health = 0;
 		Host.Run(0.2f);
@@ -218,7 +213,7 @@ public class MissionRunTests : GameTest
 	[Fact]
 	public void DefendMissionPicksATargetThatTheRadioNames()
 	{
-		Mission("DEFEND");
+		Spawning("DEFEND");
 		Stuff.defendtarget_sethealth = 100;
 		Host.Create("Sniper_RedCar_control", typeof(redcar_health_control));
 		var targets = Add<sniper_pos_info>("defend_targets");

@@ -10,21 +10,8 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 	static InputItem ReloadInput { get { return Get<InputItem>("Manager/InputManager/Reload"); } }
 	static string AmmoLabel { get { return Text(Hud + "Panel_weapon/Button_reload/Label_ammo"); } }
 
-	/// <summary>A mission scene: the spawner, the player (tagged, with its controllers and weapon camera) and INIT.</summary>
-	static void Mission(string type, System.Action more)
-	{
-		Stuff.mission_type = type;
-		Stuff.total_enemies = 20;
-		Host.Scene("level_camp_A", () =>
-		{
-			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
-			Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(DemoFppCharaJS), typeof(CharacterMotor)).tag = "Player";
-			Host.Create("Player/Weapon Camera", typeof(PlayerWeapons));
-			Host.Create("INIT", typeof(level_INIT));
-			more();
-		});
-		Host.Step();
-	}
+	/// <summary>The missions here end at 20 kills, not at the first frame.</summary>
+	public ObjectivesEquipmentWeaponsTests() { Stuff.total_enemies = 20; }
 
 	/// <summary>A zombie (made on the first call) whose right hand hits the target `hits` times with 30 damage.</summary>
 	static void ZombieHits(GameObject target, int hits)
@@ -179,6 +166,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 				Host.Create(button + "/Sprite", typeof(UISprite));
 			}
 		});
+		Host.Step();
 	}
 
 	[Fact]

@@ -62,15 +62,14 @@ public class OlderScriptsTests : GameTest
 	[Fact]
 	public void WavesRadioTankAndOlderSpawnersRun()
 	{
-		Stuff.mission_type = "WAVE";
 		Stuff.approach_type = "none";
 		Stuff.zombies_onscreen = 6;
 		string[] zombies = new Zombie_Spawn_TRAILER().zombie_array;
 		foreach (string name in zombies) Host.Prefab(name, typeof(Zombie_Brain), typeof(NavMeshAgent));
 		for (int i = 1; i <= 6; i++) typeof(Stuff).GetField("zombie_" + i).SetValue(null, zombies[i]);
-		Host.Scene("level_camp_A", () =>
+		Mission("WAVE", () =>
 		{
-			var backup = Add<Zombie_Spawn_backup>("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
+			var backup = Add<Zombie_Spawn_backup>("_SuperSpawner");
 			var trailer = Add<Zombie_Spawn_TRAILER>("trailer_spawner");
 			for (int i = 0; i < 6; i++)
 			{
@@ -79,8 +78,6 @@ public class OlderScriptsTests : GameTest
 				backup.spawn_point[i] = trailer.spawn_point[i] = point;
 				backup.spawn_point_switch[i] = point.GetComponent<spawn_point_switch>();
 			}
-			Host.Create("Player", typeof(PlayerHealth));
-			Host.Create("INIT", typeof(level_INIT));
 			Host.Create("Timer", typeof(timer));
 			Host.Create(Hud + "Panel/Subtitle", typeof(UILabel));
 			var radio = Add<Radio_Dispatcher>("Radio", typeof(AudioSource));
