@@ -20,7 +20,7 @@ public abstract class GameTest : IDisposable
 	/// <summary>A new start of the game: the engine forgets everything but what the PlayerPrefs file holds.</summary>
 	protected void Restart() { Host.Reset(typeof(Stuff)); }
 
-	protected const string Hud = "NGUI_root/Camera/Anchor/";
+	protected const string Hud = "NGUI_root/Camera/Anchor/", Window = "UI_Root/Camera/Anchor/Window_Root/";
 	protected static GameObject Player { get { return GameObject.Find("Player"); } }
 	protected static Zombie_Count Count { get { return Get<Zombie_Count>("_SuperSpawner"); } }
 	protected static string Subtitle { get { return Text(Hud + "Panel/Subtitle"); } }
@@ -49,6 +49,21 @@ public abstract class GameTest : IDisposable
 		});
 		Application.LoadLevel(level);
 		Host.Step();
+	}
+
+	/// <summary>A show_bank_open button at the path with the store's panels that it moves (IAP, bank, free gold, combo packs, the
+	/// money and gold confirmations, the first-purchase bonus), wired as the Inspector would.</summary>
+	protected static show_bank_open BankButton(string path)
+	{
+		var open = Add<show_bank_open>(path);
+		open.IAP_panel = Host.Create(Window + "Panel_IAP").transform;
+		open.bank_panel = Host.Create(Window + "Panel_bank").transform;
+		open.freegold_panel = Host.Create(Window + "Panel_freegold").transform;
+		open.combopack_panel = Host.Create(Window + "Panel_combopack").transform;
+		open.panel_confirmation_money = Host.Create(Window + "Panel_confirm_money");
+		open.panel_confirmation_gold = Host.Create(Window + "Panel_confirm_gold");
+		Host.Create(Window + "Panel_firstpurch_bonus");
+		return open;
 	}
 
 	/// <summary>Money as the game keeps it: the amount and its two coded copies.</summary>

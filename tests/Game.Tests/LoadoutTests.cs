@@ -6,7 +6,7 @@ using Xunit;
 // J13 loadout: equip owned items, buy or unlock the rest
 public class LoadoutTests : GameTest
 {
-	const string P = "UI_Root/Camera/Anchor/Window_Root/Panel_loadout/";
+	const string P = Window + "Panel_loadout/";
 	const BindingFlags Pub = BindingFlags.Public | BindingFlags.Instance;
 
 	static string Sprite(string slot) { return Get<UISprite>(P + slot + "/Image").spriteName; }

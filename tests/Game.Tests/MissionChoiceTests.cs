@@ -5,7 +5,7 @@ using Xunit;
 // J5 choose a mission on the war map, J6 load it
 public class MissionChoiceTests : GameTest
 {
-	const string Panel = "UI_Root/Camera/Anchor/Window_Root/Panel_mission";
+	const string Panel = Window + "Panel_mission";
 
 	/// <summary>The war map's mission panel, the generator and the given map icons, wired as the Inspector would.</summary>
 	static void WarMap(params string[] icons)

@@ -44,7 +44,7 @@ public class ProgressAndMoneyTests : GameTest
 		Stuff.equip[55] = 60 * 17 + 48;  // 60 kills
 		Stuff.equip[56] = 7 * 23 + 19;   // 7 headshots
 		Stuff.mg_player_array[0] = 50000;
-		const string root = "UI_Root/Camera/Anchor/Window_Root/Panel_stats/";
+		const string root = Window + "Panel_stats/";
 		var signs = new GameObject[4];
 		Host.Scene("war_map", () =>
 		{

@@ -5,8 +5,6 @@ using Xunit;
 // J9 store navigation, J10 item details, J11 buy ammo, J12 bank and packs
 public class StoreTests : GameTest
 {
-	const string Window = "UI_Root/Camera/Anchor/Window_Root/";
-
 
 	[Fact]
 	public void RecommendedWeaponOpensLongGunsTabAndScrollsToIt()
@@ -133,14 +131,7 @@ public class StoreTests : GameTest
 		const string Store = Window + "Panel_store/";
 		Host.Scene("war_map", () =>
 		{
-			var open = Add<show_bank_open>(Store + "Button_IAP_bank");
-			open.IAP_panel = Host.Create(Window + "Panel_IAP").transform;
-			open.bank_panel = Host.Create(Window + "Panel_bank").transform;
-			open.freegold_panel = Host.Create(Window + "Panel_freegold").transform;
-			open.combopack_panel = Host.Create(Window + "Panel_combopack").transform;
-			open.panel_confirmation_money = Host.Create(Window + "Panel_confirm_money");
-			open.panel_confirmation_gold = Host.Create(Window + "Panel_confirm_gold");
-			Host.Create(Window + "Panel_firstpurch_bonus");
+			var open = BankButton(Store + "Button_IAP_bank");
 			Add<UILabel>(Window + "Panel_bank/Gold_1/Label_price").text = "$2.99";
 			Add<UILabel>(Window + "Panel_bank/Gold_5/Label_price").text = "$49.99";
 			Add<show_bank_close>(Window + "Panel_bank/Button_close").bank_panel = open.bank_panel;
@@ -168,13 +159,7 @@ public class StoreTests : GameTest
 		show_bank_open packs = null;
 		Host.Scene("war_map", () =>
 		{
-			packs = Add<show_bank_open>(Window + "Panel_store/Button_IAP_packs");
-			packs.bank_panel = Host.Create(Window + "Panel_bank").transform;
-			packs.freegold_panel = Host.Create(Window + "Panel_freegold").transform;
-			packs.combopack_panel = Host.Create(Window + "Panel_combopack").transform;
-			packs.panel_confirmation_money = Host.Create(Window + "Panel_confirm_money");
-			packs.panel_confirmation_gold = Host.Create(Window + "Panel_confirm_gold");
-			Host.Create(Window + "Panel_firstpurch_bonus");
+			packs = BankButton(Window + "Panel_store/Button_IAP_packs");
 			foreach (char c in "abcdefghij")
 			{
 				string pack = Window + "Panel_combopack/Buy_pack_" + c;
