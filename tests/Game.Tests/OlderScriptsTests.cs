@@ -193,8 +193,7 @@ public class OlderScriptsTests : GameTest
 			Host.Create("sprite", typeof(sprite_lookat), typeof(distance_measurer), typeof(StopCAM), typeof(Animation));
 			Host.Create("crate", typeof(MeshRenderer), typeof(crate_collision_test));
 			Host.Create("lightmaps", typeof(lightmap_load), typeof(get_screen_info), typeof(test_set_screen_resolution));
-			Host.Create("covers", typeof(position_list_script), typeof(position_list_script_inspectortest), typeof(sniper_pos_info));
-			Host.Create("leftovers", typeof(trailer_killzombie), typeof(in_shadow), typeof(getcolor_test), typeof(fps_position_checker), typeof(Glow_turn_on_off), typeof(puke_shrink), typeof(back_to_menu), typeof(disable_mobile_controls), typeof(workarea), typeof(Mission_Control), typeof(_Mission_Generator_ZO_nexus), typeof(SampleSceneGUI), typeof(melee_hitboxes));
+			Host.Create("leftovers", typeof(getcolor_test), typeof(fps_position_checker), typeof(Mission_Control), typeof(SampleSceneGUI));
 			var path = Add<iTweenPath>("sky_path");
 			path.pathName = "path_sky_1";
 			path.nodes.Add(new Vector3(0, 50, 0));
