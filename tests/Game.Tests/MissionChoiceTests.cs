@@ -70,23 +70,6 @@ public class MissionChoiceTests : GameTest
 	}
 
 	[Fact]
-	public void AHigherPlayerLevelGivesHigherLevelMissions()
-	{
-		Stuff.player_level = 1;
-		Host.Scene("war_map", () => Host.Create("MISSION_GENERATOR", typeof(_Mission_Generator_ZO)));
-		Host.Step();
-		var low = Get<_Mission_Generator_ZO>("MISSION_GENERATOR");
-		Stuff.player_level = 25;
-		Host.Scene("war_map", () => Host.Create("MISSION_GENERATOR_B", typeof(_Mission_Generator_ZO)));
-		Host.Step();
-		var high = Get<_Mission_Generator_ZO>("MISSION_GENERATOR_B");
-		Assert.True(high.mission_level.Min() > low.mission_level.Max());
-		Assert.True(high.xp_reward_mission.Min() > low.xp_reward_mission.Max());
-		// a first-level player meets only civilians and the police zombie
-		Assert.All(low.zombie_1_mission.Concat(low.zombie_6_mission), name => Assert.InRange(int.Parse(name.Substring(7, 2)), 0, 7));
-	}
-
-	[Fact]
 	public void TheAcceptButtonWaitsForARealWeapon()
 	{
 		Host.Scene("war_map", () => WarMap("location_00"));

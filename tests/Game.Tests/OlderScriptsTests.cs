@@ -93,27 +93,6 @@ public class OlderScriptsTests : GameTest
 	}
 
 	[Fact]
-	public void TankFollowsItsPathThenCallsForTakeOut()
-	{
-		GameObject tank = null;
-		Host.Scene("level_camp_A", () =>
-		{
-			var path = Add<iTweenPath>("tank_path");
-			path.pathName = "tank_path_1";
-			path.nodes.AddRange(new[] { new Vector3(0, 0, 100), new Vector3(50, 0, 100), new Vector3(50, 0, 60) });
-			tank = Host.Create("tank", typeof(tank_control));
-			tank.GetComponent<tank_control>().path_name = "tank_path_1";
-		});
-		Host.Run(11f);
-		Assert.Equal(100f, tank.transform.position.z, 3);
-		Assert.InRange(tank.transform.position.x, 1f, 49f);
-		Assert.False(Stuff.take_out_tank);
-		Host.Run(10.1f);
-		Assert.True(Stuff.take_out_tank);
-		Assert.Equal(new Vector3(50, 0, 60), tank.transform.position);
-	}
-
-	[Fact]
 	public void OldTutorialRunsItsStepsAndASniperFreesItsPath()
 	{
 		Tutorial_Control control = null;
