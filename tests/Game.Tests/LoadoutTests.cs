@@ -112,41 +112,27 @@ public class LoadoutTests : GameTest
 	}
 
 	[Fact]
-	public void UnownedGunOpensTheBuyScreenWithItsPriceOrNotEnough()
+	public void BuyScreenShowsThePriceOrNotEnoughAndYesPaysEveryMoneyCopyAndShowsTheGunOwned()
 	{
 		Stuff.player_level = 6;
-		SetMoney(10000);
 		loadout_switch_inventory_ZO loadout = Build();
-		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
-		Assert.True(loadout.buy_screen.activeSelf);
-		Assert.Equal("Buy  Sniper Rifle", loadout.buy_screen_text.text);
-		Assert.Equal("9000", loadout.buy_screen_price.text);
-		Assert.True(loadout.button_buy_yes.activeSelf);
-		Assert.False(loadout.button_addmoney.activeSelf);
-		Assert.Equal("2305986", Stuff.selected_item);
-
-		SetMoney(8999);
-		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
-		Assert.Equal("Not enough funds!", loadout.buy_screen_text.text);
-		Assert.Equal("9000", loadout.buy_screen_price.text);
-		Assert.False(loadout.button_buy_yes.activeSelf);
-		Assert.True(loadout.button_addmoney.activeSelf);
-		MoneyIs(8999);
-
 		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun12");   // level 10: gold unlocks it
 		Assert.True(loadout.unlock_screen.activeSelf);
 		Assert.Equal("Not enough funds!", loadout.unlock_screen_text.text);
 		Assert.Equal("50", loadout.unlock_screen_price.text);
-		NoExceptions();
-	}
 
-	[Fact]
-	public void BuyingAGunPaysEveryMoneyCopyAndShowsItOwnedWithAStar()
-	{
-		Stuff.player_level = 6;
-		SetMoney(10000);
-		loadout_switch_inventory_ZO loadout = Build();
-		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
+		foreach (int money in new[] { 8999, 10000 })   // the sniper rifle costs 9000
+		{
+			SetMoney(money);
+			Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
+			Assert.True(loadout.buy_screen.activeSelf);
+			Assert.Equal(money < 9000 ? "Not enough funds!" : "Buy  Sniper Rifle", loadout.buy_screen_text.text);
+			Assert.Equal("9000", loadout.buy_screen_price.text);
+			Assert.Equal(money >= 9000, loadout.button_buy_yes.activeSelf);
+			Assert.Equal(money < 9000, loadout.button_addmoney.activeSelf);
+			MoneyIs(money);
+		}
+		Assert.Equal("2305986", Stuff.selected_item);
 		Host.Click(loadout.button_buy_yes);
 		Host.Step();
 		MoneyIs(1000);
