@@ -66,6 +66,18 @@ public abstract class GameTest : IDisposable
 		return open;
 	}
 
+	/// <summary>The mission helper's sprites and label, made below the path and wired to it as the Inspector would.</summary>
+	protected static void WireMissionHelper(mission_helper_video helper, string path)
+	{
+		helper.item_sprite = Add<UISprite>(path + "/item");
+		helper.item_sprite_obj = helper.item_sprite.gameObject;
+		helper.background = Add<UISprite>(path + "/background");
+		helper.background_obj = helper.background.gameObject;
+		helper.lightning = Add<UISprite>(path + "/lightning");
+		helper.blue_button = Add<UISprite>(path + "/blue_button");
+		helper.watch_text = Add<UILabel>(path + "/watch_text");
+	}
+
 	/// <summary>Money as the game keeps it: the amount and its two coded copies.</summary>
 	protected static void SetMoney(int money) { Stuff.mg_player_array[10] = money; Stuff.mg_bin_array[4] = (money + 1283) * 9; Stuff.mg_bin_array[5] = money * 7 + 15987; }
 	/// <summary>Gold as the game keeps it: the amount and its two coded copies.</summary>

@@ -18,14 +18,7 @@ public class MissionChoiceTests : GameTest
 		Host.Create(Panel + "/Label_weapons");
 		GameObject panel = Host.Create(Panel, typeof(mission_helper_video), typeof(mission_decline_update));
 		panel.GetComponent<mission_decline_update>().arrow = Host.Create(Panel + "/arrow");
-		var helper = panel.GetComponent<mission_helper_video>();
-		helper.item_sprite = Add<UISprite>(Panel + "/helper/item");
-		helper.item_sprite_obj = helper.item_sprite.gameObject;
-		helper.background = Add<UISprite>(Panel + "/helper/background");
-		helper.background_obj = helper.background.gameObject;
-		helper.lightning = Add<UISprite>(Panel + "/helper/lightning");
-		helper.blue_button = Add<UISprite>(Panel + "/helper/button");
-		helper.watch_text = Scenes.Label(Panel + "/helper/watch_text", "");
+		WireMissionHelper(panel.GetComponent<mission_helper_video>(), Panel + "/helper");
 		foreach (string icon in icons)
 		{
 			Scenes.Label("locations/" + icon + "/Label", "");
@@ -33,7 +26,6 @@ public class MissionChoiceTests : GameTest
 		}
 		Add<recheck_locations_afterRestore>("recheck").locations = GameObject.Find("locations");
 	}
-
 
 	[Fact]
 	public void ClickingTheHighwayShowsItsMissionAndFillsTheSettings()
