@@ -6,49 +6,41 @@ using Xunit;
 // J21 enemies hurt the player, health bars; J25 pause, resume, leave; J26 death and revive
 public class HurtPauseReviveTests : GameTest
 {
-	static GameObject Player { get { return GameObject.Find("Player"); } }
 	static PlayerHealth Health { get { return Player.GetComponent<PlayerHealth>(); } }
-	static DeathEffects Death { get { return GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam").GetComponent<DeathEffects>(); } }
-	static GameObject Ui(string path) { return GameObject.Find("NGUI_root/Camera/Anchor/" + path); }
-	static string Text(string path) { return Ui(path).GetComponent<UILabel>().text; }
-	static T Add<T>(string path) where T : Component { return (T)Host.Create("NGUI_root/Camera/Anchor/" + path, typeof(T)).GetComponent(typeof(T)); }
+	static DeathEffects Death { get { return Get<DeathEffects>("Player/Weapon Camera/cam_animnode/mainCam"); } }
 
-	/// <summary>A mission scene: the player (a Kevlar Vest equipped: 40 pts) with the ATK-9 and the camera's death effect, the HUD
+	/// <summary>An attack mission: the player (a Kevlar Vest equipped: 40 pts) with the ATK-9 and the camera's death effect, the HUD
 	/// bars and weapon icon, the pause button with its hidden panel (resume, exit), and the revive panel (yes, no).</summary>
-	static void Mission()
+	static void Attack()
 	{
-		Stuff.mission_type = "ATTACK";
 		Stuff.total_enemies = 20;
 		Stuff.armor_equipped = "89458";
-		Host.Scene("level_camp_A", () =>
+		Mission("ATTACK", () =>
 		{
-			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count));
-			GameObject player = Host.Create("Player", typeof(CharacterController), typeof(PlayerHealth), typeof(ImpactReceiver), typeof(DemoFppCharaJS), typeof(CharacterMotor));
-			player.tag = "Player";
-			Host.Create("Player/Weapon Camera", typeof(PlayerWeapons));
+			Host.Create("Player", typeof(ImpactReceiver));
 			Host.Create("Player/Weapon Camera/GunMotion/SG_B_45387", typeof(GunScript), typeof(weapon_ammo_NGUI));
 			Host.Create("Player/Weapon Camera/cam_animnode/mainCam", typeof(Animation), typeof(DeathEffects));
-			Host.Create("INIT", typeof(level_INIT), typeof(player_setup));
+			Host.Create("INIT", typeof(player_setup));
 			Host.Create("Timer", typeof(timer));
 			Host.Create("MusicPlayer", typeof(AudioSource));
 			Host.Create("Control_Freak", typeof(DemoFppGameJS));
-			foreach (string bar in new[] { "health", "armor", "helmet" }) Add<UISlicedSprite>("Panel/bar_" + bar);
-			Add<UILabel>("Panel_weapon/Button_reload/Label_ammo");
-			Add<UISprite>("Panel_weapon/Button_reload/weapon_icon");
-			Add<bar_disable_enable>("Panel/bar_health");
-			Add<bar_health_update>("Panel/bar_health").label = Add<UILabel>("Panel/bar_health_label");
-			Add<bar_armor_update>("Panel/bar_armor").armor_label = Add<UILabel>("Panel/bar_armor_label");
-			Add<bar_helmet_update>("Panel/bar_helmet").helmet_label = Add<UILabel>("Panel/bar_helmet_label");
-			var pause = Add<button_pause>("Panel/Button_pause");
-			pause.slider = Add<UISlider>("Panel_pause/Slider_look");
-			pause.slider_smoothing = Add<UISlider>("Panel_pause/Slider_smooth");
+			foreach (string bar in new[] { "health", "armor", "helmet" }) Add<UISlicedSprite>(Hud + "Panel/bar_" + bar);
+			Add<UILabel>(Hud + "Panel_weapon/Button_reload/Label_ammo");
+			Add<UISprite>(Hud + "Panel_weapon/Button_reload/weapon_icon");
+			Add<bar_disable_enable>(Hud + "Panel/bar_health");
+			Add<bar_health_update>(Hud + "Panel/bar_health").label = Add<UILabel>(Hud + "Panel/bar_health_label");
+			Add<bar_armor_update>(Hud + "Panel/bar_armor").armor_label = Add<UILabel>(Hud + "Panel/bar_armor_label");
+			Add<bar_helmet_update>(Hud + "Panel/bar_helmet").helmet_label = Add<UILabel>(Hud + "Panel/bar_helmet_label");
+			var pause = Add<button_pause>(Hud + "Panel/Button_pause");
+			pause.slider = Add<UISlider>(Hud + "Panel_pause/Slider_look");
+			pause.slider_smoothing = Add<UISlider>(Hud + "Panel_pause/Slider_smooth");
 			pause.pause_panel = Ui("Panel_pause");
-			Add<button_pause_resume>("Panel_pause/Button_resume");
-			Add<button_pause_exit>("Panel_pause/Button_exit").label_top = Add<UILabel>("Panel_pause/Label_top");
+			Add<button_pause_resume>(Hud + "Panel_pause/Button_resume");
+			Add<button_pause_exit>(Hud + "Panel_pause/Button_exit").label_top = Add<UILabel>(Hud + "Panel_pause/Label_top");
 			pause.pause_panel.SetActive(false);
-			Add<button_revive_yes>("Panel_revive/Button_yes").panel_revive = Ui("Panel_revive");
-			Add<button_revive_no>("Panel_revive/Button_no").panel_revive = Ui("Panel_revive");
-			player.GetComponent<PlayerHealth>().panel_revive = Ui("Panel_revive");
+			Add<button_revive_yes>(Hud + "Panel_revive/Button_yes").panel_revive = Ui("Panel_revive");
+			Add<button_revive_no>(Hud + "Panel_revive/Button_no").panel_revive = Ui("Panel_revive");
+			Get<PlayerHealth>("Player").panel_revive = Ui("Panel_revive");
 			Ui("Panel_revive").transform.localPosition = new Vector3(0, 1400, 0);
 		});
 		Host.Step();
@@ -61,12 +53,12 @@ public class HurtPauseReviveTests : GameTest
 		Stuff.weapon_ammo[2] = 60;
 		Stuff.helmet_equipped = "42657"; //Hard Hat: +20 pts
 		Stuff.shoes_equipped = "18923637"; //Tactical Boots: +20% speed
-		Mission();
+		Attack();
 		GameObject gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387");
 		Assert.Equal(60, gun.GetComponent<GunScript>().clips);
-		Assert.Equal("40/40", Text("Panel/bar_armor_label"));
+		Assert.Equal("40/40", Text(Hud + "Panel/bar_armor_label"));
 		Assert.Equal(200, Ui("Panel/bar_armor").transform.localScale.x);
-		Assert.Equal("20/20", Text("Panel/bar_helmet_label"));
+		Assert.Equal("20/20", Text(Hud + "Panel/bar_helmet_label"));
 		Assert.Equal(200, Ui("Panel/bar_helmet").transform.localScale.x);
 		gun.SendMessage("SelectWeapon");
 		Host.Run(0.2f);
@@ -76,7 +68,7 @@ public class HurtPauseReviveTests : GameTest
 	[Fact]
 	public void ZombieHandHitsArmorThenHealthPushesBackAndBarsFollow()
 	{
-		Mission();
+		Attack();
 		GameObject zombie = Host.Create("zombie_01", typeof(Zombie_Brain), typeof(Animator));
 		zombie.transform.position = new Vector3(0, 0, 1);
 		zombie.GetComponent<Zombie_Brain>().hitpoints = 100;
@@ -100,26 +92,26 @@ public class HurtPauseReviveTests : GameTest
 			Assert.False(hand.collider.enabled);
 			if (hit == 1)
 			{
-				Assert.Equal("15/40", Text("Panel/bar_armor_label"));
+				Assert.Equal("15/40", Text(Hud + "Panel/bar_armor_label"));
 				Assert.Equal(75, Ui("Panel/bar_armor").transform.localScale.x, 3);
-				Assert.Equal("100/100", Text("Panel/bar_health_label"));
+				Assert.Equal("100/100", Text(Hud + "Panel/bar_health_label"));
 				Assert.True(Player.transform.position.z < -0.5f);
 			}
 		}
-		Assert.Equal("0/40", Text("Panel/bar_armor_label"));
+		Assert.Equal("0/40", Text(Hud + "Panel/bar_armor_label"));
 		Assert.False(Ui("Panel/bar_armor").GetComponent<UISlicedSprite>().enabled);
-		Assert.Equal("90/100", Text("Panel/bar_health_label"));
+		Assert.Equal("90/100", Text(Hud + "Panel/bar_health_label"));
 		Assert.Equal(180, Ui("Panel/bar_health").transform.localScale.x, 3);
 		Assert.False(Ui("Panel/bar_helmet").GetComponent<UISlicedSprite>().enabled);
 		Assert.Equal(2, Host.Sounds.Count(s => s == "player_hit"));
 		Assert.False(Health.dead);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]
 	public void DogJumpPastArmorKillsThePlayer()
 	{
-		Mission();
+		Attack();
 		GameObject dog = Host.Create("dog_01", typeof(Zombie_Dog_Brain), typeof(Animation));
 		dog.GetComponent<Zombie_Dog_Brain>().hitpoints = 100;
 		dog.GetComponent<Zombie_Dog_Brain>().attack_damage = 40;
@@ -133,7 +125,7 @@ public class HurtPauseReviveTests : GameTest
 		Assert.Equal(0, Health.armor_hitpoints);
 		Assert.True(Health.dead);
 		Assert.True(Death.dead);
-		Assert.True(GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().frozen);
+		Assert.True(Get<PlayerWeapons>("Player/Weapon Camera").frozen);
 		Assert.False(Ui("Panel/bar_health").GetComponent<UISlicedSprite>().enabled);
 		jaw.SendMessage("OnTriggerEnter", Player.collider);
 		Assert.Equal(-20, Health.health);
@@ -142,7 +134,7 @@ public class HurtPauseReviveTests : GameTest
 	[Fact]
 	public void EnemyBulletHitsArmorThenHealth()
 	{
-		Mission();
+		Attack();
 		GameObject bullet = Host.Create("tank_bullet", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), typeof(enemy_bullet_damage));
 		bullet.GetComponent<enemy_bullet_damage>().damage = 50;
 		bullet.SendMessage("OnCollisionEnter", new Collision { gameObject = Player, transform = Player.transform });
@@ -155,9 +147,9 @@ public class HurtPauseReviveTests : GameTest
 	{
 		Stuff.weapons_equipped = new[] { "3454370", "000" };
 		PlayerPrefs.SetFloat("look_pref", 0.3f);
-		Mission();
+		Attack();
 		var chara = Player.GetComponent<DemoFppCharaJS>();
-		var controls = GameObject.Find("Control_Freak").GetComponent<DemoFppGameJS>();
+		var controls = Get<DemoFppGameJS>("Control_Freak");
 		Assert.Equal(0.3f, chara.aimSensitivity);
 		Assert.Equal(0.1f, chara.aimSmoothingTime, 5);
 		GameObject.Find("MusicPlayer").audio.loop = true;
@@ -181,23 +173,23 @@ public class HurtPauseReviveTests : GameTest
 		Assert.Equal(0.8f, chara.aimSensitivity);
 		Assert.Equal(0.8f, PlayerPrefs.GetFloat("look_pref"));
 
-		var gun = GameObject.Find("Player/Weapon Camera/GunMotion/SG_B_45387").GetComponent<GunScript>();
+		var gun = Get<GunScript>("Player/Weapon Camera/GunMotion/SG_B_45387");
 		gun.clips = 42;
 		Host.Click(Ui("Panel/Button_pause"));
 		Assert.True(Stuff.paused);
 		Host.Click(Ui("Panel_pause/Button_exit"));
-		Assert.Equal("Loading...", Text("Panel_pause/Label_top"));
+		Assert.Equal("Loading...", Text(Hud + "Panel_pause/Label_top"));
 		Assert.True(Host.RunUntil(() => Application.loadedLevelName == "war_map", 2f));
 		Assert.True(Stuff.exit_mission);
 		Assert.Equal(42, Stuff.weapon_ammo[2]);
 		Assert.Null(GameObject.Find("_SuperSpawner"));
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]
 	public void DeadPlayerRevivedByYesOrByTheWatchedVideoAndNoFailsTheMission()
 	{
-		Mission();
+		Attack();
 		Host.Run(0.5f);
 		object[] lethal = { 500f, false };
 		Player.SendMessage("ApplyDamagetoPlayer", lethal);
@@ -208,7 +200,7 @@ public class HurtPauseReviveTests : GameTest
 		Assert.False(Health.dead);
 		Assert.Equal(100, Health.health);
 		Assert.False(Death.dead);
-		Assert.False(GameObject.Find("Player/Weapon Camera").GetComponent<PlayerWeapons>().frozen);
+		Assert.False(Get<PlayerWeapons>("Player/Weapon Camera").frozen);
 		Assert.Contains("mainCam:Null", Host.Animations);
 		Assert.Equal(1400, Ui("Panel_revive").transform.localPosition.y);
 		Assert.False(Stuff.revive_menu || Stuff.reviveMenu_activate);
@@ -223,6 +215,6 @@ public class HurtPauseReviveTests : GameTest
 		Host.Click(Ui("Panel_revive/Button_no"));
 		Assert.True(Stuff.mission_failed);
 		Assert.True(Health.dead);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 }

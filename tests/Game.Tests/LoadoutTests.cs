@@ -6,14 +6,10 @@ using Xunit;
 // J13 loadout: equip owned items, buy or unlock the rest
 public class LoadoutTests : GameTest
 {
-	const string P = "UI_Root/Camera/Anchor/Window_Root/Panel_loadout/";
+	const string P = Window + "Panel_loadout/";
 	const BindingFlags Pub = BindingFlags.Public | BindingFlags.Instance;
 
-	static T Add<T>(string path) where T : Component { return Host.Create(path, typeof(T)).GetComponent<T>(); }
-	static string Sprite(string slot) { return GameObject.Find(P + slot + "/Image").GetComponent<UISprite>().spriteName; }
-	static void NoExceptions() { Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception")); }
-	static void SetMoney(int money) { Stuff.mg_player_array[10] = money; Stuff.mg_bin_array[4] = (money + 1283) * 9; Stuff.mg_bin_array[5] = money * 7 + 15987; }
-	static void SetGold(int gold) { Stuff.mg_player_array[11] = gold; Stuff.mg_bin_array[7] = (gold + 1457) * 6; Stuff.mg_bin_array[10] = gold * 13 + 2763; }
+	static string Sprite(string slot) { return Get<UISprite>(P + slot + "/Image").spriteName; }
 
 	/// <summary>Panel_loadout as the scene holds it: slots (and their LOCK twins), item grids, buy and unlock screens.</summary>
 	static loadout_switch_inventory_ZO Build()
@@ -116,46 +112,30 @@ public class LoadoutTests : GameTest
 	}
 
 	[Fact]
-	public void UnownedGunOpensTheBuyScreenWithItsPriceOrNotEnough()
+	public void BuyScreenShowsThePriceOrNotEnoughAndYesPaysEveryMoneyCopyAndShowsTheGunOwned()
 	{
 		Stuff.player_level = 6;
-		SetMoney(10000);
 		loadout_switch_inventory_ZO loadout = Build();
-		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
-		Assert.True(loadout.buy_screen.activeSelf);
-		Assert.Equal("Buy  Sniper Rifle", loadout.buy_screen_text.text);
-		Assert.Equal("9000", loadout.buy_screen_price.text);
-		Assert.True(loadout.button_buy_yes.activeSelf);
-		Assert.False(loadout.button_addmoney.activeSelf);
-		Assert.Equal("2305986", Stuff.selected_item);
-
-		SetMoney(8999);
-		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
-		Assert.Equal("Not enough funds!", loadout.buy_screen_text.text);
-		Assert.Equal("9000", loadout.buy_screen_price.text);
-		Assert.False(loadout.button_buy_yes.activeSelf);
-		Assert.True(loadout.button_addmoney.activeSelf);
-		Assert.Equal(8999, Stuff.mg_player_array[10]);
-
 		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun12");   // level 10: gold unlocks it
 		Assert.True(loadout.unlock_screen.activeSelf);
 		Assert.Equal("Not enough funds!", loadout.unlock_screen_text.text);
 		Assert.Equal("50", loadout.unlock_screen_price.text);
-		NoExceptions();
-	}
 
-	[Fact]
-	public void BuyingAGunPaysEveryMoneyCopyAndShowsItOwnedWithAStar()
-	{
-		Stuff.player_level = 6;
-		SetMoney(10000);
-		loadout_switch_inventory_ZO loadout = Build();
-		Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
+		foreach (int money in new[] { 8999, 10000 })   // the sniper rifle costs 9000
+		{
+			SetMoney(money);
+			Choose("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun10");
+			Assert.True(loadout.buy_screen.activeSelf);
+			Assert.Equal(money < 9000 ? "Not enough funds!" : "Buy  Sniper Rifle", loadout.buy_screen_text.text);
+			Assert.Equal("9000", loadout.buy_screen_price.text);
+			Assert.Equal(money >= 9000, loadout.button_buy_yes.activeSelf);
+			Assert.Equal(money < 9000, loadout.button_addmoney.activeSelf);
+			MoneyIs(money);
+		}
+		Assert.Equal("2305986", Stuff.selected_item);
 		Host.Click(loadout.button_buy_yes);
 		Host.Step();
-		Assert.Equal(1000, Stuff.mg_player_array[10]);
-		Assert.Equal(1000, Stuff.mg_bin_array[4] / 9 - 1283);
-		Assert.Equal(1000, (Stuff.mg_bin_array[5] - 15987) / 7);
+		MoneyIs(1000);
 		Assert.False(loadout.buy_screen.activeSelf);
 		Assert.Equal("Equip", loadout.gunbutton_label[10].text);
 		Assert.NotNull(GameObject.Find("star_effect(Clone)"));
@@ -174,7 +154,7 @@ public class LoadoutTests : GameTest
 		SetGold(10);
 		loadout_switch_inventory_ZO loadout = Build();
 		Choose("Select Equip 1", "UIPanel_equ/UIGrid_equ/equ1/Buttons_Group_equpment/Button_equip");
-		Assert.Equal("x 3", GameObject.Find(P + "Select Equip 1/Label").GetComponent<UILabel>().text);
+		Assert.Equal("x 3", Text(P + "Select Equip 1/Label"));
 		Assert.Equal("equ1", Sprite("Select Equip 1"));
 		Assert.Equal("23086752", Stuff.tech_slot_equipped[14]);
 
@@ -216,9 +196,7 @@ public class LoadoutTests : GameTest
 		Host.Click(loadout.button_unlock_yes);
 		Host.Step();
 		Assert.False(loadout.unlock_screen.activeSelf);
-		Assert.Equal(10, Stuff.mg_player_array[11]);
-		Assert.Equal(10, Stuff.mg_bin_array[7] / 6 - 1457);
-		Assert.Equal(10, (Stuff.mg_bin_array[10] - 2763) / 13);
+		GoldIs(10);
 		Assert.Null(GameObject.Find(P + "Tech 3 LOCK"));
 		Assert.NotNull(GameObject.Find(P + "Tech 3"));
 		SetGold(29);

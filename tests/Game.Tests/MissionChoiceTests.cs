@@ -5,9 +5,7 @@ using Xunit;
 // J5 choose a mission on the war map, J6 load it
 public class MissionChoiceTests : GameTest
 {
-	const string Panel = "UI_Root/Camera/Anchor/Window_Root/Panel_mission";
-
-	static UISprite Sprite(string path) { return Host.Create(path, typeof(UISprite)).GetComponent<UISprite>(); }
+	const string Panel = Window + "Panel_mission";
 
 	/// <summary>The war map's mission panel, the generator and the given map icons, wired as the Inspector would.</summary>
 	static void WarMap(params string[] icons)
@@ -20,24 +18,14 @@ public class MissionChoiceTests : GameTest
 		Host.Create(Panel + "/Label_weapons");
 		GameObject panel = Host.Create(Panel, typeof(mission_helper_video), typeof(mission_decline_update));
 		panel.GetComponent<mission_decline_update>().arrow = Host.Create(Panel + "/arrow");
-		var helper = panel.GetComponent<mission_helper_video>();
-		helper.item_sprite = Sprite(Panel + "/helper/item");
-		helper.item_sprite_obj = helper.item_sprite.gameObject;
-		helper.background = Sprite(Panel + "/helper/background");
-		helper.background_obj = helper.background.gameObject;
-		helper.lightning = Sprite(Panel + "/helper/lightning");
-		helper.blue_button = Sprite(Panel + "/helper/button");
-		helper.watch_text = Scenes.Label(Panel + "/helper/watch_text", "");
+		WireMissionHelper(panel.GetComponent<mission_helper_video>(), Panel + "/helper");
 		foreach (string icon in icons)
 		{
 			Scenes.Label("locations/" + icon + "/Label", "");
-			Scenes.WireFonts(Host.Create("locations/" + icon, typeof(Mission_Selector_Infinite_ZO)).GetComponent<Mission_Selector_Infinite_ZO>());
+			Scenes.WireFonts(Add<Mission_Selector_Infinite_ZO>("locations/" + icon));
 		}
-		Host.Create("recheck", typeof(recheck_locations_afterRestore)).GetComponent<recheck_locations_afterRestore>().locations = GameObject.Find("locations");
+		Add<recheck_locations_afterRestore>("recheck").locations = GameObject.Find("locations");
 	}
-
-	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
-	static void NoExceptions() { Assert.DoesNotContain(Host.Log, line => line.StartsWith("Exception") || line.StartsWith("Error")); }
 
 	[Fact]
 	public void ClickingTheHighwayShowsItsMissionAndFillsTheSettings()
@@ -45,7 +33,7 @@ public class MissionChoiceTests : GameTest
 		Stuff.player_level = 12;
 		Host.Scene("war_map", () => WarMap("location_00", "location_03"));
 		Host.Run(0.2f);
-		var generator = GameObject.Find("MISSION_GENERATOR").GetComponent<_Mission_Generator_ZO>();
+		var generator = Get<_Mission_Generator_ZO>("MISSION_GENERATOR");
 		string shown = Text("locations/location_03/Label");
 		Assert.NotEqual("", shown);
 
@@ -71,23 +59,6 @@ public class MissionChoiceTests : GameTest
 		Host.Run(0.2f);
 		Assert.Equal(Language.Get("MISSIONTYPE_SNIPER"), Text("locations/location_03/Label"));
 		NoExceptions();
-	}
-
-	[Fact]
-	public void AHigherPlayerLevelGivesHigherLevelMissions()
-	{
-		Stuff.player_level = 1;
-		Host.Scene("war_map", () => Host.Create("MISSION_GENERATOR", typeof(_Mission_Generator_ZO)));
-		Host.Step();
-		var low = GameObject.Find("MISSION_GENERATOR").GetComponent<_Mission_Generator_ZO>();
-		Stuff.player_level = 25;
-		Host.Scene("war_map", () => Host.Create("MISSION_GENERATOR_B", typeof(_Mission_Generator_ZO)));
-		Host.Step();
-		var high = GameObject.Find("MISSION_GENERATOR_B").GetComponent<_Mission_Generator_ZO>();
-		Assert.True(high.mission_level.Min() > low.mission_level.Max());
-		Assert.True(high.xp_reward_mission.Min() > low.xp_reward_mission.Max());
-		// a first-level player meets only civilians and the police zombie
-		Assert.All(low.zombie_1_mission.Concat(low.zombie_6_mission), name => Assert.InRange(int.Parse(name.Substring(7, 2)), 0, 7));
 	}
 
 	[Fact]

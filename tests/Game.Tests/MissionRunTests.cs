@@ -5,10 +5,8 @@ using Xunit;
 // J19 a mission runs: spawning and timer; J20 the radio dispatcher
 public class MissionRunTests : GameTest
 {
-	static Zombie_Count Count { get { return GameObject.Find("_SuperSpawner").GetComponent<Zombie_Count>(); } }
-	static level_INIT Init { get { return GameObject.Find("INIT").GetComponent<level_INIT>(); } }
+	static level_INIT Init { get { return Get<level_INIT>("INIT"); } }
 	static Zombie_Brain[] Zombies { get { return Object.FindObjectsOfType<Zombie_Brain>(); } }
-	static string Subtitle { get { return GameObject.Find("NGUI_root/Camera/Anchor/Panel/Subtitle").GetComponent<UILabel>().text; } }
 
 	/// <summary>A zombie prefab as the host registers it: a root with its brain (100 hitpoints), NavMeshAgent and voice.</summary>
 	static GameObject Prefab(string name)
@@ -19,41 +17,36 @@ public class MissionRunTests : GameTest
 		return zombie;
 	}
 
-	/// <summary>A mission scene, loaded as a level: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
-	static void Mission(string type, string level = "level_camp_A")
+	/// <summary>A mission with its spawners, timer and radio: 8 spawn points 40 m around the player and one 5 m from it, 4 random positions 30 m away.</summary>
+	static void Spawning(string type, string level = "level_camp_A")
 	{
-		Stuff.mission_type = type;
 		Stuff.location = level;
 		Stuff.total_enemies = 8;
 		Stuff.zombies_onscreen = 6;
 		Stuff.zombie_prespawn_amount = 2;
 		for (int i = 1; i <= 6; i++) typeof(Stuff).GetField("zombie_" + i).SetValue(null, Prefab("zombie_0" + i + "_walker").name);
-		Host.OnLoad(level, () =>
+		Mission(type, () =>
 		{
-			Host.Create("_SuperSpawner", typeof(spawner_global), typeof(Zombie_Count), typeof(Zombie_Spawn), typeof(spawnpoints_setup), typeof(spawnpoints_setup_randomposition));
-			Host.Create("Player", typeof(PlayerHealth));
-			Host.Create("INIT", typeof(level_INIT));
+			Host.Create("_SuperSpawner", typeof(Zombie_Spawn), typeof(spawnpoints_setup), typeof(spawnpoints_setup_randomposition));
 			Host.Create("Timer", typeof(timer));
 			for (int i = 0; i < 9; i++)
 				Host.Create("_SuperSpawnerPoints/zombie_spawn_" + i, typeof(spawn_point_switch)).transform.position = i < 8 ? Quaternion.Euler(0, 45 * i, 0) * new Vector3(0, 0, 40) : new Vector3(5, 0, 0);
 			for (int i = 0; i < 4; i++)
 				Host.Create("_Random_Positions/position_" + i, typeof(spawn_point_random_position)).transform.position = Quaternion.Euler(0, 90 * i, 0) * new Vector3(0, 0, 30);
-			Host.Create("NGUI_root/Camera/Anchor/Panel/Subtitle", typeof(UILabel));
-			Host.Create("NGUI_root/Camera/Anchor/Panel/TimeLeft", typeof(UILabel), typeof(timer_reader));
-			var radio = Host.Create("Radio", typeof(AudioSource), typeof(Radio_Dispatcher_ZO)).GetComponent<Radio_Dispatcher_ZO>();
+			Host.Create(Hud + "Panel/Subtitle", typeof(UILabel));
+			Host.Create(Hud + "Panel/TimeLeft", typeof(UILabel), typeof(timer_reader));
+			var radio = Add<Radio_Dispatcher_ZO>("Radio", typeof(AudioSource));
 			foreach (var f in typeof(Radio_Dispatcher_ZO).GetFields())
 				if (f.FieldType == typeof(AudioClip)) f.SetValue(radio, new AudioClip { name = f.Name });
 				else if (f.GetValue(radio) is AudioClip[] clips) for (int i = 0; i < clips.Length; i++) clips[i] = new AudioClip { name = f.Name + "_" + i };
-		});
-		Application.LoadLevel(level);
-		Host.Step();
+		}, level);
 	}
 
 	[Fact]
 	public void SurviveSpawnsUpToTheCapFarFromThePlayerUntilTimeIsUp()
 	{
 		Stuff.time = 20;
-		Mission("SURVIVE");
+		Spawning("SURVIVE");
 		Host.Run(1.5f);
 		Assert.Equal(2, Zombies.Length);
 		Assert.Equal(2, Count.count);
@@ -67,38 +60,38 @@ public class MissionRunTests : GameTest
 		}
 		Assert.Equal(6, Count.count);
 		Assert.All(Zombies, z => Assert.True(z.transform.position.magnitude > 20));
-		Assert.Equal(":  11s", GameObject.Find("NGUI_root/Camera/Anchor/Panel/TimeLeft").GetComponent<UILabel>().text);
+		Assert.Equal(":  11s", Text(Hud + "Panel/TimeLeft"));
 
 		Host.Run(1f);
 		Assert.Equal("10 seconds!", Subtitle);
 		Assert.True(Host.RunUntil(() => Init.times_up, 11f));
-		Assert.Equal(0, GameObject.Find("Timer").GetComponent<timer>().time_remaining);
+		Assert.Equal(0, Get<timer>("Timer").time_remaining);
 		Host.Run(0.2f);
 		Assert.True(Stuff.mission_complete);
 		Assert.Equal("Mission complete!", Subtitle);
 		Assert.Contains("time_5", Host.Sounds);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		NoExceptions();
 	}
 
 	[Fact]
 	public void DeathHoldsTheClockUntilRevive()
 	{
 		Stuff.time = 60;
-		Mission("SURVIVE");
+		Spawning("SURVIVE");
 		Host.Run(5.5f);
-		var player = GameObject.Find("Player").GetComponent<PlayerHealth>();
+		var player = Get<PlayerHealth>("Player");
 		player.health = 0;
 		Host.Run(10f);
 		Assert.Equal(55, Stuff.time);
 		player.health = 100;
 		Host.Run(3.5f);
-		Assert.Equal(52, GameObject.Find("Timer").GetComponent<timer>().time_remaining);
+		Assert.Equal(52, Get<timer>("Timer").time_remaining);
 	}
 
 	[Fact]
 	public void KilledZombiesAreRefilledUntilTheKillsCompleteAnAttack()
 	{
-		Mission("ATTACK");
+		Spawning("ATTACK");
 		Host.Run(8f);
 		Assert.Equal(6, Count.count);
 		Zombie_Brain zombie = Zombies[0];
@@ -125,24 +118,24 @@ public class MissionRunTests : GameTest
 	public void ASecondMissionAfterACompletedOneSpawnsAgain()
 	{
 		Stuff.time = 3;
-		Mission("SURVIVE");
+		Spawning("SURVIVE");
 		Assert.True(Host.RunUntil(() => Stuff.mission_complete, 6f));
 		Object.Destroy(GameObject.Find("_SuperSpawner")); //kept for the mission_end scene (not in this code), which is done with it
-		Mission("ATTACK", "level_camp_B");
+		Spawning("ATTACK", "level_camp_B");
 		Host.Run(3f);
 		Assert.False(Stuff.mission_complete);
 		Assert.True(Zombies.Length > 2);
 		Assert.Equal(Zombies.Length, Count.count);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 
 	[Fact]
 	public void AnAirStrikeKillsAZombieASecondForFiveRuns()
 	{
 		Stuff.tech_inv[1] = 1;
-		Mission("ATTACK");
-		Host.Create("NGUI_root/Camera/Anchor/Panel/Button_airstrike/Label", typeof(UILabel));
-		GameObject button = Host.Create("NGUI_root/Camera/Anchor/Panel/Button_airstrike", typeof(AudioSource), typeof(button_airstrike));
+		Spawning("ATTACK");
+		Host.Create(Hud + "Panel/Button_airstrike/Label", typeof(UILabel));
+		GameObject button = Host.Create(Hud + "Panel/Button_airstrike", typeof(AudioSource), typeof(button_airstrike));
 		Host.Run(8f);
 		Host.Click(button);
 		Host.Run(1.5f);
@@ -162,8 +155,8 @@ public class MissionRunTests : GameTest
 		Stuff.boss_prefab = Prefab("zombie_99_boss");
 		Stuff.boss_prefab.GetComponent<Zombie_Brain>().head_bone = new GameObject("head").transform;
 		Stuff.boss_prefab.GetComponent<Zombie_Brain>().head_bone.parent = Stuff.boss_prefab.transform;
-		Mission("BOSS");
-		var spawn = GameObject.Find("_SuperSpawner").GetComponent<Zombie_Spawn>();
+		Spawning("BOSS");
+		var spawn = Get<Zombie_Spawn>("_SuperSpawner");
 		spawn.boss_headbone_offset = spawn.boss_health_bar_prefab = spawn.boss_icon = new GameObject("boss_hud");
 		Host.Run(8f);
 		Zombie_Brain boss = Zombies.Single(z => z.is_boss);
@@ -180,7 +173,7 @@ public class MissionRunTests : GameTest
 	public void GatherRadioIntroThenPickupCountThenComplete()
 	{
 		Stuff.gather_pickups_goal = 3;
-		Mission("GATHER");
+		Spawning("GATHER");
 		Host.Run(1.6f);
 		Assert.Equal("We're running low on supplies.", Subtitle);
 		Assert.True(Stuff.radio_busy);
@@ -205,9 +198,9 @@ public class MissionRunTests : GameTest
 	[Fact]
 	public void DeadPlayerGetsSoldierDownThenMissionFailed()
 	{
-		Mission("ATTACK");
+		Spawning("ATTACK");
 		Host.Run(10f);
-		GameObject.Find("Player").GetComponent<PlayerHealth>().health = 0;
+		Get<PlayerHealth>("Player").health = 0;
 		Host.Run(0.2f);
 		Assert.Equal("Soldier down!", Subtitle);
 		Stuff.mission_failed = true; // the player declined the revive
@@ -220,15 +213,15 @@ public class MissionRunTests : GameTest
 	[Fact]
 	public void DefendMissionPicksATargetThatTheRadioNames()
 	{
-		Mission("DEFEND");
+		Spawning("DEFEND");
 		Stuff.defendtarget_sethealth = 100;
 		Host.Create("Sniper_RedCar_control", typeof(redcar_health_control));
-		var targets = Host.Create("defend_targets", typeof(sniper_pos_info)).GetComponent<sniper_pos_info>();
+		var targets = Add<sniper_pos_info>("defend_targets");
 		targets.defend_target = Host.Create("food_crates", typeof(defend_target_health));
 		targets.defend_target_B = Host.Create("generator", typeof(defend_target_health));
 		Host.Run(2f);
 		Assert.Contains(Count.selected_defend_target, new[] { "food_crates", "generator" });
 		Assert.Equal(Init.defend_target_select == 0 ? "This is the last of our food supply." : "This generator powers our base.", Subtitle);
-		Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 }

@@ -5,16 +5,6 @@ using Xunit;
 // J9 store navigation, J10 item details, J11 buy ammo, J12 bank and packs
 public class StoreTests : GameTest
 {
-	const string Window = "UI_Root/Camera/Anchor/Window_Root/";
-
-	static T Add<T>(string path) where T : Component { return Host.Create(path, typeof(T)).GetComponent<T>(); }
-	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
-	static void SetMoney(int money)
-	{
-		Stuff.mg_player_array[10] = money;
-		Stuff.mg_bin_array[4] = (money + 1283) * 9;
-		Stuff.mg_bin_array[5] = money * 7 + 15987;
-	}
 
 	[Fact]
 	public void RecommendedWeaponOpensLongGunsTabAndScrollsToIt()
@@ -92,7 +82,7 @@ public class StoreTests : GameTest
 		Assert.Equal("Police Vest", Text(Armor + "Buttons/Label_title"));
 		Assert.Equal("3000", Text(Armor + "Buttons/Button_buy/Label"));
 		Assert.Equal("+30 pts", Text(Armor + "helmets_info/Label_healthFactor"));
-		Assert.Equal("arm3", GameObject.Find(Armor + "Buttons/weapon_image").GetComponent<UISprite>().spriteName);
+		Assert.Equal("arm3", Get<UISprite>(Armor + "Buttons/weapon_image").spriteName);
 		Assert.NotNull(GameObject.Find(Armor + "Buttons/Button_buy"));
 		Assert.Null(GameObject.Find(Armor + "Buttons/padlock"));
 
@@ -126,14 +116,12 @@ public class StoreTests : GameTest
 		Stuff.weapon_ammo[10] = 5;
 		SetMoney(1000);
 		Host.Click(button);
-		Assert.Equal(1000 - itemDB.ammo_cost[10], Stuff.mg_player_array[10]);
-		Assert.Equal((1000 - itemDB.ammo_cost[10] + 1283) * 9, Stuff.mg_bin_array[4]);
-		Assert.Equal((1000 - itemDB.ammo_cost[10]) * 7 + 15987, Stuff.mg_bin_array[5]);
+		MoneyIs(1000 - itemDB.ammo_cost[10]);
 		Assert.Equal(5 + itemDB.clipsize[10], Stuff.weapon_ammo[10]);
 
 		SetMoney(50);
 		Host.Click(button);
-		Assert.Equal(50, Stuff.mg_player_array[10]);
+		MoneyIs(50);
 		Assert.Equal(5 + itemDB.clipsize[10], Stuff.weapon_ammo[10]);
 	}
 
@@ -143,14 +131,7 @@ public class StoreTests : GameTest
 		const string Store = Window + "Panel_store/";
 		Host.Scene("war_map", () =>
 		{
-			var open = Add<show_bank_open>(Store + "Button_IAP_bank");
-			open.IAP_panel = Host.Create(Window + "Panel_IAP").transform;
-			open.bank_panel = Host.Create(Window + "Panel_bank").transform;
-			open.freegold_panel = Host.Create(Window + "Panel_freegold").transform;
-			open.combopack_panel = Host.Create(Window + "Panel_combopack").transform;
-			open.panel_confirmation_money = Host.Create(Window + "Panel_confirm_money");
-			open.panel_confirmation_gold = Host.Create(Window + "Panel_confirm_gold");
-			Host.Create(Window + "Panel_firstpurch_bonus");
+			var open = BankButton(Store + "Button_IAP_bank");
 			Add<UILabel>(Window + "Panel_bank/Gold_1/Label_price").text = "$2.99";
 			Add<UILabel>(Window + "Panel_bank/Gold_5/Label_price").text = "$49.99";
 			Add<show_bank_close>(Window + "Panel_bank/Button_close").bank_panel = open.bank_panel;
@@ -178,13 +159,7 @@ public class StoreTests : GameTest
 		show_bank_open packs = null;
 		Host.Scene("war_map", () =>
 		{
-			packs = Add<show_bank_open>(Window + "Panel_store/Button_IAP_packs");
-			packs.bank_panel = Host.Create(Window + "Panel_bank").transform;
-			packs.freegold_panel = Host.Create(Window + "Panel_freegold").transform;
-			packs.combopack_panel = Host.Create(Window + "Panel_combopack").transform;
-			packs.panel_confirmation_money = Host.Create(Window + "Panel_confirm_money");
-			packs.panel_confirmation_gold = Host.Create(Window + "Panel_confirm_gold");
-			Host.Create(Window + "Panel_firstpurch_bonus");
+			packs = BankButton(Window + "Panel_store/Button_IAP_packs");
 			foreach (char c in "abcdefghij")
 			{
 				string pack = Window + "Panel_combopack/Buy_pack_" + c;
