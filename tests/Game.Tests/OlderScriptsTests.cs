@@ -177,6 +177,7 @@ public class OlderScriptsTests : GameTest
 			path.pathName = "path_sky_1";
 			path.nodes.Add(new Vector3(0, 50, 0));
 			Host.Create("plane", typeof(path_test));
+			Host.Create("tank_moving", typeof(tank_control)).GetComponent<tank_control>().path_name = "path_sky_1";
 			Host.Create("Barrier_System/tank_target").transform.position = new Vector3(0, 0, -50);
 			tank = Add<tank_fire>("tank", typeof(AudioSource));
 			Host.Create("tank/shoot_from");
