@@ -193,6 +193,7 @@ public class HurtPauseReviveTests : GameTest
 		Host.Run(0.5f);
 		object[] lethal = { 500f, false };
 		Player.SendMessage("ApplyDamagetoPlayer", lethal);
+		Host.Step();
 		Assert.True(Health.dead && Death.dead);
 		Assert.Equal(0, Ui("Panel_revive").transform.localPosition.y);
 		Assert.True(Stuff.revive_menu && Stuff.reviveMenu_activate);
@@ -206,12 +207,14 @@ public class HurtPauseReviveTests : GameTest
 		Assert.False(Stuff.revive_menu || Stuff.reviveMenu_activate);
 
 		Player.SendMessage("ApplyDamagetoPlayer", lethal);
+		Host.Step();
 		Stuff.video_revive = true;
 		UnityAds_Control.HandleShowResult(ShowResult.Finished);
 		Assert.True(Host.RunUntil(() => !Health.dead, 1f));
 		Assert.False(Stuff.revive_player);
 
 		Player.SendMessage("ApplyDamagetoPlayer", lethal);
+		Host.Step();
 		Host.Click(Ui("Panel_revive/Button_no"));
 		Assert.True(Stuff.mission_failed);
 		Assert.True(Health.dead);

@@ -200,6 +200,24 @@ public class TutorialTests : GameTest
 	}
 
 	[Fact]
+	public void AHitPastHealthLeavesThePlayerAliveAt20()
+	{
+		var c = Tutorial();
+		Host.Step();
+		var zombie = Add<Zombie_Brain_Tutorial>("zombie_1st", typeof(Animator));
+		zombie.hitpoints = 100; zombie.attack_damage = 40;
+		var hand = Add<EnemyAttack_melee_Tutorial>("zombie_1st/hand_L", typeof(AudioSource), typeof(SphereCollider));
+		Host.SetState(zombie.GetComponent<Animator>(), "Base Layer.mutant_swipe_running");
+		Host.Step();
+		hand.SendMessage("OnTriggerEnter", Player.collider);
+		Assert.True(c.player.health < 0);
+		Host.Step();
+		Assert.Equal(20, c.player.health);
+		Assert.False(c.player.dead || c.player_weapons.frozen);
+		NoExceptions();
+	}
+
+	[Fact]
 	public void LeavingByThePauseMenuGivesTheStarterKitSkippingLoadsTheTitle()
 	{
 		button_pause_tutorial pause = null;

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 // The player's health, armor and helmet on Player, as the HUD bars, medkits, enemies, timer and radio read and write them.
-// Damage (from the enemies' ApplyDamagetoPlayer message, or their shots' ApplyDamage) wears the armor, then the helmet, then health; at 0 the player is dead
-// and the revive panel comes in (its yes and no buttons move it away again).
+// Damage (from the enemies' ApplyDamagetoPlayer message, or their shots' ApplyDamage) wears the armor, then the helmet, then health. At 0, after every
+// script's Update of the frame (so the tutorial's floor of 20 comes first), the player is dead and the revive panel comes in (its yes and no buttons move it away again).
 [System.Serializable]
 public class PlayerHealth : MonoBehaviour
 {
@@ -32,7 +32,11 @@ public class PlayerHealth : MonoBehaviour
 		absorbed = Mathf.Min(Mathf.Max(helmet_hitpoints, 0), damage);
 		helmet_hitpoints -= absorbed;
 		health -= damage - absorbed;
-		if (health <= 0)
+	}
+
+	public virtual void LateUpdate()
+	{
+		if (health <= 0 && !dead)
 		{
 			dead = true;
 			BroadcastMessage("Freeze", SendMessageOptions.DontRequireReceiver);
