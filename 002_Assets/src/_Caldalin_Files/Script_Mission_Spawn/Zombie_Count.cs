@@ -40,4 +40,9 @@ public class Zombie_Count : MonoBehaviour
 		random_position = new GameObject[40];
 		random_position_switch = new bool[40];
 	}
+
+	public virtual void Awake()
+	{
+		autofire_on = Stuff.autofire_on; //the war map's toggle or the save
+	}
 }
