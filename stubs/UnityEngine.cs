@@ -776,6 +776,15 @@ namespace UnityEngine
 		}
 		public void Stop() { playingUntil = -1; }
 		public void Pause() { playingUntil = -1; }
+		/// <summary>Plays the clip from a new object at the position, destroyed once the clip is over.</summary>
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+		{
+			var source = new GameObject("One shot audio", typeof(AudioSource)).GetComponent<AudioSource>();
+			source.transform.position = position;
+			source.clip = clip;
+			source.Play();
+			Object.Destroy(source.gameObject, clip ? clip.length : 0f);
+		}
 	}
 
 	public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
@@ -984,7 +993,6 @@ namespace UnityEngine
 			if (c.awoken || c.destroyed) return;
 			c.awoken = true;
 			Send(c, "Awake", null);
-			Send(c, "Main", null);
 			if (!(c is Behaviour b) || b.enabled) Send(c, "OnEnable", null);
 		}
 		internal static void ActivationChanged(GameObject go, bool nowActive)

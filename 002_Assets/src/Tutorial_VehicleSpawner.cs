@@ -9,6 +9,7 @@ public class Tutorial_VehicleSpawner : MonoBehaviour
     public Transform spawn_point;
 
     public int enemy_amount = 0;
+    public float time_wait = 7;
     public float time_wait_count;
 
     public Tutorial_Control control;
@@ -30,6 +31,7 @@ public class Tutorial_VehicleSpawner : MonoBehaviour
     public virtual void Update(){
         if(enemy_amount<Stuff.vehicles_onscreen && time_wait_count<=0 && Stuff.total_enemy_spawns<Stuff.total_enemies && control.tank_go &&!Stuff.mission_complete && vehicle_spawn<vehicle_spawn_max){
             System.GC.Collect();
+            time_wait_count = time_wait;
 
             if(!Stuff.radio_busy && can_play_audio){
                 Stuff.enemy_approaching=true;

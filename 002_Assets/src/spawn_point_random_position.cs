@@ -71,7 +71,7 @@ public class spawn_point_random_position : MonoBehaviour
 
         if (Stuff.mission_type == "RESCUE")
         {
-            yield return new WaitForSeconds(0.15f);
+            yield return new WaitForSeconds(0.05f); //done before spawnpoints_setup_randomposition reads can_spawn at 0.2 s
 
             dist_to_target = Vector3.Distance(this_spawnpoint.position, zombiecount.rescue_soldier_1.position);
 

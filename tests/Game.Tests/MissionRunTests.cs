@@ -138,6 +138,7 @@ public class MissionRunTests : GameTest
 		GameObject button = Host.Create(Hud + "Panel/Button_airstrike", typeof(AudioSource), typeof(button_airstrike));
 		Host.Run(8f);
 		Host.Click(button);
+		Host.Click(button); //a second tap within the second, with the one air strike held
 		Host.Run(1.5f);
 		Assert.True(Init.airstrike);
 		Assert.Equal(1, Count.level_kills);
@@ -145,6 +146,17 @@ public class MissionRunTests : GameTest
 		Assert.False(Init.airstrike);
 		Assert.Equal(5, Count.level_kills);
 		Assert.Equal(0, Stuff.tech_inv[1]);
+	}
+
+	[Fact]
+	public void RescueClosesTheRandomPositionsNearTheSoldierBeforeThePrespawnReadsThem()
+	{
+		Spawning("RESCUE");
+		Count.rescue_soldier_1 = Host.Create("soldier_hurt").transform; //wired in the Inspector
+		Count.rescue_soldier_1.position = new Vector3(0, 0, 30); //on position_0
+		Host.Run(0.5f);
+		Assert.True(Count.prespawn_ready);
+		Assert.Equal(new[] { false, true, true, true }, Count.random_position_switch.Take(4));
 	}
 
 	[Fact]
@@ -222,6 +234,13 @@ public class MissionRunTests : GameTest
 		Host.Run(2f);
 		Assert.Contains(Count.selected_defend_target, new[] { "food_crates", "generator" });
 		Assert.Equal(Init.defend_target_select == 0 ? "This is the last of our food supply." : "This generator powers our base.", Subtitle);
+		Host.Run(8f);
+		Get<PlayerHealth>("Player").health = 40;
+		Assert.True(Host.RunUntil(() => Subtitle == "Your health is low.", 1f));
+		Host.Run(3f);
+		Assert.True(Stuff.radio_busy); //the advice holds the radio until 4 s after its second line, whatever the defend checks do meanwhile
+		Host.Run(2.5f);
+		Assert.False(Stuff.radio_busy);
 		NoExceptions();
 	}
 }

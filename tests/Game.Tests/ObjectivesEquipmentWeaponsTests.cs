@@ -58,6 +58,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 				for (int i = 0; i < 2; i++)
 				{
 					var item = Add<GatherItem_script>("item_" + kind + i, typeof(AudioSource), typeof(SphereCollider));
+					item.audio.clip = new AudioClip { name = "pickup_" + kind + i };
 					Host.Create(item.name + "/Gather_icon", typeof(Waypoint));
 					item.gatherItem_object = Host.Create(item.name + "/" + kind);
 					item.gatherItem_HUD = Host.Create(item.name + "/HUD", typeof(GatherItem_HUD));
@@ -78,6 +79,7 @@ public class ObjectivesEquipmentWeaponsTests : GameTest
 			Host.Step();
 			Assert.True(Stuff.gather_is_carrying_pickup && carried.enabled);
 			Assert.Null(GameObject.Find("item_" + kind0 + i));
+			Assert.Contains(Object.FindObjectsOfType<AudioSource>(), a => a.isPlaying && a.clip && a.clip.name == "pickup_" + kind0 + i); //the pickup sound outlives the item
 			Assert.Equal(Waypoint.Display.FullTime, Get<Waypoint>("DropOff/DropOff_icon").DisplayStyle);
 			Touch(dropoff, Player.collider);
 			Host.Step();

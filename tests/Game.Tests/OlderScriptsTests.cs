@@ -137,6 +137,16 @@ public class OlderScriptsTests : GameTest
 		Assert.Equal(0, spawner.enemy_amount);
 		Assert.DoesNotContain(true, spawner.path_occupied);
 		Assert.Equal(2, Stuff.level_sniper_kills);
+
+		var tanks = Get<Tutorial_VehicleSpawner>("_SuperSpawner");
+		tanks.enemy = Host.Prefab("tank", typeof(tank_control));
+		tanks.spawn_point = Host.Create("tank_start").transform;
+		Add<iTweenPath>("tank_path").pathName = "ruined_city_path_ground_1";
+		Get<iTweenPath>("tank_path").nodes.AddRange(new[] { Vector3.zero, new Vector3(0, 0, 50) });
+		Stuff.vehicles_onscreen = 2;
+		control.tank_go = true;
+		Host.Step(3);
+		Assert.Single(Object.FindObjectsOfType<tank_control>()); //the next tank waits its turn
 		NoExceptions();
 	}
 
@@ -220,6 +230,11 @@ public class OlderScriptsTests : GameTest
 		Assert.False(shot.collider.enabled);
 		GameObject.Find("shells").BroadcastMessage("OnCollisionEnter", hit);
 		Assert.Contains("cam_animnode:camshake_tankshell", Host.Animations);
+		enemy_bullet_grenade mortarShell = Object.FindObjectOfType<enemy_bullet_grenade>();
+		mortarShell.SendMessage("OnCollisionEnter", hit);
+		Host.Step();
+		Assert.False(mortarShell); //a grenade that hits the player is spent
+		Assert.Null(GameObject.Find("shells/enemy_bullet_grenade_sniper"));
 		NoExceptions();
 	}
 }

@@ -56,7 +56,7 @@ public class GatherItem_script : MonoBehaviour
                     this.collider.enabled = false;
                     Stuff.gather_is_carrying_pickup = true;
                     item_renderer.renderer.enabled = true;
-                    this.audio.Play();
+                    AudioSource.PlayClipAtPoint(this.audio.clip, this.transform.position); //outlives the item
                     UnityEngine.Object.Destroy(this.gameObject);
                 }
             }

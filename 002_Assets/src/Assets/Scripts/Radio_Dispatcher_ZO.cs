@@ -594,6 +594,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				subtitle.text = Language.Get("SUBTITLES_TAKEOUT");
 				Stuff.new_subtitle = true;
 				audio.Play();
+				StartCoroutine_Auto(TakeaBreath(0));
 			}
 			if (Stuff.defendtarget_25health && !defend_alert2_given && !audio.isPlaying) {
 				defend_alert2_given = true;
@@ -602,6 +603,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				subtitle.text = Language.Get("SUBTITLES_TOOLATE");
 				Stuff.new_subtitle = true;
 				audio.Play();
+				StartCoroutine_Auto(TakeaBreath(0));
 			}
 			if (Stuff.car_canyellat_Player && !sniper_yelled_at_player) {
 				sniper_yelled_at_player = true;
@@ -623,9 +625,9 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 					Stuff.new_subtitle = true;
 					audio.Play();
 				}
+				StartCoroutine_Auto(TakeaBreath(0));
 			}
 			if (!Stuff.car_canyellat_Player) sniper_yelled_at_player = false;
-			StartCoroutine_Auto(TakeaBreath(0));
 		}
 	}
 	public virtual IEnumerator Praise() {
@@ -863,9 +865,9 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 	public virtual IEnumerator GatherHurryUpTimer(int pickup_ID) {
 		yield return new WaitForSeconds(20);
 		if (pickup_ID == gather_pickup_ID) {
-			Stuff.radio_busy = true;
 			audio.clip = gather_hurryup[0];
 			if (!audio.isPlaying && !Stuff.mission_failed && !Stuff.mission_complete) {
+				Stuff.radio_busy = true;
 				subtitle.text = Language.Get("SUBTITLES_GATHER_JUST_NEED");
 				Stuff.new_subtitle = true;
 				audio.Play();
@@ -874,8 +876,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 		}
 		yield return new WaitForSeconds(20);
 		if (pickup_ID == gather_pickup_ID) {
-			Stuff.radio_busy = true;
 			if (!audio.isPlaying && !Stuff.mission_failed && !Stuff.mission_complete) {
+				Stuff.radio_busy = true;
 				audio.clip = gather_hurryup[1];
 				subtitle.text = Language.Get("SUBTITLES_GATHER_HURRY");
 				Stuff.new_subtitle = true;

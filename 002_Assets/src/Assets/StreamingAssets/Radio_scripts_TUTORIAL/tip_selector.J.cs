@@ -3,7 +3,7 @@ using UnityEngine;
 public class tip_selector : MonoBehaviour {
 
 	public string[] general_tips = new string[8];
-	public string[] reminders = new string[6];
+	public string[] reminders = new string[5];
 	public string[] attack_tips = new string[2];
 	public string[] survive_tips = new string[1];
 	public string[] gather_tips = new string[2];
@@ -18,6 +18,7 @@ public class tip_selector : MonoBehaviour {
 
 	public void Awake(){
 		text = this.GetComponent<UILabel>();
+		Main(); //the tips, before Start picks one
 		}
 
 	public void Start () {
@@ -80,7 +81,7 @@ public class tip_selector : MonoBehaviour {
 	general_tips[7] = Language.Get("TIP_GENERAL_7");
 
 	reminders[0] = Language.Get("TIP_REMINDER_0");
-	reminders[1] = Language.Get("TIP_REMINDER_0");
+	reminders[1] = Language.Get("TIP_REMINDER_1");
 	reminders[2] = Language.Get("TIP_REMINDER_2");
 	reminders[3] = Language.Get("TIP_REMINDER_3");
 	reminders[4] = Language.Get("TIPS_LOW_4");

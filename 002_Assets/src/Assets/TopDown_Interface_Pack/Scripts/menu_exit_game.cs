@@ -17,7 +17,7 @@ Input.GetKeyDown(KeyCode.Escape)
 && Stuff.exit_cloudsave == false
 ){ 
 Stuff.exit_cloudsave = true;
-if(Stuff.GPGS_loggedin){ Stuff.mg_player_array[15] = 0;}else{ Stuff.mg_player_array[15] = Stuff.mg_player_array[15] + 1;}
+if(Stuff.GPGS_loggedin){ Stuff.mg_player_array[17] = 0;}else{ Stuff.mg_player_array[17] = Stuff.mg_player_array[17] + 1;}
 
 Stuff.debug = "Saving to CLOUD before Exit....";
 MasterSave.Save();
@@ -26,8 +26,9 @@ GGManager.Log("Saving to CLOUD before Exit.");}
 if(Input.GetKeyDown(KeyCode.Escape)){
 blocker.transform.localPosition = new Vector3(-2000f,0f,-25f);
 using(AndroidJavaClass MyPlugin = new AndroidJavaClass("org.roid.sharp.ILBridge"))
-{AndroidJavaObject activity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
-MyPlugin.CallStatic("exit",activity);
+using(AndroidJavaClass UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+using(AndroidJavaObject activity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
+{MyPlugin.CallStatic("exit",activity);
 GGManager.Log("Escape.");}
 }
 

@@ -26,15 +26,15 @@ public class button_airstrike : MonoBehaviour {
     {
 		
 		if((Stuff.tech_inv[1])>0 && !Stuff.paused){		
+			//tech magic key count subtraction, before the wait: a second tap meanwhile finds it used
+			Stuff.tech_inv[1]= (Stuff.tech_inv[1])-1;   //how many are in the player store of key
+			Stuff.tech_inv_check[1]= (Stuff.tech_inv_check[1])-2869;
 		this.audio.Play();
 		yield return new WaitForSeconds(1);
 		
 			//count resets for missles
 			levelInit.missle_run_count=0;
 			levelInit.airstrike = true;
-			//tech magic key count subtraction
-			Stuff.tech_inv[1]= (Stuff.tech_inv[1])-1;   //how many are in the player store of key
-			Stuff.tech_inv_check[1]= (Stuff.tech_inv_check[1])-2869;
 			Stuff.level_airstrikes_used+=1;
 			label.text = string.Empty + Stuff.tech_inv[1];
 		

@@ -33,6 +33,7 @@ public class enemy_bullet_grenade : MonoBehaviour
             {
                 collisionInfo.transform.SendMessageUpwards ("ApplyDamage", new object[]{damage, false}, SendMessageOptions.DontRequireReceiver);
                 cam_anim.animation.Play("camshake_tankshell");
+                Destroy(this.gameObject);
 
                 Instantiate (explosivePrefab, transform.position, Quaternion.identity);
             }
