@@ -305,6 +305,7 @@ public class Radio_Dispatcher : MonoBehaviour {
 			random_choice = 0;
 			if (Stuff.level_kills > Stuff.total_enemies / 4 && status_steps == 0 && Stuff.mission_type != "DEFEND") {
 				next_kill_report_status = true;
+				was_headshot = false;
 				status_steps = 1;
 				audio.clip = status[0];
 				subtitle.text = Language.Get("SUBTITLE_STATUS_DONTSTOP");
@@ -312,6 +313,7 @@ public class Radio_Dispatcher : MonoBehaviour {
 				audio.Play();
 			} else if (Stuff.level_kills > Stuff.total_enemies / 2 && status_steps == 1 && Stuff.mission_type != "DEFEND") {
 				next_kill_report_status = true;
+				was_headshot = false;
 				status_steps = 2;
 				audio.clip = status[1];
 				subtitle.text = Language.Get("SUBTITLE_STATUS_HALFWAY");
@@ -728,8 +730,8 @@ public class Radio_Dispatcher : MonoBehaviour {
 			audio.Play();
 			subtitle.text = praise_subtitle;
 			Stuff.new_subtitle = true;
-			was_headshot = false;
 		}
+		was_headshot = false;
 	}
 	
 	public virtual IEnumerator TakeaBreath() {

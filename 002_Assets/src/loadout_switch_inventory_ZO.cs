@@ -298,8 +298,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 		//SortArrayString
 		equipped_weapon1 = Stuff.weapons_equipped[0];
 		equipped_weapon2 = Stuff.weapons_equipped[1];
-		equipped_helmet = Stuff.armor_equipped;
-		equipped_armor = Stuff.helmet_equipped;
+		equipped_helmet = Stuff.helmet_equipped;
+		equipped_armor = Stuff.armor_equipped;
 		equipped_shoes = Stuff.shoes_equipped;
 		Stuff_inventory_item_selected = Stuff.inventory_item_selected;
 		Stuff_inventory_item = Stuff.inventory_item;

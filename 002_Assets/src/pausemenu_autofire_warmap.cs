@@ -31,11 +31,13 @@ public class pausemenu_autofire_warmap : MonoBehaviour
         {
             Stuff.autofire_on = false;
             checkbox_sprite.SetActive(false);
+            PlayerPrefs.SetInt("autofire_on", 0);
         }
         else if (!Stuff.autofire_on)
         {
             Stuff.autofire_on = true;
             checkbox_sprite.SetActive(true);
+            PlayerPrefs.SetInt("autofire_on", 1);
         }
     }
 

@@ -42,12 +42,12 @@ public class slowmo_grenade : MonoBehaviour
         audio.Play();
         renderer.enabled = false;
 
-        zombiecount.slowmo_grenade_on = true;
+        if (zombiecount) zombiecount.slowmo_grenade_on = true;
         Stuff.slowmo_grenade_on = true;
 
         yield return new WaitForSeconds(10);
 
-        zombiecount.slowmo_grenade_on = false;
+        if (zombiecount) zombiecount.slowmo_grenade_on = false;
         Stuff.slowmo_grenade_on = false;
     }
 

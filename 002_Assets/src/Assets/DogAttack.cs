@@ -80,6 +80,7 @@ public class DogAttack : MonoBehaviour
                     }
                     if (collisionInfo.transform.tag == "DefendTarget")
                     {
+                        if (defend_damage_prefab) //loaded a second after Start
                         UnityEngine.Object.Instantiate(defend_damage_prefab, this.transform.position,
                             Quaternion.identity);
                         this.audio.clip = defendtarget_hit_sound;

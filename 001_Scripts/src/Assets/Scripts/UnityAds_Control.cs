@@ -72,6 +72,7 @@ public class UnityAds_Control : MonoBehaviour
 
 	public static void HandleShowResult (ShowResult result) {
 	
+		if (result != ShowResult.Finished) { Stuff.ad_showing = false; Debug.Log("The ad was not watched to the end: " + result); return; }
 		Debug.Log("The ad was successfully shown.");
 		Stuff.ad_showing = false;
 		

@@ -164,6 +164,7 @@ public class Zombie_Spawn : MonoBehaviour
 		}
 		if (zombie_count.prespawn_ready)
 		{
+			can_prespawn = 0; //this frame's open positions
 			for (int i = 0; i < zombie_count.random_position_totalsize; i++)
 			{
 				if (zombie_count.random_position_switch[i] == flag)

@@ -113,7 +113,7 @@ public class Zombie_Spawn_TRAILER : MonoBehaviour
 
 	public void Update()
 	{
-		if (Input.GetKeyDown("z"))
+		if (Input.GetKeyDown("z") && zombie_range + 6 <= enemy.Length) //the next four prefabs are still in the list
 		{
 			zombie_range += 2;
 		}

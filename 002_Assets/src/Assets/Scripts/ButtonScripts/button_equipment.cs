@@ -124,14 +124,14 @@ public class button_equipment : MonoBehaviour
 
 				label.text = "" + Stuff.equip [3];
 
+				audio.clip = audio_health;
+				audio.Play ();
+
 				if (Stuff.mission_type == "RESCUE") {
 					Stuff.soldier_healed = true;
 					yield return new WaitForSeconds (1);
 					Stuff.soldier_healed = false;
 				}
-
-				audio.clip = audio_health;
-				audio.Play ();
 			}
 
 			//disable button if equipment all used
@@ -163,13 +163,13 @@ public class button_equipment : MonoBehaviour
 				label.text = "" + Stuff.equip [4];
 				audio.clip = audio_grenade;
 				audio.Play ();
+				Stuff.explosives_used++;
 			}
 			//disable button if equipment all used
 			if (Stuff.equip [4] <= 0) {
 				label.text = "0";
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
-			Stuff.explosives_used++;
 		
 		} else if (equ_list == "47289143") {
 			
@@ -193,13 +193,13 @@ public class button_equipment : MonoBehaviour
 				label.text = "" + Stuff.equip [5];
 				audio.clip = audio_grenade;
 				audio.Play ();
+				Stuff.explosives_used++;
 			}
 			//disable button if equipment all used
 			if (Stuff.equip [5] <= 0) {
 				label.text = "0";
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
-			Stuff.explosives_used++;
 			
 		} else if (equ_list == "65342732") {
 			
@@ -223,13 +223,13 @@ public class button_equipment : MonoBehaviour
 				label.text = "" + Stuff.equip [6];
 				audio.clip = audio_grenade;
 				audio.Play ();    
+				Stuff.explosives_used++;
 			}
 			//disable button if equipment all used
 			if (Stuff.equip [6] <= 0) {
 				label.text = "0";
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
-			Stuff.explosives_used++;
 			
 		} else if (equ_list == "19086533") {
 			
@@ -250,13 +250,13 @@ public class button_equipment : MonoBehaviour
 				label.text = "" + Stuff.equip [7];
 				audio.clip = audio_grenade;
 				audio.Play ();  
+				Stuff.explosives_used++;
 			}
 			//disable button if equipment all used
 			if (Stuff.equip [7] <= 0) {
 				label.text = "0";
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
-			Stuff.explosives_used++;
 			
 		} else if (equ_list == "52349786") {
 			
@@ -277,13 +277,13 @@ public class button_equipment : MonoBehaviour
 				label.text = "" + Stuff.equip [8];
 				audio.clip = audio_grenade;
 				audio.Play ();    
+				Stuff.explosives_used++;
 			}
 			//disable button if equipment all used
 			if (Stuff.equip [8] <= 0) {
 				label.text = "0";
 				sprite.color = new Color32 (0, 0, 0, 150);
 			} 
-			Stuff.explosives_used++;
 
 		} else if (equ_list == "98721563") {
 			
@@ -304,6 +304,7 @@ public class button_equipment : MonoBehaviour
 				label.text = "" + Stuff.equip [9];
 				audio.clip = audio_grenade;
 				audio.Play ();  
+				Stuff.explosives_used++;
 			}
 			//disable button if equipment all used
 			if (Stuff.equip [9] <= 0) {
@@ -311,7 +312,6 @@ public class button_equipment : MonoBehaviour
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
 			
-			Stuff.explosives_used++;
 			
 		} else if (equ_list == "46237865") {
 			
@@ -332,6 +332,7 @@ public class button_equipment : MonoBehaviour
 				label.text = "" + Stuff.equip [10];
 				audio.clip = audio_grenade;
 				audio.Play ();    
+				Stuff.explosives_used++;
 			}
 			
 			//disable button if equipment all used
@@ -340,7 +341,6 @@ public class button_equipment : MonoBehaviour
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
 			
-			Stuff.explosives_used++;
 
 		}
 

@@ -16,7 +16,7 @@ public class menu_keys : MonoBehaviour
 
     public virtual void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape) && pausebutton)
         {
             if (!Stuff.paused)
             {

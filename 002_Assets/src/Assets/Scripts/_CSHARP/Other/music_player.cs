@@ -40,7 +40,7 @@ public class music_player : MonoBehaviour
         {
             if (
                 audio.clip != mission_complete_song
-                || audio.clip != warmap_song
+                && audio.clip != warmap_song
             )
             {
                 if (!end_mission)

@@ -84,6 +84,7 @@ public class Zombie_Spawn_backup : MonoBehaviour
 	{
 		var trueBool = true;
 		if (zombie_count.prespawn_ready) {
+			can_prespawn = 0; //this frame's open positions
 			for (var i = 0; i < zombie_count.random_position_totalsize; i++) {
 			
 				if (zombie_count.random_position_switch [i] == trueBool)

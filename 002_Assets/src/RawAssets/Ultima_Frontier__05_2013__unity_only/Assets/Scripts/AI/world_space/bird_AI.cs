@@ -23,6 +23,7 @@ public class bird_AI : MonoBehaviour
 		player = GameObject.Find ("Player").transform;
 		left_target = GameObject.Find ("Player/left_target").transform;
 		right_target = GameObject.Find ("Player/right_target").transform;
+		selected_target = player; //until SwitchTarget picks one
 	}
 
 	public virtual void Start ()
