@@ -77,15 +77,13 @@ public class spawn_point_switch : MonoBehaviour
 
             if (Stuff.mission_type == "DEFEND" && near_defend_target)
                 can_spawn = false;
-
-            return;
         }
 
         dist_to_target = Vector3.Distance(this_spawnpoint.position, player.position);
 
         if (dist_to_target > 20 && !can_spawn)
             can_spawn = true;
-        else if (dist_to_target <= 20 && can_spawn)
+        else if (dist_to_target <= 20 && can_spawn && height_difference <= 3) //another floor is never too near
             can_spawn = false;
 
         if (Stuff.mission_type == "DEFEND")
