@@ -39,17 +39,13 @@ public class UnityAds_Control : MonoBehaviour
 	{
 		Debug.Log("UnityAds_Control ShowVideo ");
 			
-		{
-			{
-				AndroidJavaObject videoLoader = new AndroidJavaClass("org.roid.m4399.media.VideoLoader");
-				videoLoader.SetStatic("rewardObject", "MyGameManagerController");
-				videoLoader.SetStatic("rewardFunction", "videoReward");
-				videoLoader.SetStatic("rewardId", "");
+		AndroidJavaObject videoLoader = new AndroidJavaClass("org.roid.m4399.media.VideoLoader");
+		videoLoader.SetStatic("rewardObject", "MyGameManagerController");
+		videoLoader.SetStatic("rewardFunction", "videoReward");
+		videoLoader.SetStatic("rewardId", "");
 
-				AndroidJavaObject videoLoaderBridge = new AndroidJavaClass("org.roid.sharp.ILBridge");
-				videoLoaderBridge.CallStatic("mediaLoadVideo");
-			}
-		}
+		AndroidJavaObject videoLoaderBridge = new AndroidJavaClass("org.roid.sharp.ILBridge");
+		videoLoaderBridge.CallStatic("mediaLoadVideo");
 		
 	}
 	
@@ -60,10 +56,7 @@ public class UnityAds_Control : MonoBehaviour
 			
 		Debug.Log("UnityAds_Control ShowVideo_Intsl ");
 
-		{
-
-			Advertisement.Show("defaultZone");
-		}
+		Advertisement.Show("defaultZone");
 		
 	}
 
