@@ -88,8 +88,7 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 		}
 		label.font = selected_font;
 		yield return new WaitForSeconds(0.1f);
-		string _switch185 = name;
-		switch (_switch185)
+		switch (name)
 		{
 			case "location_00":
 			{
@@ -136,8 +135,7 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 	
 	public virtual void LocationMissionText(int location_ID)
 	{
-		string _switch125 = MG.type_mission[location_ID];
-		switch (_switch125)
+		switch (MG.type_mission[location_ID])
 		{
 			case "ATTACK":
 			{
@@ -179,44 +177,44 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 		GGManager.Log("mission select onclick");
 		@mission_selected = false;
 		{
-			string _switch128 = this.name;
-			if (_switch128 == "location_00")
+			string location_name = this.name;
+			if (location_name == "location_00")
 			{
 				Stuff.location = "level_sewer_A";
 				title.text = Language.Get("STATS_MISSIONS_SEWER") + " - " + label.text;
 				MissionVariables(0);
 			}
-			else if (_switch128 == "location_01")
+			else if (location_name == "location_01")
 			{
 				Stuff.location = "level_factory_B";
 				title.text = Language.Get("STATS_MISSIONS_FACTORYB") + " - " + label.text;
 				MissionVariables(1);
 			}
-			else if (_switch128 == "location_02")
+			else if (location_name == "location_02")
 			{
 				Stuff.location = "level_factory_C";
 				title.text = Language.Get("STATS_MISSIONS_FACTORYC") + " - " + label.text;
 				MissionVariables(2);
 			}
-			else if (_switch128 == "location_03")
+			else if (location_name == "location_03")
 			{
 				Stuff.location = "level_highway_A";
 				title.text = Language.Get("STATS_MISSIONS_HIGHWAY") + " - " + label.text;
 				MissionVariables(3);
 			}
-			else if (_switch128 == "location_04")
+			else if (location_name == "location_04")
 			{
 				Stuff.location = "level_camp_A";
 				title.text = Language.Get("STATS_MISSIONS_CAMP") + " - " + label.text;
 				MissionVariables(4);
 			}
-			else if (_switch128 == "location_05")
+			else if (location_name == "location_05")
 			{
 				Stuff.location = "level_city_street_A";
 				title.text = Language.Get("STATS_MISSIONS_CITY") + " - " + label.text;
 				MissionVariables(5);
 			}
-			else if (_switch128 == "location_06")
+			else if (location_name == "location_06")
 			{
 				Stuff.location = "level_lab_A";
 				title.text = Language.Get("STATS_MISSIONS_SECRETLAB") + " - " + label.text;
