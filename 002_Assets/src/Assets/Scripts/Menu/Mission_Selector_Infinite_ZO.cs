@@ -268,43 +268,43 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 	public virtual void MissionVariables(int location_number)
 	{
 		Stuff.mission_title = title.text;
-		description.text = ((string)MG.decription_mission_all[location_number]);
+		description.text = MG.decription_mission_all[location_number];
 		Stuff.loaded_mission = Stuff.player_level;
-		Stuff.mission_level = ((int)MG.mission_level[location_number]);
-		Stuff.mission_type = ((string)MG.type_mission[location_number]);
-		Stuff.difficulty = ((int)MG.mission_difficulty[location_number]);
-		Stuff.xp_reward = ((int)MG.xp_reward_mission[location_number]);
-		Stuff.cash_reward = ((int)MG.cash_reward_mission[location_number]);
-		Stuff.zombie_prespawn_amount = ((int)MG.zombie_prespawn_amount[location_number]);
+		Stuff.mission_level = MG.mission_level[location_number];
+		Stuff.mission_type = MG.type_mission[location_number];
+		Stuff.difficulty = MG.mission_difficulty[location_number];
+		Stuff.xp_reward = MG.xp_reward_mission[location_number];
+		Stuff.cash_reward = MG.cash_reward_mission[location_number];
+		Stuff.zombie_prespawn_amount = MG.zombie_prespawn_amount[location_number];
 		if (location_number == 2)
 		{
-			Stuff.zombies_onscreen = (((int)MG.zombie_onscreen_mission[location_number]) - 2);
+			Stuff.zombies_onscreen = MG.zombie_onscreen_mission[location_number] - 2;
 		}
 		else
 		{
-			Stuff.zombies_onscreen = ((int)MG.zombie_onscreen_mission[location_number]);
+			Stuff.zombies_onscreen = MG.zombie_onscreen_mission[location_number];
 		}
-		Stuff.angry_ratio = ((int)MG.zombie_angry_ratio[location_number]);
-		Stuff.speed_type = ((int)MG.zombie_speed_type[location_number]);
-		Stuff.zombie_1 = ((string)MG.zombie_1_mission[location_number]);
-		Stuff.zombie_2 = ((string)MG.zombie_2_mission[location_number]);
-		Stuff.zombie_3 = ((string)MG.zombie_3_mission[location_number]);
-		Stuff.zombie_4 = ((string)MG.zombie_4_mission[location_number]);
-		Stuff.zombie_5 = ((string)MG.zombie_5_mission[location_number]);
-		Stuff.zombie_6 = ((string)MG.zombie_6_mission[location_number]);
-		Stuff.zombie_color_1 = ((int)MG.zombie_1_color[location_number]);
-		Stuff.zombie_color_2 = ((int)MG.zombie_2_color[location_number]);
-		Stuff.zombie_color_3 = ((int)MG.zombie_3_color[location_number]);
-		Stuff.zombie_color_4 = ((int)MG.zombie_4_color[location_number]);
-		Stuff.zombie_color_5 = ((int)MG.zombie_5_color[location_number]);
-		Stuff.zombie_color_6 = ((int)MG.zombie_6_color[location_number]);
-		Stuff.total_enemies = ((int)MG.total_enemies_mission[location_number]);
-		Stuff.time = ((int)((float)MG.time_mission[location_number]));
-		Stuff.recommended_weapon = ((int)MG.recommended_weapon[location_number]);
-		Stuff.gather_pickups_goal = ((int)MG.gather_item_amount[location_number]);
-		Stuff.rescue_soldier_amount = ((int)MG.soldier_rescue_amount[location_number]);
-		Stuff.defendtarget_sethealth = ((int)MG.defend_target_health[location_number]);
-		Stuff.sniper_target_distance = ((int)MG.sniper_target_distance[location_number]);
+		Stuff.angry_ratio = MG.zombie_angry_ratio[location_number];
+		Stuff.speed_type = MG.zombie_speed_type[location_number];
+		Stuff.zombie_1 = MG.zombie_1_mission[location_number];
+		Stuff.zombie_2 = MG.zombie_2_mission[location_number];
+		Stuff.zombie_3 = MG.zombie_3_mission[location_number];
+		Stuff.zombie_4 = MG.zombie_4_mission[location_number];
+		Stuff.zombie_5 = MG.zombie_5_mission[location_number];
+		Stuff.zombie_6 = MG.zombie_6_mission[location_number];
+		Stuff.zombie_color_1 = MG.zombie_1_color[location_number];
+		Stuff.zombie_color_2 = MG.zombie_2_color[location_number];
+		Stuff.zombie_color_3 = MG.zombie_3_color[location_number];
+		Stuff.zombie_color_4 = MG.zombie_4_color[location_number];
+		Stuff.zombie_color_5 = MG.zombie_5_color[location_number];
+		Stuff.zombie_color_6 = MG.zombie_6_color[location_number];
+		Stuff.total_enemies = MG.total_enemies_mission[location_number];
+		Stuff.time = (int)MG.time_mission[location_number];
+		Stuff.recommended_weapon = MG.recommended_weapon[location_number];
+		Stuff.gather_pickups_goal = MG.gather_item_amount[location_number];
+		Stuff.rescue_soldier_amount = MG.soldier_rescue_amount[location_number];
+		Stuff.defendtarget_sethealth = MG.defend_target_health[location_number];
+		Stuff.sniper_target_distance = MG.sniper_target_distance[location_number];
 		return;
 	}
 	
