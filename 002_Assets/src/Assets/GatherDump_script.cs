@@ -34,7 +34,7 @@ public class GatherDump_script : MonoBehaviour
 
     public virtual void Start()
     {
-        if (((UnityEngine.Object) (GameObject.Find("_SuperSpawner"))))
+        if (GameObject.Find("_SuperSpawner"))
         {
             zombiecount =
                 (Zombie_Count)
@@ -73,7 +73,7 @@ public class GatherDump_script : MonoBehaviour
         }
         waypoint =
             (Waypoint)
-            ((Component) this.transform.Find("DropOff_icon")).GetComponent(typeof (Waypoint));
+            this.transform.Find("DropOff_icon").GetComponent(typeof (Waypoint));
     }
 
     public virtual void OnTriggerEnter(Collider collisionInfo)
@@ -137,15 +137,15 @@ public class GatherDump_script : MonoBehaviour
                 && waypoint.DisplayStyle == Waypoint.Display.Off)
             {
                 waypoint.DisplayStyle = Waypoint.Display.FullTime;
-                string text0 = Stuff.gather_type;
-                if (text0 == "GAS")
+                string gather_type = Stuff.gather_type;
+                if (gather_type == "GAS")
                 {
                     HUD_scalenode.transform.position =
                         gas_empty[current_slot_count].transform.position + new Vector3(0, 1.5f, 0);
                 }
                 else
                 {
-                    if (text0 == "FOOD")
+                    if (gather_type == "FOOD")
                     {
                         HUD_scalenode.transform.position =
                             food_empty[current_slot_count].transform.position + new Vector3(0, 1.5f, 0);
