@@ -18,22 +18,22 @@ public class GatherItem_script : MonoBehaviour
 
     public virtual void Start()
     {
-        string text0 = Stuff.gather_type;
-        if (text0 == "GAS")
+        string gather_type = Stuff.gather_type;
+        if (gather_type == "GAS")
         {
             item_renderer =
                 GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/gas");
         }
         else
         {
-            if (text0 == "FOOD")
+            if (gather_type == "FOOD")
             {
                 item_renderer =
                     GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/food");
             }
             else
             {
-                if (text0 == "MEDS")
+                if (gather_type == "MEDS")
                 {
                     item_renderer =
                         GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/meds");
@@ -42,7 +42,7 @@ public class GatherItem_script : MonoBehaviour
         }
         waypoint =
             (Waypoint)
-            ((Component) this.transform.Find("Gather_icon")).GetComponent(typeof (Waypoint));
+            this.transform.Find("Gather_icon").GetComponent(typeof (Waypoint));
     }
 
     public virtual void OnTriggerEnter(Collider collisionInfo)
@@ -65,7 +65,7 @@ public class GatherItem_script : MonoBehaviour
 
     public virtual void Update()
     {
-        if (((UnityEngine.Object) (gatherItem_HUD)))
+        if (gatherItem_HUD)
         {
             if (Stuff.gather_is_carrying_pickup
                 && waypoint.DisplayStyle == Waypoint.Display.FullTime)
