@@ -62,21 +62,21 @@ public class BirdDamageReceiver : MonoBehaviour
 
     public virtual void Detonate()
     {
-        Transform transform;
+        Transform effect_instance;
         if (!deathEffect_spawned)
         {
             deathEffect_spawned = true;
-            transform = (Transform)UnityEngine.Object.Instantiate(deathEffect, this.transform.position, this.transform.rotation);
-            transform.rigidbody.AddForce(damage_taken * UnityEngine.Random.Range(-5f, 5f),
+            effect_instance = (Transform)UnityEngine.Object.Instantiate(deathEffect, this.transform.position, this.transform.rotation);
+            effect_instance.rigidbody.AddForce(damage_taken * UnityEngine.Random.Range(-5f, 5f),
                 damage_taken * UnityEngine.Random.Range(1f, 5f), damage_taken * UnityEngine.Random.Range(-5f, 5f));
-            transform.rigidbody.AddTorque(random_torque, random_torque, random_torque);
+            effect_instance.rigidbody.AddTorque(random_torque, random_torque, random_torque);
             ((System.Collections.CollectionBase) (flock_controller._roamers)).RemoveAt(bird.bird_ID);
             Stuff.bird_amount--;
             flock_controller.RenumberBirds();
             UnityEngine.Object.Destroy(this.gameObject);
         }
         ParticleEmitter particleEmitter = (ParticleEmitter)this.GetComponentInChildren(typeof(ParticleEmitter));
-        if (((UnityEngine.Object) (particleEmitter)))
+        if (particleEmitter)
         {
             particleEmitter.emit = false;
             particleEmitter.transform.parent = null;
