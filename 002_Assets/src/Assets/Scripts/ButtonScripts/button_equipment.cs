@@ -52,36 +52,36 @@ public class button_equipment : MonoBehaviour
 			transform.localPosition = new Vector3 (350, 60, 0);
 
 
-		var equ_list = Stuff.tech_slot_equipped [button_ID + 14];
-		if (equ_list == "23086752") {
+		var equipped_item = Stuff.tech_slot_equipped [button_ID + 14];
+		if (equipped_item == "23086752") {
 			equ_sprite = 1;
 			picture_scale = new Vector2 (137,80);
 			picture_trans = new Vector2 (-5,0);
-		} else if (equ_list == "89435731") {
+		} else if (equipped_item == "89435731") {
 			equ_sprite = 2;
 			picture_scale = new Vector2 (38,92);
 			picture_trans = new Vector2 (-10,0);
-		} else if (equ_list == "47289143") {
+		} else if (equipped_item == "47289143") {
 			equ_sprite = 3;
 			picture_scale = new Vector2 (60,95);
 			picture_trans = new Vector2 (-10,0);
-		} else if (equ_list == "65342732") {
+		} else if (equipped_item == "65342732") {
 			equ_sprite = 4;
 			picture_scale = new Vector2 (159,70);
 			picture_trans = new Vector2 (0,0);
-		} else if (equ_list == "19086533") {
+		} else if (equipped_item == "19086533") {
 			equ_sprite = 5;
 			picture_scale = new Vector2 (120,69);
 			picture_trans = new Vector2 (0,8);
-		} else if (equ_list == "52349786") {
+		} else if (equipped_item == "52349786") {
 			equ_sprite = 6;
 			picture_scale = new Vector2 (156,57);
 			picture_trans = new Vector2 (0,10);
-		} else if (equ_list == "98721563") {
+		} else if (equipped_item == "98721563") {
 			equ_sprite = 7;
 			picture_scale = new Vector2 (66,97);
 			picture_trans = new Vector2 (-15,0);
-		} else if (equ_list == "46237865") {
+		} else if (equipped_item == "46237865") {
 			equ_sprite = 8;
 			picture_scale = new Vector2 (66,97);
 			picture_trans = new Vector2 (-15,0);
@@ -105,8 +105,8 @@ public class button_equipment : MonoBehaviour
 	
 	public virtual IEnumerator EquipButtonPushed ()
 	{
-		var equ_list = Stuff.tech_slot_equipped [button_ID + 14];
-		if (equ_list == "23086752") {
+		var equipped_item = Stuff.tech_slot_equipped [button_ID + 14];
+		if (equipped_item == "23086752") {
 
 			if (Stuff.equip [3] > 0 && Stuff.equip [23] == Stuff.equip [3] * 23 && !Stuff.paused) {
 
@@ -140,7 +140,7 @@ public class button_equipment : MonoBehaviour
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
 
-		} else if (equ_list == "89435731") {
+		} else if (equipped_item == "89435731") {
 
 			if (Stuff.equip [4] > 0 && Stuff.equip [24] == Stuff.equip [4] * 24 && !Stuff.paused) {
 				audio.Play ();
@@ -171,7 +171,7 @@ public class button_equipment : MonoBehaviour
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
 		
-		} else if (equ_list == "47289143") {
+		} else if (equipped_item == "47289143") {
 			
 			if (Stuff.equip [5] > 0 && Stuff.equip [25] == Stuff.equip [5] * 25 && !Stuff.paused) {
 				audio.Play ();
@@ -201,7 +201,7 @@ public class button_equipment : MonoBehaviour
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
 			
-		} else if (equ_list == "65342732") {
+		} else if (equipped_item == "65342732") {
 			
 			if (Stuff.equip [6] > 0 && Stuff.equip [26] == Stuff.equip [6] * 26 && !Stuff.paused) {
 				audio.Play ();
@@ -231,7 +231,7 @@ public class button_equipment : MonoBehaviour
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
 			
-		} else if (equ_list == "19086533") {
+		} else if (equipped_item == "19086533") {
 			
 			if (Stuff.equip [7] > 0 && Stuff.equip [27] == Stuff.equip [7] * 27 && !Stuff.paused) {
 				audio.Play ();
@@ -258,7 +258,7 @@ public class button_equipment : MonoBehaviour
 				sprite.color = new Color32 (0, 0, 0, 150);
 			}
 			
-		} else if (equ_list == "52349786") {
+		} else if (equipped_item == "52349786") {
 			
 			if (Stuff.equip [8] > 0 && Stuff.equip [28] == Stuff.equip [8] * 28 && !Stuff.paused) {
 				audio.Play ();
@@ -285,7 +285,7 @@ public class button_equipment : MonoBehaviour
 				sprite.color = new Color32 (0, 0, 0, 150);
 			} 
 
-		} else if (equ_list == "98721563") {
+		} else if (equipped_item == "98721563") {
 			
 			if (Stuff.equip [9] > 0 && Stuff.equip [29] == Stuff.equip [9] * 29 && !Stuff.paused) {
 				audio.Play ();
@@ -313,7 +313,7 @@ public class button_equipment : MonoBehaviour
 			}
 			
 			
-		} else if (equ_list == "46237865") {
+		} else if (equipped_item == "46237865") {
 			
 			if (Stuff.equip [10] > 0 && Stuff.equip [30] == Stuff.equip [10] * 30 && !Stuff.paused) {
 				audio.Play ();
