@@ -76,7 +76,7 @@ public class exit_control : MonoBehaviour
 	
 	public virtual IEnumerator ShutDown()
 	{
-		iTween.AudioTo(music_player, (float)0, 1f, 1.2f);
+		iTween.AudioTo(music_player, 0, 1f, 1.2f);
 		button_exit.SetActive(false);
 		button_no.SetActive(false);
 		button_other.SetActive(false);
