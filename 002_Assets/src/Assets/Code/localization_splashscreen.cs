@@ -46,9 +46,9 @@ public class localization_splashscreen : MonoBehaviour {
 		GGManager.getwudian();
 		MyGameManagerController.GetInstance();
 		GameObject[] objects = GameObject.FindObjectsOfType( typeof(GameObject) ) as GameObject[];
-		foreach( GameObject _obj in objects )
+		foreach( GameObject scene_object in objects )
 		{
-			UILabel[] labels = _obj.GetComponentsInChildren<UILabel>(true);
+			UILabel[] labels = scene_object.GetComponentsInChildren<UILabel>(true);
 			for( int i = 0; i < labels.Length; i++)
 			{
 				Debug.Log( " localization_splashscreen text -------------" + labels[i].text);
