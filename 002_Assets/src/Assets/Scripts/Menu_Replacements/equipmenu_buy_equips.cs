@@ -20,15 +20,15 @@ public class equipmenu_buy_equips : MonoBehaviour
 	{
 		GGManager.Log("equipmenu_buy_equips OnClick");
 		Stuff.store_category = "equipment";
-		string name_prefix = main_object.name.Substring(0, 3);
-		if (name_prefix == "equ")
+		string sub = main_object.name.Substring(0, 3);
+		if (sub == "equ")
 		{
 			item_ID = int.Parse(main_object.name.Substring(3)) + 74;
 			Stuff.selected_item = itemDB.hgc[item_ID];
 			loadout_script.BuyItem(item_ID);
 			loadout_script.star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/" + main_object.name).transform;
 		}
-		else if (name_prefix == "pow")
+		else if (sub == "pow")
 		{
 			item_ID = int.Parse(main_object.name.Substring(3)) + 84;
 			Stuff.selected_item = itemDB.hgc[item_ID];
