@@ -92,7 +92,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 	public UILabel subtitle;
 	public string praise_subtitle;
 	public virtual void Awake() {
-		if ((bool)UnityEngine.GameObject.Find("_SuperSpawner")) {
+		if (UnityEngine.GameObject.Find("_SuperSpawner")) {
 			ZombieSpawn = UnityEngine.GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Spawn)) as Zombie_Spawn;
 			zombiecount = UnityEngine.GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
 		}
@@ -106,23 +106,23 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 		InvokeRepeating("RadioUpdate", 9, (float)0.1);
 		audio.volume = Stuff.volume_voice * 1;
 		audio.clip = null;
-		string stringSwitchTempVar0 = Stuff.mission_type;
-		if (stringSwitchTempVar0 == "ATTACK" || stringSwitchTempVar0 == "BOSS") {
+		string mission_type = Stuff.mission_type;
+		if (mission_type == "ATTACK" || mission_type == "BOSS") {
 			StartCoroutine_Auto(AttackIntro());
 		}
-		else if (stringSwitchTempVar0 == "SURVIVE") {
+		else if (mission_type == "SURVIVE") {
 			StartCoroutine_Auto(SurviveIntro());
 		}
-		else if (stringSwitchTempVar0 == "GATHER") {
+		else if (mission_type == "GATHER") {
 			StartCoroutine_Auto(GatherIntro());
 		}
-		else if (stringSwitchTempVar0 == "RESCUE") {
+		else if (mission_type == "RESCUE") {
 			StartCoroutine_Auto(RescueIntro());
 		}
-		else if (stringSwitchTempVar0 == "DEFEND") {
+		else if (mission_type == "DEFEND") {
 			StartCoroutine_Auto(DefendIntro());
 		}
-		else if (stringSwitchTempVar0 == "SNIPER") {
+		else if (mission_type == "SNIPER") {
 			StartCoroutine_Auto(SniperIntro());
 		}
 	}
@@ -131,12 +131,11 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 		wave_select = UnityEngine.Random.Range(0, wave_intro.Length);
 		last_wave_select = wave_select;
 		audio.clip = wave_intro[wave_select];
-		int caseSwitchTempVar1 = wave_select;
-		if (caseSwitchTempVar1 == 0) subtitle.text = Language.Get("SUBTITLES_WAVE_LETSHAVE");
-		else if (caseSwitchTempVar1 == 1) subtitle.text = Language.Get("SUBTITLE_LETSDOTHIS");
-		else if (caseSwitchTempVar1 == 2) subtitle.text = Language.Get("SUBTITLE_LOCKLOAD");
-		else if (caseSwitchTempVar1 == 3) subtitle.text = Language.Get("SUBTITLES_WAVE_ZOMBIEHUNT");
-		else if (caseSwitchTempVar1 == 4) subtitle.text = Language.Get("SUBTITLES_WAVE_KICKBUTT");
+		if (wave_select == 0) subtitle.text = Language.Get("SUBTITLES_WAVE_LETSHAVE");
+		else if (wave_select == 1) subtitle.text = Language.Get("SUBTITLE_LETSDOTHIS");
+		else if (wave_select == 2) subtitle.text = Language.Get("SUBTITLE_LOCKLOAD");
+		else if (wave_select == 3) subtitle.text = Language.Get("SUBTITLES_WAVE_ZOMBIEHUNT");
+		else if (wave_select == 4) subtitle.text = Language.Get("SUBTITLES_WAVE_KICKBUTT");
 		Stuff.new_subtitle = true;
 		audio.Play();
 		yield return new WaitForSeconds(2);
@@ -147,12 +146,11 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 			}
 		}
 		audio.clip = wave_intro[wave_select];
-		int caseSwitchTempVar2 = wave_select;
-		if (caseSwitchTempVar2 == 0) subtitle.text = Language.Get("SUBTITLES_WAVE_LETSHAVE");
-		else if (caseSwitchTempVar2 == 1) subtitle.text = Language.Get("SUBTITLE_LETSDOTHIS");
-		else if (caseSwitchTempVar2 == 2) subtitle.text = Language.Get("SUBTITLE_LOCKLOAD");
-		else if (caseSwitchTempVar2 == 3) subtitle.text = Language.Get("SUBTITLES_WAVE_ZOMBIEHUNT");
-		else if (caseSwitchTempVar2 == 4) subtitle.text = Language.Get("SUBTITLES_WAVE_KICKBUTT");
+		if (wave_select == 0) subtitle.text = Language.Get("SUBTITLES_WAVE_LETSHAVE");
+		else if (wave_select == 1) subtitle.text = Language.Get("SUBTITLE_LETSDOTHIS");
+		else if (wave_select == 2) subtitle.text = Language.Get("SUBTITLE_LOCKLOAD");
+		else if (wave_select == 3) subtitle.text = Language.Get("SUBTITLES_WAVE_ZOMBIEHUNT");
+		else if (wave_select == 4) subtitle.text = Language.Get("SUBTITLES_WAVE_KICKBUTT");
 		Stuff.new_subtitle = true;
 		audio.Play();
 		StartCoroutine_Auto(TakeaBreath(0));
@@ -202,11 +200,11 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 		else {
 			yield return new WaitForSeconds(2.5f);
 			audio.clip = gather_supply_count[Stuff.gather_pickups_goal - 1];
-			int caseSwitchTempVar3 = Stuff.gather_pickups_goal - 1;
-			if (caseSwitchTempVar3 == 0) subtitle.text = Language.Get("SUBTITLES_GATHER_1SUPPLY");
-			else if (caseSwitchTempVar3 == 1) subtitle.text = Language.Get("SUBTITLES_GATHER_2SUPPLY");
-			else if (caseSwitchTempVar3 == 2) subtitle.text = Language.Get("SUBTITLES_GATHER_3SUPPLY");
-			else if (caseSwitchTempVar3 == 3) subtitle.text = Language.Get("SUBTITLES_GATHER_4SUPPLY");
+			int supply_count_index = Stuff.gather_pickups_goal - 1;
+			if (supply_count_index == 0) subtitle.text = Language.Get("SUBTITLES_GATHER_1SUPPLY");
+			else if (supply_count_index == 1) subtitle.text = Language.Get("SUBTITLES_GATHER_2SUPPLY");
+			else if (supply_count_index == 2) subtitle.text = Language.Get("SUBTITLES_GATHER_3SUPPLY");
+			else if (supply_count_index == 3) subtitle.text = Language.Get("SUBTITLES_GATHER_4SUPPLY");
 			Stuff.new_subtitle = true;
 			audio.Play();
 		}
@@ -240,8 +238,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 	}
 	public virtual IEnumerator DefendIntro() {
 		yield return new WaitForSeconds(1.5f);
-		string stringSwitchTempVar4 = Stuff.location;
-		if (stringSwitchTempVar4 == "level_factory_B") {
+		string location = Stuff.location;
+		if (location == "level_factory_B") {
 			if (levelInit.defend_target_select == 1) {
 				audio.clip = defend_intro_generator;
 				subtitle.text = Language.Get("SUBTITLES_DEFEND_GENERATOR");
@@ -288,7 +286,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				}
 			}
 		}
-		else if (stringSwitchTempVar4 == "level_highway_A") {
+		else if (location == "level_highway_A") {
 			audio.clip = defend_intro_bus;
 			subtitle.text = Language.Get("SUBTITLES_DEFEND_BUS");
 			Stuff.new_subtitle = true;
@@ -312,7 +310,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				audio.Play();
 			}
 		}
-		else if (stringSwitchTempVar4 == "level_camp_A") {
+		else if (location == "level_camp_A") {
 			if (levelInit.defend_target_select == 0) {
 				audio.clip = defend_intro_food;
 				subtitle.text = Language.Get("SUBTITLES_DEFEND_FOOD");
@@ -351,7 +349,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				audio.Play();
 			}
 		}
-		else if (stringSwitchTempVar4 == "level_city_street_A") {
+		else if (location == "level_city_street_A") {
 			audio.clip = defend_intro_building;
 			subtitle.text = Language.Get("SUBTITLES_DEFEND_BUILDING");
 			Stuff.new_subtitle = true;
@@ -375,7 +373,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				audio.Play();
 			}
 		}
-		else if (stringSwitchTempVar4 == "level_lab_A") {
+		else if (location == "level_lab_A") {
 			audio.clip = defend_intro_computer;
 			subtitle.text = Language.Get("SUBTITLES_DEFEND_COMPUTER");
 			Stuff.new_subtitle = true;
@@ -448,10 +446,9 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 			Stuff.radio_busy = true;
 			random_choice = UnityEngine.Random.Range(0, 3);
 			audio.clip = first_alert[random_choice];
-			int caseSwitchTempVar5 = random_choice;
-			if (caseSwitchTempVar5 == 0) subtitle.text = Language.Get("SUBTITLES_ALERT_HERECOME");
-			else if (caseSwitchTempVar5 == 1) subtitle.text = Language.Get("SUBTITLES_ALERT_CLOSINGIN");
-			else if (caseSwitchTempVar5 == 2) subtitle.text = Language.Get("SUBTITLES_ALERT_BUNCH");
+			if (random_choice == 0) subtitle.text = Language.Get("SUBTITLES_ALERT_HERECOME");
+			else if (random_choice == 1) subtitle.text = Language.Get("SUBTITLES_ALERT_CLOSINGIN");
+			else if (random_choice == 2) subtitle.text = Language.Get("SUBTITLES_ALERT_BUNCH");
 			Stuff.new_subtitle = true;
 			audio.Play();
 			StartCoroutine_Auto(TakeaBreath(0));
@@ -488,10 +485,10 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				yield return new WaitForSeconds(1);
 				if (zombiecount.gather_pickups_left > 0) {
 					audio.clip = notice_count[zombiecount.gather_pickups_left - 1];
-					int caseSwitchTempVar6 = zombiecount.gather_pickups_left - 1;
-					if (caseSwitchTempVar6 == 0) subtitle.text = Language.Get("SUBTITLE_STATUS_1MORE");
-					else if (caseSwitchTempVar6 == 1) subtitle.text = Language.Get("SUBTITLE_STATUS_2MORE");
-					else if (caseSwitchTempVar6 == 2) subtitle.text = Language.Get("SUBTITLE_STATUS_3MORE");
+					int pickups_left_index = zombiecount.gather_pickups_left - 1;
+					if (pickups_left_index == 0) subtitle.text = Language.Get("SUBTITLE_STATUS_1MORE");
+					else if (pickups_left_index == 1) subtitle.text = Language.Get("SUBTITLE_STATUS_2MORE");
+					else if (pickups_left_index == 2) subtitle.text = Language.Get("SUBTITLE_STATUS_3MORE");
 					Stuff.new_subtitle = true;
 					audio.Play();
 				}
@@ -505,9 +502,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				yield return new WaitForSeconds(0.5f);
 				random_choice = UnityEngine.Random.Range(0, 2);
 				audio.clip = rescue_soldierhurt_zombie[random_choice];
-				int caseSwitchTempVar7 = random_choice;
-				if (caseSwitchTempVar7 == 0) subtitle.text = Language.Get("SUBTITLES_TAKEOUT");
-				else if (caseSwitchTempVar7 == 1) subtitle.text = Language.Get("SUBTITLES_RESCUE_ZOMBIESFOUND");
+				if (random_choice == 0) subtitle.text = Language.Get("SUBTITLES_TAKEOUT");
+				else if (random_choice == 1) subtitle.text = Language.Get("SUBTITLES_RESCUE_ZOMBIESFOUND");
 				Stuff.new_subtitle = true;
 				audio.Play();
 			}
@@ -516,9 +512,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				yield return new WaitForSeconds(0.5f);
 				random_choice = UnityEngine.Random.Range(2, 4);
 				audio.clip = rescue_soldierhurt_zombie[random_choice];
-				int caseSwitchTempVar8 = random_choice;
-				if (caseSwitchTempVar8 == 2) subtitle.text = Language.Get("SUBTITLES_TOOLATE");
-				else if (caseSwitchTempVar8 == 3) subtitle.text = Language.Get("SUBTITLES_RESCUE_TORN");
+				if (random_choice == 2) subtitle.text = Language.Get("SUBTITLES_TOOLATE");
+				else if (random_choice == 3) subtitle.text = Language.Get("SUBTITLES_RESCUE_TORN");
 				Stuff.new_subtitle = true;
 				audio.Play();
 			}
@@ -535,9 +530,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				random_choice = UnityEngine.Random.Range(1, rescue_soldierhurt_player.Length);
 				audio.clip = rescue_soldierhurt_player[random_choice];
 				if (!audio.isPlaying && !Stuff.mission_failed && !Stuff.mission_complete) {
-					int caseSwitchTempVar9 = random_choice;
-					if (caseSwitchTempVar9 == 1) subtitle.text = Language.Get("SUBTITLES_RESCUE_YOURWEAPONS");
-					else if (caseSwitchTempVar9 == 2) subtitle.text = Language.Get("SUBTITLES_RESCUE_SHOOTZOMBIES");
+					if (random_choice == 1) subtitle.text = Language.Get("SUBTITLES_RESCUE_YOURWEAPONS");
+					else if (random_choice == 2) subtitle.text = Language.Get("SUBTITLES_RESCUE_SHOOTZOMBIES");
 					Stuff.new_subtitle = true;
 					audio.Play();
 				}
@@ -619,9 +613,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 				random_choice = UnityEngine.Random.Range(0, sniper_carhurt_player.Length);
 				audio.clip = sniper_carhurt_player[random_choice];
 				if (!audio.isPlaying && !Stuff.mission_complete && !Stuff.mission_failed) {
-					int caseSwitchTempVar10 = random_choice;
-					if (caseSwitchTempVar10 == 0) subtitle.text = Language.Get("SUBTITLES_SNIPER_DONTSHOOT");
-					else if (caseSwitchTempVar10 == 1) subtitle.text = Language.Get("SUBTITLES_SNIPER_CAR");
+					if (random_choice == 0) subtitle.text = Language.Get("SUBTITLES_SNIPER_DONTSHOOT");
+					else if (random_choice == 1) subtitle.text = Language.Get("SUBTITLES_SNIPER_CAR");
 					Stuff.new_subtitle = true;
 					audio.Play();
 				}
@@ -695,10 +688,9 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 					random_choice = 0;
 					if (random_choice == 0 && !audio.isPlaying && !Stuff.mission_complete && !Stuff.mission_failed && !Stuff.radio_busy && timer_ref.time_remaining > 15) {
 						Stuff.radio_busy = true;
-						int caseSwitchTempVar11 = random_choice_2;
-						if (caseSwitchTempVar11 == 0) subtitle.text = Language.Get("SUBTITLES_PRAISE_NICESHOT");
-						else if (caseSwitchTempVar11 == 1) subtitle.text = Language.Get("SUBTITLES_PRAISE_GREATJOB");
-						else if (caseSwitchTempVar11 == 2) subtitle.text = Language.Get("SUBTITLES_PRAISE_EXCELLENT");
+						if (random_choice_2 == 0) subtitle.text = Language.Get("SUBTITLES_PRAISE_NICESHOT");
+						else if (random_choice_2 == 1) subtitle.text = Language.Get("SUBTITLES_PRAISE_GREATJOB");
+						else if (random_choice_2 == 2) subtitle.text = Language.Get("SUBTITLES_PRAISE_EXCELLENT");
 						Stuff.new_subtitle = true;
 						audio.Play();
 					}
@@ -709,9 +701,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 					random_choice = UnityEngine.Random.Range(0, 4);
 					if (random_choice == 0 && !audio.isPlaying && !Stuff.mission_complete && !Stuff.mission_failed && !Stuff.radio_busy && timer_ref.time_remaining > 15) {
 						Stuff.radio_busy = true;
-						int caseSwitchTempVar12 = random_choice_2;
-						if (caseSwitchTempVar12 == 0) subtitle.text = Language.Get("SUBTITLE_PRAISE_JOB");
-						else if (caseSwitchTempVar12 == 1) subtitle.text = Language.Get("SUBTITLES_PRAISE_THATLL");
+						if (random_choice_2 == 0) subtitle.text = Language.Get("SUBTITLE_PRAISE_JOB");
+						else if (random_choice_2 == 1) subtitle.text = Language.Get("SUBTITLES_PRAISE_THATLL");
 						Stuff.new_subtitle = true;
 						audio.Play();
 					}
@@ -742,9 +733,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 			Stuff.radio_busy = true;
 			random_choice_2 = UnityEngine.Random.Range(2, 4);
 			audio.clip = advice[random_choice_2];
-			int caseSwitchTempVar13 = random_choice_2;
-			if (caseSwitchTempVar13 == 2) subtitle.text = Language.Get("SUBTITLES_ADVICE_STARTRUNNING");
-			else if (caseSwitchTempVar13 == 3) subtitle.text = Language.Get("SUBTITLES_ADVICE_GETOUT");
+			if (random_choice_2 == 2) subtitle.text = Language.Get("SUBTITLES_ADVICE_STARTRUNNING");
+			else if (random_choice_2 == 3) subtitle.text = Language.Get("SUBTITLES_ADVICE_GETOUT");
 			Stuff.new_subtitle = true;
 			audio.Play();
 			advice_played2 = true;
@@ -835,10 +825,9 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 			yield return new WaitForSeconds(2);
 			random_choice_2 = UnityEngine.Random.Range(1, 4);
 			audio.clip = mission_complete[random_choice_2];
-			int caseSwitchTempVar14 = random_choice_2;
-			if (caseSwitchTempVar14 == 1) subtitle.text = Language.Get("SUBTITLES_COMPLETE_DIDNTKNOW");
-			else if (caseSwitchTempVar14 == 2) subtitle.text = Language.Get("SUBTITLES_COMPLETE_NOMATCH");
-			else if (caseSwitchTempVar14 == 3) subtitle.text = Language.Get("SUBTITLES_COMPLETE_AWESOME");
+			if (random_choice_2 == 1) subtitle.text = Language.Get("SUBTITLES_COMPLETE_DIDNTKNOW");
+			else if (random_choice_2 == 2) subtitle.text = Language.Get("SUBTITLES_COMPLETE_NOMATCH");
+			else if (random_choice_2 == 3) subtitle.text = Language.Get("SUBTITLES_COMPLETE_AWESOME");
 			Stuff.new_subtitle = true;
 			audio.Play();
 		}
@@ -900,9 +889,8 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 		yield return new WaitForSeconds(1);
 		random_choice_2 = UnityEngine.Random.Range(0, 2);
 		audio.clip = boss_approaching[random_choice_2];
-		int caseSwitchTempVar15 = random_choice_2;
-		if (caseSwitchTempVar15 == 0) subtitle.text = Language.Get("SUBTITLES_BOSS_COMING");
-		else if (caseSwitchTempVar15 == 1) subtitle.text = Language.Get("SUBTITLES_BOSS_HEADED");
+		if (random_choice_2 == 0) subtitle.text = Language.Get("SUBTITLES_BOSS_COMING");
+		else if (random_choice_2 == 1) subtitle.text = Language.Get("SUBTITLES_BOSS_HEADED");
 		Stuff.new_subtitle = true;
 		audio.Play();
 		random_choice = UnityEngine.Random.Range(0, 3);
@@ -924,11 +912,10 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 		yield return new WaitForSeconds(1.5f);
 		random_choice_2 = UnityEngine.Random.Range(0, 4);
 		audio.clip = mission_failed_end[random_choice_2];
-		int caseSwitchTempVar16 = random_choice_2;
-		if (caseSwitchTempVar16 == 0) subtitle.text = Language.Get("SUBTITLES_FAILED_NEXTTIME");
-		else if (caseSwitchTempVar16 == 1) subtitle.text = Language.Get("SUBTITLES_FAILED_SOMETIMES");
-		else if (caseSwitchTempVar16 == 2) subtitle.text = Language.Get("SUBTITLES_FAILED_TOUGH");
-		else if (caseSwitchTempVar16 == 3) subtitle.text = Language.Get("SUBTITLES_FAILED_NOTGOOD");
+		if (random_choice_2 == 0) subtitle.text = Language.Get("SUBTITLES_FAILED_NEXTTIME");
+		else if (random_choice_2 == 1) subtitle.text = Language.Get("SUBTITLES_FAILED_SOMETIMES");
+		else if (random_choice_2 == 2) subtitle.text = Language.Get("SUBTITLES_FAILED_TOUGH");
+		else if (random_choice_2 == 3) subtitle.text = Language.Get("SUBTITLES_FAILED_NOTGOOD");
 		Stuff.new_subtitle = true;
 		audio.Play();
 	}
