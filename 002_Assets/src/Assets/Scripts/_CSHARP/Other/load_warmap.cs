@@ -7,7 +7,7 @@ public class load_warmap : MonoBehaviour
 {
     public virtual System.Collections.IEnumerator Start()
     {
-        yield return new WaitForSeconds((float)1.5f);
+        yield return new WaitForSeconds(1.5f);
         Application.LoadLevel("title_screen");
     }
 

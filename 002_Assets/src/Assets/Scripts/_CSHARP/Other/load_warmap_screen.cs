@@ -7,7 +7,7 @@ public class load_warmap_screen : MonoBehaviour
 {
     public virtual System.Collections.IEnumerator Start()
     {
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         if (PlayerPrefs.HasKey("data"))
         {
             MasterSave.Load();

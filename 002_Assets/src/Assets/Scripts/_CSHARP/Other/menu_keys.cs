@@ -8,7 +8,7 @@ public class menu_keys : MonoBehaviour
 
     public virtual void Start()
     {
-        if ((bool)GameObject.Find("NGUI_root/Camera/Anchor/Panel/Button_pause"))
+        if (GameObject.Find("NGUI_root/Camera/Anchor/Panel/Button_pause"))
         {
             pausebutton = (button_pause)GameObject.Find("NGUI_root/Camera/Anchor/Panel/Button_pause").GetComponent(typeof(button_pause));
         }

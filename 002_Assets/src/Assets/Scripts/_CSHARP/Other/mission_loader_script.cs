@@ -11,7 +11,7 @@ public class mission_loader_script : MonoBehaviour
 
     public virtual System.Collections.IEnumerator LoadLevel()
     {
-        yield return new WaitForSeconds((float)5);
+        yield return new WaitForSeconds(5);
         Application.LoadLevel(Stuff.location);
     }
 }

@@ -7,7 +7,7 @@ public class mission_preloader : MonoBehaviour
     public virtual void Start()
     {
         GC.Collect();
-        if ((bool)GameObject.Find("_SuperSpawner"))
+        if (GameObject.Find("_SuperSpawner"))
         {
             UnityEngine.Object.Destroy(GameObject.Find("_SuperSpawner"));
         }

@@ -11,7 +11,7 @@ public class music_off : MonoBehaviour
         if (Stuff.mission_complete && !switch_on_stop)
         {
             switch_on_stop = true;
-            iTween.AudioTo(gameObject, (float)0, (float)1, (float)1);
+            iTween.AudioTo(gameObject, 0, 1, 1);
         }
     }
 }

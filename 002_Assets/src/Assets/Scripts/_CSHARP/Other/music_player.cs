@@ -122,7 +122,7 @@ public class music_player : MonoBehaviour
                         }
                     }
                     last_song_selected = select;
-                    audio.clip = game_songs[(int)select];
+                    audio.clip = game_songs[select];
                     audio.volume = Stuff.volume_music * 0.5f;
                     audio.Play();
                 }
@@ -147,7 +147,7 @@ public class music_player : MonoBehaviour
             )
             {
                 audio.Stop();
-                audio.clip = game_songs[(int)select];
+                audio.clip = game_songs[select];
                 audio.volume = Stuff.volume_music * 0.5f;
                 audio.Play();
             }

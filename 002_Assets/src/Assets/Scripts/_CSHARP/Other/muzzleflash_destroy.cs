@@ -8,7 +8,7 @@ public class muzzleflash_destroy : MonoBehaviour
     {
         if (!Stuff.paused)
         {
-            yield return new WaitForSeconds((float)1);
+            yield return new WaitForSeconds(1);
             UnityEngine.Object.Destroy(gameObject);
         }
         else
