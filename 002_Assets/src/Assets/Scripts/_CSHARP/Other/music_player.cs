@@ -101,15 +101,15 @@ public class music_player : MonoBehaviour
                 && !Stuff.paused
             )
             {
-                string text = Application.loadedLevelName;
+                string level_name = Application.loadedLevelName;
                 if (
-                    text == "level_sewer_A"
-                    || text == "level_factory_B"
-                    || text == "level_factory_C" 
-                    || text == "level_highway_A" 
-                    || text == "level_camp_A" 
-                    || text == "level_city_street_A" 
-                    || text == "level_lab_A"
+                    level_name == "level_sewer_A"
+                    || level_name == "level_factory_B"
+                    || level_name == "level_factory_C" 
+                    || level_name == "level_highway_A" 
+                    || level_name == "level_camp_A" 
+                    || level_name == "level_city_street_A" 
+                    || level_name == "level_lab_A"
                 )
                 {
                     audio.Stop();
@@ -135,15 +135,15 @@ public class music_player : MonoBehaviour
             && !Stuff.paused
         )
         {
-            string text = Application.loadedLevelName;
+            string level_name = Application.loadedLevelName;
             if (
-                text == "level_sewer_A"
-                || text == "level_factory_B"
-                || text == "level_factory_C" 
-                || text == "level_highway_A" 
-                || text == "level_camp_A" 
-                || text == "level_city_street_A" 
-                || text == "level_lab_A"
+                level_name == "level_sewer_A"
+                || level_name == "level_factory_B"
+                || level_name == "level_factory_C" 
+                || level_name == "level_highway_A" 
+                || level_name == "level_camp_A" 
+                || level_name == "level_city_street_A" 
+                || level_name == "level_lab_A"
             )
             {
                 audio.Stop();
