@@ -10,10 +10,9 @@ public class button_revive_no : MonoBehaviour
 
 	public virtual void OnClick()
 	{
-		int z = 1400;
-		Vector3 vector = this.panel_revive.transform.localPosition;
-		vector.y = (float)z;
-		Vector3 vector2 = this.panel_revive.transform.localPosition = vector;
+		Vector3 position = this.panel_revive.transform.localPosition;
+		position.y = 1400;
+		this.panel_revive.transform.localPosition = position;
 		Stuff.mission_failed = true;
 		Stuff.reviveMenu_activate = false;
 	}

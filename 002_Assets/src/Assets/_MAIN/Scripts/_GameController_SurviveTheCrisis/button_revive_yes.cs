@@ -42,10 +42,9 @@ public class button_revive_yes : MonoBehaviour
 	{
 		Debug.Log("button_revive_yes OnClick");
 		Stuff.video_revive = this.video_revive_button;
-		int z = 1400;
-		Vector3 vector = this.panel_revive.transform.localPosition;
-		vector.y = (float)z;
-		Vector3 vector2 = this.panel_revive.transform.localPosition = vector;
+		Vector3 position = this.panel_revive.transform.localPosition;
+		position.y = 1400;
+		this.panel_revive.transform.localPosition = position;
 		if (!this.video_revive_button)
 		{
 			this.RevivePlayer();

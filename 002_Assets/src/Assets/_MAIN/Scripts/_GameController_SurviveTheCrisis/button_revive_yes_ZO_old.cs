@@ -26,10 +26,9 @@ public class button_revive_yes_ZO_old : MonoBehaviour
 	public virtual void OnClick()
 	{
 		GGManager.Log("button_revive_yes_ZO_old OnClick");
-		int z = 1400;
-		Vector3 vector = this.panel_revive.transform.localPosition;
-		vector.y = (float)z;
-		Vector3 vector2 = this.panel_revive.transform.localPosition = vector;
+		Vector3 position = this.panel_revive.transform.localPosition;
+		position.y = 1400;
+		this.panel_revive.transform.localPosition = position;
 		this.panel_revive.SetActive(false);
 		GameObject.Find("Player").BroadcastMessage("UnFreeze");
 		this.playerhealth.Revive();
