@@ -23,16 +23,16 @@ public class button_revive_yes : MonoBehaviour
 		this.playerhealth = (PlayerHealth)GameObject.Find("Player").GetComponent(typeof(PlayerHealth));
 		this.player_death_script = (DeathEffects)GameObject.Find("Player/Weapon Camera/cam_animnode/mainCam").GetComponent(typeof(DeathEffects));
 		base.InvokeRepeating("FreqInvoke", 1f, 0.3f);
-		GameObject[] array = UnityEngine.Object.FindObjectsOfType(typeof(GameObject)) as GameObject[];
-		foreach (GameObject gameObject in array)
+		GameObject[] scene_objects = UnityEngine.Object.FindObjectsOfType(typeof(GameObject)) as GameObject[];
+		foreach (GameObject scene_object in scene_objects)
 		{
-			UILabel[] componentsInChildren = gameObject.GetComponentsInChildren<UILabel>(true);
+			UILabel[] labels = scene_object.GetComponentsInChildren<UILabel>(true);
 
-            for (int j = 0; j < componentsInChildren.Length; j++)
+            for (int j = 0; j < labels.Length; j++)
 			{
-				if (componentsInChildren[j].text == "觀賞影片")
+				if (labels[j].text == "觀賞影片")
 				{
-					componentsInChildren[j].text = "復活";
+					labels[j].text = "復活";
 				}
 			}
 		}
