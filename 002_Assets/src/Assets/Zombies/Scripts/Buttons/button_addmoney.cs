@@ -21,19 +21,19 @@ public class button_addmoney : MonoBehaviour {
 		Debug.Log("-------button_addmoney OnClick");
 		
 		//sets the section that needs to be closed
-		string newa = (string)Stuff.store_name;
+		string open_store = Stuff.store_name;
 
 		
-		if("Panel_store_guns" == newa){
+		if("Panel_store_guns" == open_store){
 		panel_animation.target = store_guns;
 		}
-		else if("Panel_store_armor" == newa){
+		else if("Panel_store_armor" == open_store){
 		panel_animation.target = store_armor;
 		}
-		else if("Panel_store_equipment" == newa){
+		else if("Panel_store_equipment" == open_store){
 		panel_animation.target = store_equipment;
 		}
-		else if("Panel_store_boosttech" == newa){
+		else if("Panel_store_boosttech" == open_store){
 		panel_animation.target = store_boosttech;
 		}
 		
