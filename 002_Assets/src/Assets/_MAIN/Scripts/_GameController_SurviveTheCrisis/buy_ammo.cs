@@ -202,31 +202,31 @@ public class buy_ammo : UnityEngine.MonoBehaviour
 		{
 			this.weapon_ID = 22;
 		}
-		string text2 = Stuff.items_list[this.weapon_ID];
-		if (text2 == "s0")
+		string upgrade_code = Stuff.items_list[this.weapon_ID];
+		if (upgrade_code == "s0")
 		{
 			this.upgrade_percentage_1 = 1f;
 		}
-		else if (text2 == "s1")
+		else if (upgrade_code == "s1")
 		{
 			this.upgrade_percentage_1 = 1.1f;
 		}
-		else if (text2 == "s2")
+		else if (upgrade_code == "s2")
 		{
 			this.upgrade_percentage_1 = 1.2f;
 		}
-		else if (text2 == "s3")
+		else if (upgrade_code == "s3")
 		{
 			this.upgrade_percentage_1 = 1.3f;
 		}
-		else if (text2 == "s4")
+		else if (upgrade_code == "s4")
 		{
 			this.upgrade_percentage_1 = 1.4f;
 		}
-		else if (text2 == "5mi")
+		else if (upgrade_code == "5mi")
 		{
 			this.upgrade_percentage_1 = 1.5f;
 		}
-		Stuff.weapon_ammo[this.weapon_ID] = (int)((float)Stuff.weapon_ammo[this.weapon_ID] + (float)itemDB.clipsize[this.weapon_ID] * this.upgrade_percentage_1);
+		Stuff.weapon_ammo[this.weapon_ID] = (int)(Stuff.weapon_ammo[this.weapon_ID] + itemDB.clipsize[this.weapon_ID] * this.upgrade_percentage_1);
 	}
 }

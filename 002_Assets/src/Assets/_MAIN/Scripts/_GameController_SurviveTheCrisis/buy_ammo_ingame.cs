@@ -156,38 +156,38 @@ public class buy_ammo_ingame : MonoBehaviour
 			Stuff.mg_player_array[10] = (Stuff.mg_bin_array[5] - 15987) / 7 - itemDB.ammo_cost[this.weapon_ID];
 			Stuff.mg_bin_array[4] = ((Stuff.mg_bin_array[5] - 15987) / 7 - itemDB.ammo_cost[this.weapon_ID] + 1283) * 9;
 			Stuff.mg_bin_array[5] = (this.memory / 9 - 1283 - itemDB.ammo_cost[this.weapon_ID]) * 7 + 15987;
-			string text = Stuff.items_list[this.weapon_ID];
-			if (text == "s0")
+			string upgrade_code = Stuff.items_list[this.weapon_ID];
+			if (upgrade_code == "s0")
 			{
 				this.upgrade_percentage_1 = 1f;
 			}
-			else if (text == "s1")
+			else if (upgrade_code == "s1")
 			{
 				this.upgrade_percentage_1 = 1.1f;
 			}
-			else if (text == "s2")
+			else if (upgrade_code == "s2")
 			{
 				this.upgrade_percentage_1 = 1.2f;
 			}
-			else if (text == "s3")
+			else if (upgrade_code == "s3")
 			{
 				this.upgrade_percentage_1 = 1.3f;
 			}
-			else if (text == "s4")
+			else if (upgrade_code == "s4")
 			{
 				this.upgrade_percentage_1 = 1.4f;
 			}
-			else if (text == "5mi")
+			else if (upgrade_code == "5mi")
 			{
 				this.upgrade_percentage_1 = 1.5f;
 			}
 			if (Stuff.no_reload == "52659012347")
 			{
-				this.gun_script1.ammoLeft = (int)((float)this.gun_script1.ammoLeft + (float)itemDB.clipsize[this.weapon_ID] * this.upgrade_percentage_1);
+				this.gun_script1.ammoLeft = (int)(this.gun_script1.ammoLeft + itemDB.clipsize[this.weapon_ID] * this.upgrade_percentage_1);
 			}
 			else
 			{
-				this.gun_script1.clips = (int)((float)this.gun_script1.clips + (float)itemDB.clipsize[this.weapon_ID] * this.upgrade_percentage_1);
+				this.gun_script1.clips = (int)(this.gun_script1.clips + itemDB.clipsize[this.weapon_ID] * this.upgrade_percentage_1);
 			}
 			this.money_icon.SetActiveRecursively(true);
 			this.ammo_label.text = "-" + itemDB.ammo_cost[this.weapon_ID];
