@@ -39,8 +39,8 @@ public class show_bank_open : MonoBehaviour {
 		else if(name =="Button_add_money" || name =="Button_IAP_bank"){
 			 // 银行界面，美元转人命币
 			if(IAP_panel)IAP_panel.localPosition = new Vector3(1700,-1800,-20);
-			UILabel[] allMyChildrenLabels = bank_panel.GetComponentsInChildren<UILabel>(true);
-			foreach(UILabel item in allMyChildrenLabels){
+			UILabel[] bank_labels = bank_panel.GetComponentsInChildren<UILabel>(true);
+			foreach(UILabel item in bank_labels){
 			Debug.Log(" this.bank_panel text -------------"+item.text);
 			if(item.text== "$2.99") item.text = "8$";
 			else if(item.text== "$4.99") item.text = "15$";
@@ -57,8 +57,8 @@ public class show_bank_open : MonoBehaviour {
 			// 商店界面商品；美元转人民币
 			if(IAP_panel)IAP_panel.localPosition = new Vector3(1700,-1800,-20);
 			if(combopack_panel)combopack_panel.localPosition = new Vector3(0,0,-20);
-			UILabel[] allMyChildrenLabels1 = combopack_panel.GetComponentsInChildren<UILabel>(true);
-			foreach(UILabel item in allMyChildrenLabels1){
+			UILabel[] combopack_labels = combopack_panel.GetComponentsInChildren<UILabel>(true);
+			foreach(UILabel item in combopack_labels){
 			Debug.Log(" this.combopack_panel text -------------"+item.text);
 			if(item.text== "$2.99") item.text = "8$";
 			else if(item.text== "$4.99") item.text = "15$";
