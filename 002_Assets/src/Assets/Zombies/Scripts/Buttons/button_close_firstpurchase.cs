@@ -8,8 +8,7 @@ public class button_close_firstpurchase : MonoBehaviour {
 	public new void OnClick()
     {
 	
-		int YDistance=1400;
-		firstpurchase_panel.transform.localPosition = new Vector3(firstpurchase_panel.transform.localPosition.x,YDistance,firstpurchase_panel.transform.localPosition.z);
+		firstpurchase_panel.transform.localPosition = new Vector3(firstpurchase_panel.transform.localPosition.x,1400,firstpurchase_panel.transform.localPosition.z);
 	
 	}
 	

@@ -9,8 +9,7 @@ public class button_close_iapReceipts : MonoBehaviour {
 	public new void OnClick()
     {
 	
-		int YDistance=1400;
-		firstpurchase_panel.transform.localPosition = new Vector3(firstpurchase_panel.transform.localPosition.x,YDistance,firstpurchase_panel.transform.localPosition.z);
+		firstpurchase_panel.transform.localPosition = new Vector3(firstpurchase_panel.transform.localPosition.x,1400,firstpurchase_panel.transform.localPosition.z);
 		receipt_script.TurnOffPacks();
 	
 	}
