@@ -157,7 +157,6 @@ public class Zombie_Spawn : MonoBehaviour
 
 	public void Prespawn()
 	{
-		bool flag = true;
 		if (Stuff.mission_type == "RESCUE")
 		{
 			prespawn_done = true;
@@ -167,7 +166,7 @@ public class Zombie_Spawn : MonoBehaviour
 			can_prespawn = 0; //this frame's open positions
 			for (int i = 0; i < zombie_count.random_position_totalsize; i++)
 			{
-				if (zombie_count.random_position_switch[i] == flag)
+				if (zombie_count.random_position_switch[i])
 				{
 					can_prespawn++;
 				}
@@ -190,8 +189,7 @@ public class Zombie_Spawn : MonoBehaviour
 					{
 						enemy_spawned = (GameObject)Instantiate(enemy[enemy_select], zombie_count.random_position[prespawn_point_select].transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 0.5f), 0, UnityEngine.Random.Range(-0.5f, 0.5f)), rotation);
 						enemy_brain = (Zombie_Brain)enemy_spawned.GetComponent(typeof(Zombie_Brain));
-						int select = enemy_color[enemy_select];
-						switch (select)
+						switch (enemy_color[enemy_select])
 						{
 							case 0:
 								enemy_brain.is_prespawn = true;
@@ -240,7 +238,6 @@ public class Zombie_Spawn : MonoBehaviour
 
 	public void SpawnZombie()
 	{
-		bool flag = true;
 		if (!Stuff.paused)
 		{
 			if (zombie_count.count < Stuff.zombies_onscreen && spawnerglobal.ready && !Stuff.mission_complete)
@@ -260,7 +257,7 @@ public class Zombie_Spawn : MonoBehaviour
 				open_spawn_count = 0;
 				for (int i = 0; i < total_spawn_points; i++)
 				{
-					if (spawn_point_switch[i].can_spawn == flag)
+					if (spawn_point_switch[i].can_spawn)
 					{
 						open_spawn_point[open_spawn_count] = i;
 						open_spawn_count++;
@@ -274,7 +271,7 @@ public class Zombie_Spawn : MonoBehaviour
 					{
 						boss_spawned = true;
 						enemy_spawned = (GameObject)Instantiate(boss, spawn_point[spawn_point_select].transform.position, Quaternion.identity);
-						Stuff.boss_prefab_spawned = (GameObject)enemy_spawned;
+						Stuff.boss_prefab_spawned = enemy_spawned;
 						enemy_brain = (Zombie_Brain)enemy_spawned.GetComponent(typeof(Zombie_Brain));
 						enemy_brain.is_boss = true;
 						enemy_brain.hitpoints = Stuff.boss_health;
@@ -304,8 +301,7 @@ public class Zombie_Spawn : MonoBehaviour
 						else
 						{
 							enemy_spawned = (GameObject)Instantiate(enemy[enemy_select], spawn_point[spawn_point_select].transform.position, Quaternion.identity);
-							int select = enemy_color[enemy_select];
-							switch (select)
+							switch (enemy_color[enemy_select])
 							{
 								case 1:
 									if (enemy_spawned)
