@@ -82,12 +82,11 @@ public class Zombie_Spawn_backup : MonoBehaviour
 
 	public virtual void Prespawn ()
 	{
-		var trueBool = true;
 		if (zombie_count.prespawn_ready) {
 			can_prespawn = 0; //this frame's open positions
 			for (var i = 0; i < zombie_count.random_position_totalsize; i++) {
 			
-				if (zombie_count.random_position_switch [i] == trueBool)
+				if (zombie_count.random_position_switch [i])
 					can_prespawn++;
 
 				if (can_prespawn > 100)
@@ -156,7 +155,6 @@ public class Zombie_Spawn_backup : MonoBehaviour
 
 	public virtual void SpawnZombie ()
 	{
-		var trueBool = true;
 		if (zombie_count.count < Stuff.zombies_onscreen && spawnerglobal.ready && !Stuff.mission_complete) 
 		{
 			Debug.Log ("Zombie_Spawn function UPDATE - init loop");
@@ -170,7 +168,7 @@ public class Zombie_Spawn_backup : MonoBehaviour
 			Debug.Log ("spawn_point_select init");
 			open_spawn_count = 0;
 			for (var i = 0; i < total_spawn_points; i++) {
-				if (spawn_point_switch [i].can_spawn == trueBool) {
+				if (spawn_point_switch [i].can_spawn) {
 					open_spawn_point [open_spawn_count] = i;
 					open_spawn_count++;
 				}
