@@ -354,9 +354,8 @@ public class Tutorial_Control : MonoBehaviour
         yield return new WaitForSeconds(2);
         audio.clip = H_shootbutton;
         audio.Play();
-        var buttony = -60;
         var pos = reload_button.transform.localPosition;
-        pos.y = buttony;
+        pos.y = -60;
         reload_button.transform.localPosition = pos;
         Stuff.weapons_equipped[0] = "3454370";
         Stuff.weapons_equipped[1] = "3454370";
