@@ -199,7 +199,7 @@ public class Radio_Dispatcher : MonoBehaviour {
 		status_steps = 0;
 		timer_step = 0;
 		mission_complete_played = false;
-		defend_points_half = (int)(Stuff.enemy_win_points / 2);
+		defend_points_half = Stuff.enemy_win_points / 2;
 		defend_points_3quarter = (int)(Stuff.enemy_win_points / 1.25f);
 		time_15_said = false;
 		time_10_said = false;
