@@ -54,8 +54,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		var o0 = Stuff.current_button;
-		if (o0 == "buttontop_equipment")
+		if (Stuff.current_button == "buttontop_equipment")
 		{
 			picturetrans.SetActiveRecursively(true);
 			powerup_background.SetActiveRecursively(false);
@@ -67,7 +66,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 			powerup6.SetActiveRecursively(false);
 			powerup7.SetActiveRecursively(false);
 		}
-		else if (o0 == "buttontop_powerups")
+		else if (Stuff.current_button == "buttontop_powerups")
 		{
 			picturetrans.SetActiveRecursively(false);
 			powerup_background.SetActiveRecursively(true);
@@ -99,8 +98,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 			item_ID = (object_ID) + (84);
 			equip_ID = (object_ID) + (14);
 			check_ID = (object_ID) + (34);
-			var o1 = object_ID;
-			if (o1 == 1)
+			if (object_ID == 1)
 			{
 				powerup1.SetActiveRecursively(true);
 				powerup2.SetActiveRecursively(false);
@@ -110,7 +108,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 				powerup6.SetActiveRecursively(false);
 				powerup7.SetActiveRecursively(false);
 			}
-			else if (o1 == 2)
+			else if (object_ID == 2)
 			{
 				powerup1.SetActiveRecursively(false);
 				powerup2.SetActiveRecursively(true);
@@ -120,7 +118,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 				powerup6.SetActiveRecursively(false);
 				powerup7.SetActiveRecursively(false);
 			}
-			else if (o1 == 3)
+			else if (object_ID == 3)
 			{
 				powerup1.SetActiveRecursively(false);
 				powerup2.SetActiveRecursively(false);
@@ -130,7 +128,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 				powerup6.SetActiveRecursively(false);
 				powerup7.SetActiveRecursively(false);
 			}
-			else if (o1 == 4)
+			else if (object_ID == 4)
 			{
 				powerup1.SetActiveRecursively(false);
 				powerup2.SetActiveRecursively(false);
@@ -140,7 +138,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 				powerup6.SetActiveRecursively(false);
 				powerup7.SetActiveRecursively(false);
 			}
-			else if (o1 == 5)
+			else if (object_ID == 5)
 			{
 				powerup1.SetActiveRecursively(false);
 				powerup2.SetActiveRecursively(false);
@@ -150,7 +148,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 				powerup6.SetActiveRecursively(false);
 				powerup7.SetActiveRecursively(false);
 			}
-			else if (o1 == 6)
+			else if (object_ID == 6)
 			{
 				powerup1.SetActiveRecursively(false);
 				powerup2.SetActiveRecursively(false);
@@ -160,7 +158,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 				powerup6.SetActiveRecursively(true);
 				powerup7.SetActiveRecursively(false);
 			}
-			else if (o1 == 7)
+			else if (object_ID == 7)
 			{
 				powerup1.SetActiveRecursively(false);
 				powerup2.SetActiveRecursively(false);
@@ -213,72 +211,71 @@ public class DUU_store_database_equipment : MonoBehaviour
 				youown_amount.text = (string.Empty) + (Stuff.equip[equip_ID]);
 			}
 		}
-		var o2 = selected_item;
-		if (o2 == "equ1")
+		if (selected_item == "equ1")
 		{
 			picturetrans.transform.localScale = new Vector2(330, 194);
 			description.text = Language.Get("EQUIPMENT_MEDKIT_DESC");
 		}
-		else if (o2 == "equ2")
+		else if (selected_item == "equ2")
 		{
 			picturetrans.transform.localScale = new Vector2(103, 256);
 			description.text = Language.Get("EQUIPMENT_SLOWMOTION_DESC");
 		}
-		else if (o2 == "equ3")
+		else if (selected_item == "equ3")
 		{
 			picturetrans.transform.localScale = new Vector2(172, 275);
 			description.text = Language.Get("EQUIPMENT_GRENADE_DESC");
 		}
-		else if (o2 == "equ4")
+		else if (selected_item == "equ4")
 		{
 			picturetrans.transform.localScale = new Vector2(356, 158);
 			description.text = Language.Get("EQUIPMENT_DYNAMITE_DESC");
 		}
-		else if (o2 == "equ5")
+		else if (selected_item == "equ5")
 		{
 			picturetrans.transform.localScale = new Vector2(284, 165);
 			description.text = Language.Get("EQUIPMENT_LANDMINE_DESC");
 		}
-		else if (o2 == "equ6")
+		else if (selected_item == "equ6")
 		{
 			picturetrans.transform.localScale = new Vector2(387, 138);
 			description.text = Language.Get("EQUIPMENT_PROXIMITY_DESC");
 		}
-		else if (o2 == "equ7")
+		else if (selected_item == "equ7")
 		{
 			picturetrans.transform.localScale = new Vector2(216, 318);
 			description.text = Language.Get("EQUIPMENT_HOLOGRAM_DESC");
 		}
-		else if (o2 == "equ8")
+		else if (selected_item == "equ8")
 		{
 			picturetrans.transform.localScale = new Vector2(216, 318);
 			description.text = Language.Get("EQUIPMENT_BOMBHOLO_DESC");
 		}
-		else if (o2 == "pow1")
+		else if (selected_item == "pow1")
 		{
 			description.text = (string.Empty) + (Language.Get("TECH_MAXHEALTH_DESCRIP")) + ("\n\n") + (Language.Get("TECH_ONETIME"));
 		}
-		else if (o2 == "pow2")
+		else if (selected_item == "pow2")
 		{
 			description.text = (string.Empty) + (Language.Get("TECH_DAMAGEBOOST_DESCRIP")) + ("\n\n") + (Language.Get("TECH_ONETIME"));
 		}
-		else if (o2 == "pow3")
+		else if (selected_item == "pow3")
 		{
 			description.text = (string.Empty) + (Language.Get("TECH_SPEEDBOOST_DESCRIP")) + ("\n\n") + (Language.Get("TECH_ONETIME"));
 		}
-		else if (o2 == "pow4")
+		else if (selected_item == "pow4")
 		{
 			description.text = (string.Empty) + (Language.Get("TECH_FIRERATE_DESCRIP")) + ("\n\n") + (Language.Get("TECH_ONETIME"));
 		}
-		else if (o2 == "pow5")
+		else if (selected_item == "pow5")
 		{
 			description.text = (string.Empty) + (Language.Get("TECH_MONEYBOOST_DESCRIP")) + ("\n\n") + (Language.Get("TECH_ONETIME"));
 		}
-		else if (o2 == "pow6")
+		else if (selected_item == "pow6")
 		{
 			description.text = (string.Empty) + (Language.Get("TECH_XPBOOST_DESCRIP")) + ("\n\n") + (Language.Get("TECH_ONETIME"));
 		}
-		else if (o2 == "pow7")
+		else if (selected_item == "pow7")
 		{
 			description.text = (string.Empty) + (Language.Get("TECH_NORELOAD_DESCRIP")) + (" ") + (Language.Get("TECH_UNLIMITEDAMMO_DESCRIP")) + ("\n\n") + (Language.Get("TECH_UNLIMITED"));
 		}
