@@ -109,11 +109,11 @@ public class Tutorial_Control_ZO : MonoBehaviour
 
     public virtual void Awake()
     {
-        if (((Object)(GameObject.Find("MusicPlayer"))))
+        if (GameObject.Find("MusicPlayer"))
         {
             musicplayer = GameObject.Find("MusicPlayer").GetComponent(typeof(music_player)) as music_player;
         }
-        if (((Object)(GameObject.Find("_SuperSpawner"))))
+        if (GameObject.Find("_SuperSpawner"))
         {
             zombiecount = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
         }
@@ -445,7 +445,7 @@ public class Tutorial_Control_ZO : MonoBehaviour
         subtitle.text = Language.Get("SUBTITLES_GATHER_GETGOING");
         Stuff.new_subtitle = true;
         audio.Play();
-        if (((Object)(down_icon_1)))
+        if (down_icon_1)
         {
             down_icon_1.SetActive(true);
         }
@@ -502,7 +502,7 @@ public class Tutorial_Control_ZO : MonoBehaviour
             Stuff.new_subtitle = true;
             audio.Play();
         }
-        if (((Object)(down_icon_2)))
+        if (down_icon_2)
         {
             down_icon_2.SetActive(true);
         }
@@ -516,7 +516,7 @@ public class Tutorial_Control_ZO : MonoBehaviour
         subtitle.text = Language.Get("TUTORIAL_EXITLEFT");
         Stuff.new_subtitle = true;
         audio.Play();
-        if (((Object)(down_icon_3)))
+        if (down_icon_3)
         {
             down_icon_3.SetActive(true);
         }
