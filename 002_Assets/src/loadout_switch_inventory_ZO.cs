@@ -145,23 +145,23 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 	public virtual void Start () {
 		//Select the dynamic font based on the client's language
 		LanguageCode currentlanguage = Language.CurrentLanguage();
-		if (currentlanguage == (LanguageCode) 117) // KR
+		if (currentlanguage == LanguageCode.KO) // KR
 		{
 			selected_font = korean_font;
 		}
-		else if (currentlanguage == (LanguageCode) 109) // JP
+		else if (currentlanguage == LanguageCode.JA) // JP
 		{
 			selected_font = japanese_font;
 		}
-		else if (currentlanguage == (LanguageCode) 154) // RU
+		else if (currentlanguage == LanguageCode.RU) // RU
 		{
 			selected_font = russian_font;
 		}
-		else if (currentlanguage == (LanguageCode) 178) // TH
+		else if (currentlanguage == LanguageCode.TH) // TH
 		{
 			selected_font = thai_font;
 		}
-		else if (currentlanguage == (LanguageCode) 199) // native chinese
+		else if (currentlanguage == LanguageCode.ZH) // native chinese
 		{
 			selected_font = chinese_font;
 		}
@@ -1306,23 +1306,23 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 	public virtual void CheckForLoadout() {
 		//Select the dynamic font based on the client's language
 		LanguageCode currentlanguage = Language.CurrentLanguage();
-		if (currentlanguage == (LanguageCode) 117) // KR
+		if (currentlanguage == LanguageCode.KO) // KR
 		{
 			selected_font = korean_font;
 		}
-		else if (currentlanguage == (LanguageCode) 109) // JP
+		else if (currentlanguage == LanguageCode.JA) // JP
 		{
 			selected_font = japanese_font;
 		}
-		else if (currentlanguage == (LanguageCode) 154) // RU
+		else if (currentlanguage == LanguageCode.RU) // RU
 		{
 			selected_font = russian_font;
 		}
-		else if (currentlanguage == (LanguageCode) 178) // TH
+		else if (currentlanguage == LanguageCode.TH) // TH
 		{
 			selected_font = thai_font;
 		}
-		else if (currentlanguage == (LanguageCode) 199) // native chinese
+		else if (currentlanguage == LanguageCode.ZH) // native chinese
 		{
 			selected_font = chinese_font;
 		}
