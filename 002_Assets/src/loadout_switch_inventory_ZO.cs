@@ -597,17 +597,15 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 						
 						if (gun_ID < melee_ID){
 							//these rotation angles are strictly visual offsets
-							int call_Rot = 0;
 							newRot = GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/"+Stuff.inventory_slot+"/Image").transform.localEulerAngles;
-							newRot.z = call_Rot;
+							newRot.z = 0;
 							GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/"+Stuff.inventory_slot+"/Image").transform.localEulerAngles = newRot;
 						}
 						else {
 							//this rotation angle is strictly visual offset
 							//fixes the melee weapon slot scale on the loadout
-							int call_Rot = 77;
 							newRot = GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/"+Stuff.inventory_slot+"/Image").transform.localEulerAngles;
-							newRot.z = call_Rot;
+							newRot.z = 77;
 							GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/"+Stuff.inventory_slot+"/Image").transform.localEulerAngles = newRot;
 						}
 						
@@ -1037,9 +1035,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").GetComponent<UISprite>().color = new Color32(0,0,0,50);
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localScale = new Vector2 (110,73);
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localPosition = new Vector3 (0,0,-10);
-					int call_Rotz = 0;
 					Vector3 newRotz = GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localEulerAngles;
-					newRotz.z = call_Rotz;
+					newRotz.z = 0;
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localEulerAngles = newRotz;
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Background_highlight").transform.localScale = new Vector2 (0,0);
 				}
@@ -1049,9 +1046,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").GetComponent<UISprite>().color = new Color32(0,0,0,50);
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localScale = new Vector2 (110,73);
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localPosition = new Vector3 (0,0,-10);
-					int call_Rotz = 0;
 					Vector3 newRotz = GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localEulerAngles;
-					newRotz.z = call_Rotz;
+					newRotz.z = 0;
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localEulerAngles = newRotz;
 					GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Background_highlight").transform.localScale = new Vector2 (0,0);
 				}
@@ -1163,9 +1159,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 				gunbuttonsprite[i].color = new Color32(0,0,0,255);
 				gunbutton_label[i].text = Language.Get("MAP_SIDEBAR_EQUIP");
 				//Equip Button in center
-				int newTranz = -90;
 				Vector3 newTrans = gunbutton_trans[i].localPosition;
-				newTrans.x = newTranz;
+				newTrans.x = -90;
 				gunbutton_trans[i].localPosition = newTrans;
 				gun_padlock[i].SetActiveRecursively(false);
 			}else if (Stuff.player_level >= itemDB.lvl_unlock[i]){
@@ -1187,9 +1182,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 				gunbuttonsprite[i].color = new Color32(0,0,0,255);
 				gunbutton_label[i].text = Language.Get("MAP_SIDEBAR_EQUIP");
 				//Equip Button in center
-				int newTranz = -90;
 				Vector3 newTrans = gunbutton_trans[i].localPosition;
-				newTrans.x = newTranz;
+				newTrans.x = -90;
 				gunbutton_trans[i].localPosition = newTrans;
 				gun_padlock[i].SetActiveRecursively(false);
 			}else if (Stuff.player_level >= itemDB.lvl_unlock[i]){
@@ -1210,9 +1204,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 				armorbuttonsprite[i].color = new Color32(0,0,0,255);
 				armorbutton_label[i].text = Language.Get("MAP_SIDEBAR_EQUIP");
 				//Equip Button in center
-				int newTranz = -90;
 				Vector3 newTrans = armorbutton_trans[i].localPosition;
-				newTrans.x = newTranz;
+				newTrans.x = -90;
 				armorbutton_trans[i].localPosition = newTrans;
 				armor_padlock[i].SetActiveRecursively(false);
 			}else if (Stuff.player_level >= itemDB.lvl_unlock[i+35]){
@@ -1233,9 +1226,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 				helmetbuttonsprite[i].color = new Color32(0,0,0,255);
 				helmetbutton_label[i].text = Language.Get("MAP_SIDEBAR_EQUIP");
 				//Equip Button in center
-				int newTranz = -90;
 				Vector3 newTrans = helmetbutton_trans[i].localPosition;
-				newTrans.x = newTranz;
+				newTrans.x = -90;
 				helmetbutton_trans[i].localPosition = newTrans;
 				helmet_padlock[i].SetActiveRecursively(false);
 			}else if (Stuff.player_level >= itemDB.lvl_unlock[i+48]){
@@ -1256,9 +1248,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 				shoesbuttonsprite[i].color = new Color32(0,0,0,255);
 				shoesbutton_label[i].text = Language.Get("MAP_SIDEBAR_EQUIP");
 				//Equip Button in center
-				int newTranz = -90;
 				Vector3 newTrans = shoesbutton_trans[i].localPosition;
-				newTrans.x = newTranz;
+				newTrans.x = -90;
 				shoesbutton_trans[i].localPosition = newTrans;
 				shoes_padlock[i].SetActiveRecursively(false);
 			}else if (Stuff.player_level >= itemDB.lvl_unlock[i+61]){
@@ -1548,16 +1539,14 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 			//Rotate weapon slots due to different weapon ratio and length
 			if (gun_ID < melee_ID){
 				//this fixes the scaling error in the rotation offset
-				int call_Rot = 0;
 				Vector3 newRot = GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon "+(i+1)+"/Image").transform.localEulerAngles;
-				newRot.z = call_Rot;
+				newRot.z = 0;
 				GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon "+(i+1)+"/Image").transform.localEulerAngles = newRot;
 			}
 			else {
 				//fixes the melee weapon slot scale on the loadout
-				int call_Rot = 77;
 				Vector3 newRot = GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon "+(i+1)+"/Image").transform.localEulerAngles;
-				newRot.z = call_Rot;
+				newRot.z = 77;
 				GameObject.Find ("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon "+(i+1)+"/Image").transform.localEulerAngles = newRot;
 			}
 			
