@@ -16,7 +16,7 @@ public class current_inventory_slot_ZO_NonStop : MonoBehaviour
 		{
 			nonstop_set = true;
 			metalbackground.localScale = new Vector3(220, 100, 1);
-			((UIWidget)nonstop_image).color = new Color32(255, 255, 255, 255);
+			nonstop_image.color = new Color32(255, 255, 255, 255);
 		}
 	}
 
