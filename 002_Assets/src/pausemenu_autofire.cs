@@ -13,8 +13,8 @@ public class pausemenu_autofire : MonoBehaviour
 
     public void Awake()
     {
-        zombiecount = ((GameObject)GameObject.Find("_SuperSpawner")).GetComponent(typeof(Zombie_Count)) as Zombie_Count;
-        ctrl = ((GameObject)GameObject.Find("Control_Freak/CONTROL-FREAK")).GetComponent(typeof(TouchController)) as TouchController;
+        zombiecount = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
+        ctrl = GameObject.Find("Control_Freak/CONTROL-FREAK").GetComponent(typeof(TouchController)) as TouchController;
         fireZone = ctrl.GetZone(ZONE_FIRE);
     }
 

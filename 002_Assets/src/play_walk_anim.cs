@@ -11,7 +11,7 @@ public class play_walk_anim : MonoBehaviour
     public void Start()
     {
         controller = transform.root.GetComponent(typeof(CharacterController)) as CharacterController;
-        init = ((GameObject)GameObject.Find("INIT")).GetComponent(typeof(level_INIT)) as level_INIT;
+        init = GameObject.Find("INIT").GetComponent(typeof(level_INIT)) as level_INIT;
     }
 
     public void Update()

@@ -29,7 +29,7 @@ public class player_velocity_check : MonoBehaviour
 
     public void Update()
     {
-        text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("player velocity: \n", player_controller.velocity), "\nplayer position: \n"), player_controller.transform.position), "\ncurrent y: \n"), player_Ypos_current), "\ny difference:  "), ((float)y_difference).ToString("f3")), "\nStable Position at:  "), player_Ypos_stable);
+        text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("player velocity: \n", player_controller.velocity), "\nplayer position: \n"), player_controller.transform.position), "\ncurrent y: \n"), player_Ypos_current), "\ny difference:  "), y_difference.ToString("f3")), "\nStable Position at:  "), player_Ypos_stable);
     }
 
     public void Check_Ypos()

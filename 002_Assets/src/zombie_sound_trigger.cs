@@ -13,10 +13,10 @@ public class zombie_sound_trigger : MonoBehaviour
 
     public void OnTriggerEnter(Collider collisionInfo)
     {
-        hit_material = ((Component)collisionInfo.transform).tag;
+        hit_material = collisionInfo.transform.tag;
 
         if (hit_material == "Enemy")
-            ((Transform)collisionInfo.transform).SendMessage("PlayZombieSound", SendMessageOptions.DontRequireReceiver);
+            collisionInfo.transform.SendMessage("PlayZombieSound", SendMessageOptions.DontRequireReceiver);
     }
 
     public void Main()
