@@ -44,8 +44,7 @@ public class mission_helper_video : MonoBehaviour
 	
 	public virtual void SetMissionHelper()
 	{
-		int switchValue = item_select;
-		switch (switchValue)
+		switch (item_select)
 		{
 		case 0:
 			Stuff.mission_helper = "pow1";

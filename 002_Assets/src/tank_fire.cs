@@ -50,8 +50,7 @@ public class tank_fire : MonoBehaviour
 			var targetRotation = Quaternion.LookRotation(target.transform.position - this.transform.position, Vector3.up);
 			this.transform.rotation = Quaternion.Slerp(this.transform.rotation, targetRotation, Time.deltaTime * damping);
 			int chrono = (int)global::UnityEngine.Time.time;
-			float chrono1 = chrono % cadence;
-			if (chrono1 != 0)
+			if (chrono % cadence != 0)
 			{
 				Shoot(chrono);
 			}
@@ -67,8 +66,7 @@ public class tank_fire : MonoBehaviour
 			Physics.IgnoreLayerCollision(12, 14, true);
 			adjusted_vector = this.transform.forward + new Vector3((1 - 2 * Random.value) * (actualSpread), (1 - 2 * Random.value) * (actualSpread), 0);
 			o.rigidbody.AddForce(adjusted_vector * speed);
-			Transform muzzleflashclone;
-			muzzleflashclone = (Transform)Instantiate(muzzleflash, shootfrom.position, this.transform.rotation);
+			Instantiate(muzzleflash, shootfrom.position, this.transform.rotation);
 			faireFeu = chrono;
 			time_wait_count = actual_time_wait + Random.value;
 		}

@@ -52,8 +52,7 @@ public class tank_fire_grenade : MonoBehaviour
 			Quaternion targetRotation = Quaternion.LookRotation(target.transform.position - this.transform.position, Vector3.up);
 			this.transform.rotation = Quaternion.Slerp(this.transform.rotation, targetRotation, Time.deltaTime * damping);
 			int chrono = (int)Time.time;
-			float chrono1 = chrono % cadence;
-			if (chrono1 != 0)
+			if (chrono % cadence != 0)
 			{
 				Shoot(chrono);
 			}
@@ -74,8 +73,7 @@ public class tank_fire_grenade : MonoBehaviour
 				o.rigidbody.AddForce(adjusted_vector * distance/2.2f + new Vector3(0, 1000, 0));
 				}
 			o.rigidbody.AddTorque (-500,0,0);
-			Transform muzzleflashclone;
-			muzzleflashclone = (Transform)Instantiate(muzzleflash, shootfrom.position, this.transform.rotation);
+			Instantiate(muzzleflash, shootfrom.position, this.transform.rotation);
 			faireFeu = chrono;
 			time_wait_count = actual_time_wait + Random.value;
 		}
