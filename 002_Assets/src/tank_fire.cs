@@ -62,10 +62,10 @@ public class tank_fire : MonoBehaviour
 		if (!(time_wait_count > 0) && !Stuff.mission_complete)
 		{
 			this.audio.Play();
-			var o = (Transform)Instantiate(bulletPrefab, shootfrom.position, this.transform.rotation);
+			var bullet = (Transform)Instantiate(bulletPrefab, shootfrom.position, this.transform.rotation);
 			Physics.IgnoreLayerCollision(12, 14, true);
 			adjusted_vector = this.transform.forward + new Vector3((1 - 2 * Random.value) * (actualSpread), (1 - 2 * Random.value) * (actualSpread), 0);
-			o.rigidbody.AddForce(adjusted_vector * speed);
+			bullet.rigidbody.AddForce(adjusted_vector * speed);
 			Instantiate(muzzleflash, shootfrom.position, this.transform.rotation);
 			faireFeu = chrono;
 			time_wait_count = actual_time_wait + Random.value;

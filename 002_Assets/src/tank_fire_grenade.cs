@@ -64,15 +64,15 @@ public class tank_fire_grenade : MonoBehaviour
 		if (!(time_wait_count > 0) && !Stuff.mission_complete)
 		{
 			this.audio.Play();
-			Transform o = (Transform)Instantiate(bulletPrefab, shootfrom.position, this.transform.rotation);
+			Transform bullet = (Transform)Instantiate(bulletPrefab, shootfrom.position, this.transform.rotation);
 			Physics.IgnoreLayerCollision(12, 14, true);
 			adjusted_vector = this.transform.forward + new Vector3((1 - 2 * Random.value) * (actualSpread), (1 - 2 * Random.value) * (actualSpread), 0);
 			if (this.transform.position.y >= 7)
-				o.rigidbody.AddForce(adjusted_vector * distance/1.8f + new Vector3(0, 500, 0));
+				bullet.rigidbody.AddForce(adjusted_vector * distance/1.8f + new Vector3(0, 500, 0));
 				else {
-				o.rigidbody.AddForce(adjusted_vector * distance/2.2f + new Vector3(0, 1000, 0));
+				bullet.rigidbody.AddForce(adjusted_vector * distance/2.2f + new Vector3(0, 1000, 0));
 				}
-			o.rigidbody.AddTorque (-500,0,0);
+			bullet.rigidbody.AddTorque (-500,0,0);
 			Instantiate(muzzleflash, shootfrom.position, this.transform.rotation);
 			faireFeu = chrono;
 			time_wait_count = actual_time_wait + Random.value;
