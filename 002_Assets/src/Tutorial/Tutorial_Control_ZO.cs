@@ -109,11 +109,11 @@ public class Tutorial_Control_ZO : MonoBehaviour
 
     public virtual void Awake()
     {
-        if (((Object)(GameObject.Find("MusicPlayer"))))
+        if (GameObject.Find("MusicPlayer"))
         {
             musicplayer = GameObject.Find("MusicPlayer").GetComponent(typeof(music_player)) as music_player;
         }
-        if (((Object)(GameObject.Find("_SuperSpawner"))))
+        if (GameObject.Find("_SuperSpawner"))
         {
             zombiecount = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
         }
@@ -126,12 +126,9 @@ public class Tutorial_Control_ZO : MonoBehaviour
         medkit_button.SetActive(false);
         grenade_button.SetActive(false);
         nextgun.SetActive(false);
-        int a = 400;
-        Vector3 local = buyammo_button.transform.localPosition;
-        float y;
-        local.y = (y = a);
-        Vector3 local2;
-        buyammo_button.transform.localPosition = (local2 = local);
+        Vector3 buyammo_position = buyammo_button.transform.localPosition;
+        buyammo_position.y = 400;
+        buyammo_button.transform.localPosition = buyammo_position;
         arrow_buyammo.SetActive(false);
         zombie_killcount.SetActive(false);
         rightscreen.SetActive(false);
@@ -427,12 +424,9 @@ public class Tutorial_Control_ZO : MonoBehaviour
         subtitle.text = Language.Get("TUTORIAL_BUTTONBUYAMMO");
         Stuff.new_subtitle = true;
         audio.Play();
-        int a = -60;
-        Vector3 local = buyammo_button.transform.localPosition;
-        float y;
-        local.y = (y = a);
-        Vector3 local2;
-        buyammo_button.transform.localPosition = (local2 = local);
+        Vector3 buyammo_position = buyammo_button.transform.localPosition;
+        buyammo_position.y = -60;
+        buyammo_button.transform.localPosition = buyammo_position;
         arrow_buyammo.SetActive(true);
         yield return new WaitForSeconds(3);
         Step_070_start = true;
@@ -451,7 +445,7 @@ public class Tutorial_Control_ZO : MonoBehaviour
         subtitle.text = Language.Get("SUBTITLES_GATHER_GETGOING");
         Stuff.new_subtitle = true;
         audio.Play();
-        if (((Object)(down_icon_1)))
+        if (down_icon_1)
         {
             down_icon_1.SetActive(true);
         }
@@ -508,7 +502,7 @@ public class Tutorial_Control_ZO : MonoBehaviour
             Stuff.new_subtitle = true;
             audio.Play();
         }
-        if (((Object)(down_icon_2)))
+        if (down_icon_2)
         {
             down_icon_2.SetActive(true);
         }
@@ -522,7 +516,7 @@ public class Tutorial_Control_ZO : MonoBehaviour
         subtitle.text = Language.Get("TUTORIAL_EXITLEFT");
         Stuff.new_subtitle = true;
         audio.Play();
-        if (((Object)(down_icon_3)))
+        if (down_icon_3)
         {
             down_icon_3.SetActive(true);
         }

@@ -88,8 +88,7 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 		}
 		label.font = selected_font;
 		yield return new WaitForSeconds(0.1f);
-		string _switch185 = name;
-		switch (_switch185)
+		switch (name)
 		{
 			case "location_00":
 			{
@@ -136,8 +135,7 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 	
 	public virtual void LocationMissionText(int location_ID)
 	{
-		string _switch125 = MG.type_mission[location_ID];
-		switch (_switch125)
+		switch (MG.type_mission[location_ID])
 		{
 			case "ATTACK":
 			{
@@ -179,44 +177,44 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 		GGManager.Log("mission select onclick");
 		@mission_selected = false;
 		{
-			string _switch128 = this.name;
-			if (_switch128 == "location_00")
+			string location_name = this.name;
+			if (location_name == "location_00")
 			{
 				Stuff.location = "level_sewer_A";
 				title.text = Language.Get("STATS_MISSIONS_SEWER") + " - " + label.text;
 				MissionVariables(0);
 			}
-			else if (_switch128 == "location_01")
+			else if (location_name == "location_01")
 			{
 				Stuff.location = "level_factory_B";
 				title.text = Language.Get("STATS_MISSIONS_FACTORYB") + " - " + label.text;
 				MissionVariables(1);
 			}
-			else if (_switch128 == "location_02")
+			else if (location_name == "location_02")
 			{
 				Stuff.location = "level_factory_C";
 				title.text = Language.Get("STATS_MISSIONS_FACTORYC") + " - " + label.text;
 				MissionVariables(2);
 			}
-			else if (_switch128 == "location_03")
+			else if (location_name == "location_03")
 			{
 				Stuff.location = "level_highway_A";
 				title.text = Language.Get("STATS_MISSIONS_HIGHWAY") + " - " + label.text;
 				MissionVariables(3);
 			}
-			else if (_switch128 == "location_04")
+			else if (location_name == "location_04")
 			{
 				Stuff.location = "level_camp_A";
 				title.text = Language.Get("STATS_MISSIONS_CAMP") + " - " + label.text;
 				MissionVariables(4);
 			}
-			else if (_switch128 == "location_05")
+			else if (location_name == "location_05")
 			{
 				Stuff.location = "level_city_street_A";
 				title.text = Language.Get("STATS_MISSIONS_CITY") + " - " + label.text;
 				MissionVariables(5);
 			}
-			else if (_switch128 == "location_06")
+			else if (location_name == "location_06")
 			{
 				Stuff.location = "level_lab_A";
 				title.text = Language.Get("STATS_MISSIONS_SECRETLAB") + " - " + label.text;
@@ -270,43 +268,43 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 	public virtual void MissionVariables(int location_number)
 	{
 		Stuff.mission_title = title.text;
-		description.text = ((string)MG.decription_mission_all[location_number]);
+		description.text = MG.decription_mission_all[location_number];
 		Stuff.loaded_mission = Stuff.player_level;
-		Stuff.mission_level = ((int)MG.mission_level[location_number]);
-		Stuff.mission_type = ((string)MG.type_mission[location_number]);
-		Stuff.difficulty = ((int)MG.mission_difficulty[location_number]);
-		Stuff.xp_reward = ((int)MG.xp_reward_mission[location_number]);
-		Stuff.cash_reward = ((int)MG.cash_reward_mission[location_number]);
-		Stuff.zombie_prespawn_amount = ((int)MG.zombie_prespawn_amount[location_number]);
+		Stuff.mission_level = MG.mission_level[location_number];
+		Stuff.mission_type = MG.type_mission[location_number];
+		Stuff.difficulty = MG.mission_difficulty[location_number];
+		Stuff.xp_reward = MG.xp_reward_mission[location_number];
+		Stuff.cash_reward = MG.cash_reward_mission[location_number];
+		Stuff.zombie_prespawn_amount = MG.zombie_prespawn_amount[location_number];
 		if (location_number == 2)
 		{
-			Stuff.zombies_onscreen = (((int)MG.zombie_onscreen_mission[location_number]) - 2);
+			Stuff.zombies_onscreen = MG.zombie_onscreen_mission[location_number] - 2;
 		}
 		else
 		{
-			Stuff.zombies_onscreen = ((int)MG.zombie_onscreen_mission[location_number]);
+			Stuff.zombies_onscreen = MG.zombie_onscreen_mission[location_number];
 		}
-		Stuff.angry_ratio = ((int)MG.zombie_angry_ratio[location_number]);
-		Stuff.speed_type = ((int)MG.zombie_speed_type[location_number]);
-		Stuff.zombie_1 = ((string)MG.zombie_1_mission[location_number]);
-		Stuff.zombie_2 = ((string)MG.zombie_2_mission[location_number]);
-		Stuff.zombie_3 = ((string)MG.zombie_3_mission[location_number]);
-		Stuff.zombie_4 = ((string)MG.zombie_4_mission[location_number]);
-		Stuff.zombie_5 = ((string)MG.zombie_5_mission[location_number]);
-		Stuff.zombie_6 = ((string)MG.zombie_6_mission[location_number]);
-		Stuff.zombie_color_1 = ((int)MG.zombie_1_color[location_number]);
-		Stuff.zombie_color_2 = ((int)MG.zombie_2_color[location_number]);
-		Stuff.zombie_color_3 = ((int)MG.zombie_3_color[location_number]);
-		Stuff.zombie_color_4 = ((int)MG.zombie_4_color[location_number]);
-		Stuff.zombie_color_5 = ((int)MG.zombie_5_color[location_number]);
-		Stuff.zombie_color_6 = ((int)MG.zombie_6_color[location_number]);
-		Stuff.total_enemies = ((int)MG.total_enemies_mission[location_number]);
-		Stuff.time = ((int)((float)MG.time_mission[location_number]));
-		Stuff.recommended_weapon = ((int)MG.recommended_weapon[location_number]);
-		Stuff.gather_pickups_goal = ((int)MG.gather_item_amount[location_number]);
-		Stuff.rescue_soldier_amount = ((int)MG.soldier_rescue_amount[location_number]);
-		Stuff.defendtarget_sethealth = ((int)MG.defend_target_health[location_number]);
-		Stuff.sniper_target_distance = ((int)MG.sniper_target_distance[location_number]);
+		Stuff.angry_ratio = MG.zombie_angry_ratio[location_number];
+		Stuff.speed_type = MG.zombie_speed_type[location_number];
+		Stuff.zombie_1 = MG.zombie_1_mission[location_number];
+		Stuff.zombie_2 = MG.zombie_2_mission[location_number];
+		Stuff.zombie_3 = MG.zombie_3_mission[location_number];
+		Stuff.zombie_4 = MG.zombie_4_mission[location_number];
+		Stuff.zombie_5 = MG.zombie_5_mission[location_number];
+		Stuff.zombie_6 = MG.zombie_6_mission[location_number];
+		Stuff.zombie_color_1 = MG.zombie_1_color[location_number];
+		Stuff.zombie_color_2 = MG.zombie_2_color[location_number];
+		Stuff.zombie_color_3 = MG.zombie_3_color[location_number];
+		Stuff.zombie_color_4 = MG.zombie_4_color[location_number];
+		Stuff.zombie_color_5 = MG.zombie_5_color[location_number];
+		Stuff.zombie_color_6 = MG.zombie_6_color[location_number];
+		Stuff.total_enemies = MG.total_enemies_mission[location_number];
+		Stuff.time = (int)MG.time_mission[location_number];
+		Stuff.recommended_weapon = MG.recommended_weapon[location_number];
+		Stuff.gather_pickups_goal = MG.gather_item_amount[location_number];
+		Stuff.rescue_soldier_amount = MG.soldier_rescue_amount[location_number];
+		Stuff.defendtarget_sethealth = MG.defend_target_health[location_number];
+		Stuff.sniper_target_distance = MG.sniper_target_distance[location_number];
 		return;
 	}
 	

@@ -101,15 +101,15 @@ public class music_player : MonoBehaviour
                 && !Stuff.paused
             )
             {
-                string text = Application.loadedLevelName;
+                string level_name = Application.loadedLevelName;
                 if (
-                    text == "level_sewer_A"
-                    || text == "level_factory_B"
-                    || text == "level_factory_C" 
-                    || text == "level_highway_A" 
-                    || text == "level_camp_A" 
-                    || text == "level_city_street_A" 
-                    || text == "level_lab_A"
+                    level_name == "level_sewer_A"
+                    || level_name == "level_factory_B"
+                    || level_name == "level_factory_C" 
+                    || level_name == "level_highway_A" 
+                    || level_name == "level_camp_A" 
+                    || level_name == "level_city_street_A" 
+                    || level_name == "level_lab_A"
                 )
                 {
                     audio.Stop();
@@ -122,7 +122,7 @@ public class music_player : MonoBehaviour
                         }
                     }
                     last_song_selected = select;
-                    audio.clip = game_songs[(int)select];
+                    audio.clip = game_songs[select];
                     audio.volume = Stuff.volume_music * 0.5f;
                     audio.Play();
                 }
@@ -135,19 +135,19 @@ public class music_player : MonoBehaviour
             && !Stuff.paused
         )
         {
-            string text = Application.loadedLevelName;
+            string level_name = Application.loadedLevelName;
             if (
-                text == "level_sewer_A"
-                || text == "level_factory_B"
-                || text == "level_factory_C" 
-                || text == "level_highway_A" 
-                || text == "level_camp_A" 
-                || text == "level_city_street_A" 
-                || text == "level_lab_A"
+                level_name == "level_sewer_A"
+                || level_name == "level_factory_B"
+                || level_name == "level_factory_C" 
+                || level_name == "level_highway_A" 
+                || level_name == "level_camp_A" 
+                || level_name == "level_city_street_A" 
+                || level_name == "level_lab_A"
             )
             {
                 audio.Stop();
-                audio.clip = game_songs[(int)select];
+                audio.clip = game_songs[select];
                 audio.volume = Stuff.volume_music * 0.5f;
                 audio.Play();
             }
