@@ -103,7 +103,7 @@ public class Radio_Dispatcher_ZO : MonoBehaviour {
 	}
 	public virtual void Start() {
 		Stuff.radio_busy = true;
-		InvokeRepeating("RadioUpdate", 9, (float)0.1);
+		InvokeRepeating("RadioUpdate", 9, 0.1f);
 		audio.volume = Stuff.volume_voice * 1;
 		audio.clip = null;
 		string mission_type = Stuff.mission_type;

@@ -18,7 +18,7 @@ public class path_test : MonoBehaviour
                 "orienttopath",
                 true,
                 "lookahead",
-                (float)0.15,
+                0.15f,
                 "easetype",
                 iTween.EaseType.easeInOutSine
             )
